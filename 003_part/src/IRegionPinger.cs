@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Threading.Tasks;
+
+public interface IRegionPinger : IConnectionHandler, IRoomSession, IDisposable
+{
+    /// <summary>
+    /// Returns ping per region name; timeout is optional and may be left null.
+    /// </summary>
+    Task<IReadOnlyDictionary<string, int>> GetRegionPingsAsync([Optional] TimeSpan? timeout);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Snapshot model holding the room the state refers to.
+/// </summary>
+public class RoomState : ModelBase
+{
+	public readonly SessionInfo Room;
+}

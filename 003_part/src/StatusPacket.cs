@@ -1,0 +1,9 @@
+/// <summary>
+/// Status payload pairing a numeric code with a readable message.
+/// </summary>
+public class StatusPacket : ModelBase
+{
+    // Fields
+    public readonly short StatusCode;
+    public readonly string StatusMessage;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Conditional display keyed by ConditionName, on top of the base member and negation settings.
+/// </summary>
+public class ConditionalFieldAttribute : ConditionalAttributeBase
+{
+	public readonly string ConditionName;
+}

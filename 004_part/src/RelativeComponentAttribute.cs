@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks a field whose component is located relative to this object, using searchScope.
+/// </summary>
+public class RelativeComponentAttribute : PropertyAttribute
+{
+	private readonly SearchScope searchScope;
+
+	private readonly bool includeInactive;
+
+	private readonly bool isOptional;
+
+	private readonly bool isReadOnly;
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public interface ICameraRig
+{
+	bool IsEnabled { get; }
+
+	Camera ViewCamera { get; }
+
+	/// <summary>
+	/// Settable so a caller can record the tier it applied; PreviousTier holds the one before.
+	/// </summary>
+	RenderTier CurrentTier
+	{
+		get;
+		set;
+	}
+
+	bool IsVisible { get; }
+
+	RenderTier PreviousTier
+	{
+		get;
+		set;
+	}
+
+	Transform Viewpoint { get; }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public interface IDistanceBandTarget
+{
+	Transform Anchor
+	{
+		get;
+	}
+
+	/// <summary>
+	/// Both bands are passed so a handler can react to the direction of change.
+	/// </summary>
+	void OnChangedDistanceBand(CacheEntry previousBand, CacheEntry currentBand);
+
+	void OnChangedVisibility(bool isVisible);
+}

@@ -1,0 +1,7 @@
+public abstract class KeyedResolver<TKey, TOut>
+{
+	/// <summary>
+	/// Subclasses turn a key graph into a single output value.
+	/// </summary>
+	public abstract TOut Resolve(KeyGraph<TKey> graph);
+}

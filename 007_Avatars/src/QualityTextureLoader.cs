@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Rendering.Universal;
+
+public class QualityTextureLoader : ITextureSource, IDisposable
+{
+	/// <summary>
+	/// Runs once the loaded textures are filled in, so each texture's mip chain is rebuilt. Entries
+	/// whose texture or text is null are skipped.
+	/// </summary>
+	private static void ApplyTextureMips(LoadRequest request)
+	{
+		for (int i = 0; i < request.DAEFKBFLANE.Count; i++)
+		{
+			if (request.DAEFKBFLANE[i].Texture != null && request.DAEFKBFLANE[i].Texture.text != null)
+			{
+				request.DAEFKBFLANE[i].Texture.text.ApplyMips(false);
+			}
+		}
+	}
+
+	public void Dispose()
+	{
+		this.ReleaseTextures();
+	}
+
+	private void ReleaseTextures()
+	{
+		// Every cached entry gets MDKOLKIPIFH before the map is cleared, so no cached texture
+		// outlives the loader.
+		foreach (KeyValuePair<uint, KEMIMCLKDHK<Texture2D>> keyValuePair in this.qualitySource)
+		{
+			keyValuePair.Value.MDKOLKIPIFH();
+		}
+		this.qualitySource.Clear();
+		this.isDirty = false;
+	}
+
+	public void Refresh()
+	{
+		AssetBundle assetBundle;
+		if (this.qualitySource.IGMJPFPKANC(this.qualityConfigProvider, out assetBundle))
+		{
+			// Set only when IGMJPFPKANC reports a change. ReleaseTextures is what clears it.
+			this.isDirty = true;
+		}
+	}
+
+	public AsyncResult<Texture2D> RequestTexture(TextureRequest request, StateContainer state = default(StateContainer))
+	{
+		uint num = this.GetRequestKey(request, state);
+		Action<Texture2D> action = delegate(Texture2D t)
+		{
+			// The entry is added under the key computed before the load, so the key does not
+			// depend on the texture that arrives.
+			this.qualitySource.Add(num, new KEMIMCLKDHK<Texture2D>((Texture2D)((object)this.qualitySource.JJJNCCMFEML(request.text.JCIJICNCGLL()).APDIDKDBPPP), t));
+		};
+		return this.qualitySource.OBILFNILNMC<Texture2D>(action, num);
+	}
+
+	private uint GetRequestKey(TextureRequest request, StateContainer state)
+	{
+		// The state hash sits in the top 8 bits. The request hash is ORed over all 32 bits, so the
+		// two can overlap and keys can collide.
+		uint num = (uint)state.GetHashCode() << 24;
+		return (uint)((int)num | request.text.JCIJICNCGLL().GetHashCode());
+	}
+
+	private QualityConfigSource qualitySource;
+
+	private IBelriTroQualityConfigProvider qualityConfigProvider;
+
+	private bool isDirty;
+
+	private const uint QualityShift = 16U;
+}

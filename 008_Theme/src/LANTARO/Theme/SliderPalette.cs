@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace LANTARO.Theme
+{
+	/// <summary>
+	/// Colours for each slider image plus text styling and a ColorBlock for its interaction states.
+	/// </summary>
+	[Serializable]
+	public class SliderPalette
+	{
+		public Color SliderColor { get; }
+
+		public Color FillColor { get; }
+
+		public Color HandleColor { get; }
+
+		public TextStylePalette TextPalette { get; }
+
+		public Color TextColor { get; }
+
+		/// <summary>
+		/// The ColorBlock supplies tints for the normal, highlighted, pressed and disabled states.
+		/// </summary>
+		public ColorBlock ColorBlock { get; }
+
+		[SerializeField]
+		private Color sliderColor;
+
+		[SerializeField]
+		private Color fillColor;
+
+		[SerializeField]
+		private Color handleColor;
+
+		[SerializeField]
+		private TextStylePalette textPalette;
+
+		[SerializeField]
+		private Color textColor;
+
+		[SerializeField]
+		private ColorBlock colorBlock;
+	}
+}

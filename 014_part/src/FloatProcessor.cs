@@ -1,0 +1,10 @@
+[Options]
+internal class FloatProcessor : ValueHandlerBase<float>
+{
+	/// <summary>
+	/// Handles decimal values.
+	/// </summary>
+	public override void Handle(ExecutionContext context, JobHandle jobHandle)
+	{
+	}
+}

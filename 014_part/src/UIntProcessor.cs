@@ -1,0 +1,10 @@
+[Options]
+internal class UIntProcessor : ValueHandlerBase<uint>
+{
+	/// <summary>
+	/// Handles unsigned integer values.
+	/// </summary>
+	public override void Handle(ExecutionContext context, JobHandle jobHandle)
+	{
+	}
+}

@@ -1,0 +1,10 @@
+public static class ValueExtensions
+{
+	/// <summary>
+	/// Reports whether the entity holds no value.
+	/// </summary>
+	public static bool IsEmpty(this Entity entity)
+	{
+		return false;
+	}
+}

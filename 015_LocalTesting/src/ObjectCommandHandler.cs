@@ -1,0 +1,13 @@
+using System.Net;
+using System.Threading.Tasks;
+
+public abstract class ObjectCommandHandler : HttpCommandHandler<object>
+{
+    /// <summary>
+    /// Fixes the command type to object, so subclasses receive the request without a typed payload.
+    /// </summary>
+    protected override Task<object> ParseCommandAsync(HttpListenerContext context)
+    {
+        return null;
+    }
+}

@@ -1,0 +1,5 @@
+public interface IDataResolver
+{
+	// Methods
+	FlowReport Resolve(string key);
+}

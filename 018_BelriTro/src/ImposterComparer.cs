@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public static class ImposterComparer
+{
+	public static bool IsMatch(IAssetReference left, IAssetReference right)
+	{
+		return false;
+	}
+}

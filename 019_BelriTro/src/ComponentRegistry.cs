@@ -1,0 +1,8 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Il2CppDummyDll;
+
+public sealed partial class ComponentRegistry : PairBase, EntityBridgeBase, IColliderRegistry, IReferenceInitializer, IComponentBuffer, IDisposable
+{
+}

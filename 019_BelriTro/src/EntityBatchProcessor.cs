@@ -1,0 +1,7 @@
+using System;
+using BelriTro.ObjectModel;
+using Il2CppDummyDll;
+
+public partial class EntityBatchProcessor : IReferenceInitializer, IDisposable
+{
+}

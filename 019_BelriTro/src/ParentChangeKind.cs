@@ -1,0 +1,11 @@
+using Il2CppDummyDll;
+
+/// <summary>
+/// Which side of a reparent an event describes.
+/// </summary>
+public enum ParentChangeKind
+{
+	NewParent,
+	ChangedParent,
+	OldParent
+}

@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+using Il2CppDummyDll;
+
+/// <summary>
+/// Holder of shared string constants.
+/// </summary>
+public static class StringSources
+{
+}

@@ -1,0 +1,4 @@
+public interface IInstantiateListener
+{
+	void OnInstantiate();
+}

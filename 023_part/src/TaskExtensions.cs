@@ -1,0 +1,68 @@
+using Il2CppDummyDll;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Threading.Tasks;
+/// <summary>
+/// Bridges promises and standard tasks in both directions, including awaiting a promise directly.
+/// </summary>
+[Token(Token = "0x2000025")]
+public static class TaskExtensions {
+	[Token(Token = "0x60000AC")]
+	[Address(RVA = "0x18F4690", Offset = "0x18F3490", VA = "0x1818F4690")]
+	public static Task ToTask(this IPromise2 promise) {
+		return null;
+	}
+	[Token(Token = "0x60000AD")]
+	[Address(RVA = "0x18F43C0", Offset = "0x18F31C0", VA = "0x1818F43C0")]
+	public static Task<bool> ToTaskWithCancellation(
+		this IPromise2 promise,
+		CancellationToken cancellationToken,
+		CancellationBehavior cancellationBehavior = CancellationBehavior.CancelWithDefaultToken
+	) {
+		return null;
+	}
+	[Token(Token = "0x60000AE")]
+	public static Task<TResult> ToTask<TResult>(this IPromise<TResult> promise) {
+		return null;
+	}
+	[Token(Token = "0x60000AF")]
+	public static Task<TResult> ToTaskWithCancellation<TResult>(
+		this IPromise<TResult> promise,
+		CancellationToken cancellationToken,
+		CancellationBehavior cancellationBehavior = CancellationBehavior.CancelWithDefaultToken
+	) {
+		return null;
+	}
+	[Token(Token = "0x60000B0")]
+	[Address(RVA = "0x18F4A20", Offset = "0x18F3820", VA = "0x1818F4A20")]
+	public static TaskAwaiter GetAwaiter(this IPromise2 promise) {
+		return default(TaskAwaiter);
+	}
+	[Token(Token = "0x60000B1")]
+	public static TaskAwaiter<TResult> GetAwaiter<TResult>(this IPromise<TResult> promise) {
+		return default(TaskAwaiter<TResult>);
+	}
+	[Token(Token = "0x60000B2")]
+	[Address(RVA = "0x18F4A50", Offset = "0x18F3850", VA = "0x1818F4A50")]
+	public static IPromise2 ToPromise(this Task task) {
+		return null;
+	}
+	[Token(Token = "0x60000B3")]
+	public static IPromise<TResult> ToPromise<TResult>(this Task<TResult> task) {
+		return null;
+	}
+	[Token(Token = "0x60000B4")]
+	[Address(RVA = "0x18F48A0", Offset = "0x18F36A0", VA = "0x1818F48A0")]
+	private static string GetErrorMessage(Task task) {
+		return null;
+	}
+	[Token(Token = "0x2000026")]
+	public enum CancellationBehavior : byte {
+		[Token(Token = "0x4000067")]
+		CancelWithDefaultToken = 0,
+		[Token(Token = "0x4000068")]
+		CompleteTaskWithResultFalse = 1,
+		[Token(Token = "0x4000069")]
+		ThrowException = 2
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using Unity.Mathematics;
+
+/// <summary>
+/// Sequential layout of 64 bytes of matrix plus 16 of offset gives an 80-byte record.
+/// </summary>
+public struct TransformData
+{
+	// Fields
+	public float4x4 Matrix;
+
+	public float4 Offset;
+
+	public static readonly TransformData Identity;
+
+	public static readonly TransformData Empty;
+}

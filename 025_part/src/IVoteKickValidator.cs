@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using RecNet.Permissions;
+
+/// <summary>
+/// Reports the resulting mode on success and the reason on refusal.
+/// </summary>
+public interface IVoteKickValidator
+{
+    bool ValidateVoteKick(Entity initiator, Entity target, IEnumerable<Entity> protectedEntities, out KickMode kickMode, out KickFailureReason failureReason);
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Explains why a kick request was refused.
+/// </summary>
+public enum KickFailureReason : byte
+{
+    InsufficientPermission,
+    DisabledByRoom,
+    CantKickEventOrganizer
+}

@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the permission that changed.
+/// </summary>
+public delegate void PermissionHandler<TPermission>(TPermission permission);

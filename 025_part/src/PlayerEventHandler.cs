@@ -1,0 +1,4 @@
+/// <summary>
+/// Raised with the entity whose player state changed.
+/// </summary>
+public delegate void PlayerEventHandler(Entity entity);

@@ -1,0 +1,15 @@
+using Il2CppDummyDll;
+using BelriTro.Components;
+using Unity.Entities;
+using Unity.Properties;
+
+namespace BelriTro.Components
+{
+	[ComponentMarker]
+	public struct ObjectBoardNodeData : IComponentData
+	{
+		public SerializableGuid nodeId;
+
+		public SerializableGuid graphId;
+	}
+}

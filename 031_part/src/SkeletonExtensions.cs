@@ -1,0 +1,6 @@
+/// <summary>
+/// An empty static class that declares no extension methods.
+/// </summary>
+public static class SkeletonExtensions
+{
+}

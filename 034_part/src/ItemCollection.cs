@@ -1,0 +1,4 @@
+// Token: 0x02000002 RID: 2
+public readonly struct ItemCollection
+{
+}

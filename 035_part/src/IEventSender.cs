@@ -1,0 +1,10 @@
+using ExitGames.Client.Photon;
+
+public interface IEventSender {
+    event IEventListener.Handler EventReceived;
+    /// <summary>
+    /// Returns false when the event could not be queued for sending; the caller decides whether to
+    /// retry.
+    /// </summary>
+    bool RaiseEvent(byte eventCode, Hashtable content, EventOptions options, SendOptions sendOptions);
+}

@@ -1,0 +1,17 @@
+internal interface IEntryInfo
+{
+	string Label
+	{
+		get;
+	}
+
+	bool IsActive
+	{
+		get;
+	}
+
+	bool IsVisible
+	{
+		get;
+	}
+}

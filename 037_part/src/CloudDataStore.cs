@@ -1,0 +1,3 @@
+using System;
+public partial class CloudDataStore : IStoreEvents, IDisposable {
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Has no members at present.
+/// </summary>
+public static class CircuitNodes
+{
+}

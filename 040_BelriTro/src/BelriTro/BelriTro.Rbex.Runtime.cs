@@ -1,0 +1,77 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+
+namespace BelriTro
+{
+	public class PhysicsManager : SingletonMonoBehaviour<PhysicsManager>
+	{
+		/// <summary>
+		/// Compiled only when UNITY_ASSERTIONS is defined; otherwise every call site, including
+		/// evaluation of its arguments, is removed.
+		/// </summary>
+		[Conditional("UNITY_ASSERTIONS")]
+		public void AssertLateColliderPositionsAlreadyUpdated([Optional] string message, [Optional] UnityEngine.Object context)
+		{
+		}
+
+		[Conditional("UNITY_ASSERTIONS")]
+		public void AssertLateColliderPositionsNotYetUpdated([Optional] string message, [Optional] UnityEngine.Object context)
+		{
+		}
+
+		protected void FixedUpdate()
+		{
+		}
+
+		protected void LateUpdate()
+		{
+		}
+
+		protected void Update()
+		{
+		}
+
+		public static PhysicsUpdateStep UpdateAfterFixedUpdateRan;
+
+		private int lastFixedUpdateFrame;
+
+		private int lastLateColliderUpdateFrame;
+	}
+}
+
+public static class PhysicsSources
+{
+	public static IVectorCursor Current { get; }
+
+	static PhysicsSources()
+	{
+	}
+
+	/// <summary>
+	/// Returns zero position and zero velocity on every call, so callers get a neutral source
+	/// instead of null.
+	/// </summary>
+	private class EmptyPhysicsSource : IVectorCursor, IDisposable
+	{
+		/// <summary>
+		/// Holds no resources, so disposing it has no effect.
+		/// </summary>
+		public void Dispose()
+		{
+		}
+
+		public Vector3 Position()
+		{
+			return Vector3.zero;
+		}
+
+		public Vector3 Velocity()
+		{
+			return Vector3.zero;
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+namespace BelriTro.Core.Creation
+{
+    [Serializable]
+    public class ColorRemap
+    {
+        /// <summary>
+        /// Marks whether remapped colors may exceed the standard range.
+        /// </summary>
+        public bool hdr;
+
+        /// <summary>
+        /// Hue, saturation and value each hold a two-component range used when remapping colors.
+        /// </summary>
+        public Vector2 hue;
+
+        public Vector2 saturation;
+
+        public Vector2 value;
+
+        public float RemapScalar(float deltaRemapped, Vector2 oldValues, bool isHDR)
+        {
+            return 0f;
+        }
+
+        public Color RemapColor(float hue, float saturation, float value)
+        {
+            return default;
+        }
+    }
+}

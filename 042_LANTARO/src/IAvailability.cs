@@ -1,0 +1,4 @@
+public interface IAvailability : IViewComponent, IEntityState
+{
+	bool IsAvailable { get; }
+}

@@ -1,0 +1,7 @@
+public interface IContextOwner
+{
+	/// <summary>
+	/// Settable, unlike IContextProvider, which only exposes the context.
+	/// </summary>
+	OptionalSettings Context { get; set; }
+}

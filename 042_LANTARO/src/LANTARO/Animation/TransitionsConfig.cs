@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+using BelriTro.Audio;
+using UnityEngine;
+
+namespace LANTARO.Animation
+{
+    /// <summary>
+    /// ScriptableObject that maps each TransitionKind to an audio clip pool config, reached through
+    /// a static Instance.
+    /// </summary>
+    public class TransitionsConfig : ScriptableObject
+    {
+        /// <summary>
+        /// Shared instance returned by Instance; it is static, so it is shared by every caller in
+        /// the process.
+        /// </summary>
+        private static TransitionsConfig _instance;
+        /// <summary>
+        /// Marks whether the lookup dictionary has been built from the serialized list.
+        /// </summary>
+        private System.Boolean isInitialized;
+        /// <summary>
+        /// Lookup built from audioClips; it is not serialized, so it must be rebuilt after load.
+        /// </summary>
+        private Dictionary<TransitionKind, BelriTroAudioClipPoolConfig> prefabsByTransitionAudioClips;
+        [SerializeField]
+        private List<AudioClipEntry> audioClips;
+
+        public static TransitionsConfig Instance
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        private void Initialize()
+        {
+        }
+
+        /// <summary>
+        /// Looks up the pool config for one transition kind.
+        /// </summary>
+        public BelriTroAudioClipPoolConfig GetPoolConfig(TransitionKind transitionKind)
+        {
+            return default;
+        }
+
+        /// <summary>
+        /// One serialized kind-to-pool pair; exposed read-only through its two properties.
+        /// </summary>
+        [System.Serializable]
+        public class AudioClipEntry
+        {
+            [SerializeField]
+            private TransitionKind transitionAudioClip;
+            [SerializeField]
+            private BelriTroAudioClipPoolConfig audioClipPoolConfig;
+
+            public TransitionKind TransitionAudioClip
+            {
+                get
+                {
+                    TransitionKind b;
+                    b = default;
+                    return b;
+                }
+            }
+
+            public BelriTroAudioClipPoolConfig AudioClipPoolConfig
+            {
+                get
+                {
+                    return default;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Read-only view, so callers cannot add or remove entries.
+        /// </summary>
+        public IReadOnlyList<AudioClipEntry> AudioClips
+        {
+            get
+            {
+                return default;
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace LANTARO.Data
+{
+    /// <summary>
+    /// Controller for a tag input field model, configured through a single nested part.
+    /// </summary>
+    public class DynamicTagInputFieldModelController : ModelController<DynamicTagInputFieldModel>
+    {
+        [System.Serializable]
+        private class ConfigureImpl : TagInputFieldControllerImpl<DynamicTagInputFieldModel>
+        {
+            /// <summary>
+            /// Not serialized, so it resets to zero on each load instead of persisting with the
+            /// asset.
+            /// </summary>
+            [System.NonSerialized]
+            private uint lastRefreshVersion;
+        }
+    }
+}

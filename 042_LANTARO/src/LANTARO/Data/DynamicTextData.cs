@@ -1,0 +1,23 @@
+using TMPro;
+using UnityEngine;
+
+namespace LANTARO.Data
+{
+	/// <summary>
+	/// Optional styling fields are nullable; null means the value is not set on this element.
+	/// </summary>
+	public class DynamicTextData : ElementBinding, IContextOwner
+	{
+		public string Text { get; set; }
+		
+		public FontStyleOption? FontStyle { get; set; }
+		
+		public OptionKey? Overflow { get; set; }
+		
+		public WrappingOption? Wrapping { get; set; }
+		
+		public FontAsset Context { get; set; }
+		
+		public TextAlignmentOptions? Alignment { get; set; }
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+namespace LANTARO.Data
+{
+    /// <summary>
+    /// Exposes label, tap action and icon read-only; the settable copies live on WalletDisplayData.
+    /// </summary>
+    public class DynamicWalletDisplayModel : DynamicUIElementModel<WalletDisplayData>
+    {
+        public string Label { get; }
+        public Action OnTap { get; }
+        public Sprite Icon { get; }
+    }
+
+    public class WalletDisplayData : ElementBinding
+    {
+        private string LabelText => null;
+        public string Label => null;
+
+        /// <summary>
+        /// Settable so the action and icon can be assigned after the binding is created.
+        /// </summary>
+        public Action OnTap { get; set; }
+
+        public Sprite Icon { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+namespace LANTARO.Dialogs
+{
+    /// <summary>
+    /// T must derive from LoadingDialogArgs, which carries no data of its own.
+    /// </summary>
+    public class LoadingDialogModel<T> : BaseDialogModel<T>, ILoadingDialog, IRefreshableLabel, IDismissible, IModelHub,
+        IViewComponent, IEntityState where T : LoadingDialogArgs
+    {
+        private GameObject GetPrefab()
+        {
+            return null;
+        }
+    }
+}

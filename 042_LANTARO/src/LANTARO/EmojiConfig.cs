@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace LANTARO
+{
+    /// <summary>
+    /// Asset holding emoji glyphs, categories and skin tones; the lookup dictionaries are not
+    /// serialized, so they start empty after load and must be built at runtime.
+    /// </summary>
+    public class EmojiConfig : ScriptableObject
+    {
+        /// <summary>
+        /// Standard categories list their own glyphs; RecentlyUsed is filled from the player's
+        /// history instead.
+        /// </summary>
+        public enum CategoryType
+        {
+            Standard,
+            RecentlyUsed
+        }
+
+        private static EmojiConfig _instance;
+
+        /// <summary>
+        /// Preserve keeps this field from being stripped by IL2CPP code stripping even if no code
+        /// reads it.
+        /// </summary>
+        [SerializeField]
+        [Header("Custom SubCategories that may not exist in the provided emoji list")]
+        [UnityEngine.Scripting.Preserve]
+        private string[] uniqueSubCategories;
+
+        [SerializeField]
+        private EmojiConfig.GlyphConfig[] glyphs;
+
+        [SerializeField]
+        [Header("Main categories, these categories will be split into subcategories")]
+        private CategoryConfig[] categories;
+
+        [SerializeField]
+        private EmojiConfig.SkinVariationConfig[] skinVariations;
+
+        /// <summary>
+        /// Upper bound on entries kept in the RecentlyUsed category.
+        /// </summary>
+        [SerializeField]
+        private int maxRecentlyUsedEmojis;
+
+        private Dictionary<string, EmojiConfig.GlyphConfig> glyphLookup;
+
+        private Dictionary<string, CategoryConfig> categoryLookup;
+
+        /// <summary>
+        /// Keyed by category name; each list holds that category's glyphs.
+        /// </summary>
+        private Dictionary<string, List<EmojiConfig.GlyphConfig>> categoryGlyphsLookup;
+
+        private Dictionary<string, SkinVariationConfig> skinVariationLookup;
+
+        [Serializable]
+        public class CategoryConfig
+        {
+            public string Name;
+
+            public CategoryType Type;
+
+            public string[] SubCategories;
+
+            public int Order;
+
+            public Sprite Icon;
+        }
+
+        [Serializable]
+        public class GlyphConfig
+        {
+            public string Name;
+
+            public string Category;
+
+            public string Emoji;
+
+            public int SortOrder;
+
+            public string[] ShortNames;
+
+            /// <summary>
+            /// Per-tone alternative glyphs; SkinTone should match a SkinVariationConfig.SkinTone.
+            /// </summary>
+            public GlyphSkinVariationConfig[] SkinVariations;
+        }
+
+        [Serializable]
+        public class GlyphSkinVariationConfig
+        {
+            public string SkinTone;
+
+            public string Emoji;
+        }
+
+        [Serializable]
+        public class SkinVariationConfig
+        {
+            public string SkinTone;
+
+            public Color Color;
+        }
+    }
+}

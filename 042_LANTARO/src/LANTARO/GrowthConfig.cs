@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace LANTARO
+{
+    public class GrowthConfig : ScriptableObject
+    {
+        private static GrowthConfig _instance;
+
+        [Header("Default Icons")] [SerializeField]
+        private Sprite contactsIcon;
+
+        [SerializeField] private Sprite emailIcon;
+
+        [SerializeField] private Sprite phoneVerificationIcon;
+
+        [SerializeField]
+        private Sprite defaultReferralRewardSprite;
+
+        [SerializeField] private List<Sprite> referralRewardSprites;
+
+        private TextureSource _platformManager;
+
+        public static GrowthConfig Instance
+        {
+            get => _instance;
+        }
+
+        public Sprite ContactsIcon
+        {
+            get => contactsIcon;
+        }
+
+        public Sprite EmailIcon
+        {
+            get => emailIcon;
+        }
+
+        public Sprite PhoneVerificationIcon
+        {
+            get => phoneVerificationIcon;
+        }
+
+        public Sprite DefaultReferralRewardSprite
+        {
+            get => defaultReferralRewardSprite;
+        }
+
+        public List<Sprite> ReferralRewardSprites
+        {
+            get => referralRewardSprites;
+        }
+
+        private TextureSource platformManager
+        {
+            get => _platformManager;
+        }
+
+        private bool EnableSMSInvites => false;
+
+        public bool CanInvitePlatformFriendsOrContacts
+        {
+            // With EnableSMSInvites fixed at false the result depends only on platformManager, and
+            // a null platformManager throws here, unlike the null-tolerant checks below.
+            get => EnableSMSInvites || platformManager.CKHKMNPLFMK;
+        }
+
+        public bool FriendFestPrommosActive
+        {
+            // The property pattern is false when platformManager is null, so the promo reads as
+            // inactive without a manager.
+            get => platformManager is {CHCMNFHEOOD:true};
+        }
+        
+        public string FriendFestPromoImageName
+        {
+            // Yields null rather than throwing when platformManager is null.
+            get => platformManager?.CLELKNEAECK;
+        }
+        
+        public bool EnableInfluencerProgram
+        {
+            // Negated pattern: true when platformManager is null or its flag is true; only an
+            // explicit false disables the program.
+            get => platformManager is not {FLIDPBGNCPI: false};
+        }
+    }
+}

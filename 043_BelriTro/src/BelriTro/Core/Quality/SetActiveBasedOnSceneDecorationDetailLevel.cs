@@ -1,0 +1,16 @@
+using UnityEngine.Rendering.Universal;
+
+namespace BelriTro.Core.Quality
+{
+	public partial class SetActiveBasedOnSceneDecorationDetailLevel : QualityBasedActivationController<SceneDecorationDetailLevel>
+	{
+		[UnityEngine.SerializeField]
+		private SceneDecorationDetailLevel sceneDecorationDetail;
+
+		/// <summary>
+		/// Reverses the comparison, keeping the object active while detail is below this level.
+		/// </summary>
+		[UnityEngine.SerializeField]
+		private bool activeBelowThreshold;
+	}
+}

@@ -1,0 +1,8 @@
+public class KeyPairFormatter
+{
+    /// <summary>
+    /// Static, so callers need no KeyPairFormatter instance to use it.
+    /// </summary>
+    public static string FormatKeyPair(byte[] first, byte[] second) =>
+        null;
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Extension methods that run over a list of synced behaviours as a whole.
+/// </summary>
+public static class ComponentListExtensions
+{
+    public static void ConnectAll(this IList<SyncedBehaviour> components)
+    {
+    }
+
+    public static void DisconnectAll(this IList<SyncedBehaviour> components)
+    {
+    }
+}

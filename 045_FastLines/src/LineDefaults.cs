@@ -1,0 +1,12 @@
+/// <summary>
+/// Config is a mutable static shared by every caller. The static constructor runs before its first
+/// use.
+/// </summary>
+public static class LineDefaults
+{
+	public static BelriTro.Core.FastLines.FastLineConfig Config;
+
+	static LineDefaults()
+	{
+	}
+}

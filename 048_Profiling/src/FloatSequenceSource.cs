@@ -1,0 +1,6 @@
+/// <summary>
+/// Declared with no members, so nothing here produces samples yet.
+/// </summary>
+public class FloatSequenceSource
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Runs in the InitReferences phase, value 2 of InitPhase.
+/// </summary>
+public interface IReferenceInitializer {
+    void InitReferences(IServiceDescriptor context);
+}

@@ -1,0 +1,7 @@
+internal interface IPositionedBinding : ComponentType, IKeyedStore<Unity.Entities.Entity>, IComponentContainer, System.IDisposable
+{
+	/// <summary>
+	/// Adds a setter, hiding the get-only Index inherited from IComponentContainer.
+	/// </summary>
+	new int Index { get; set; }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Anything that reports progress through the ProgressChanged event.
+/// </summary>
+public interface IProgressSource
+{
+	event ProgressChangedHandler ProgressChanged;
+}

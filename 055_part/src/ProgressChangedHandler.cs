@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the combined progress value after each change.
+/// </summary>
+public delegate void ProgressChangedHandler(float commonProgress);

@@ -1,0 +1,15 @@
+/// <summary>
+/// Supplies the read and blend steps that ValueTween needs for float values.
+/// </summary>
+internal class FloatInterpolator : ValueTween<float>
+{
+	protected override float ReadValue()
+	{
+		return default(float);
+	}
+
+	protected override float Interpolate(float from, float to, float t)
+	{
+		return default(float);
+	}
+}

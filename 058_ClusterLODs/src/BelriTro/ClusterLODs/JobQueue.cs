@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using Unity.Jobs;
+
+namespace BelriTro.ClusterLODs
+{
+	public partial class JobQueue : SingletonMonoBehaviour<JobQueue>
+	{
+		private Queue<JobQueue.QueuedJob> pendingJobs = new Queue<JobQueue.QueuedJob>();
+
+		private List<JobQueue.QueuedJob> activeJobs = new List<JobQueue.QueuedJob>();
+
+		private JobScheduler scheduler;
+
+		public JobRunner ActiveScheduler { get; set; }
+
+		public IJobChain Add(Func<JobHandle> scheduleJob)
+		{
+			JobQueue.QueuedJob job = new JobQueue.QueuedJob(this, scheduleJob);
+			this.activeJobs.Add(job);
+			// Only the first job in the list runs at once; later ones wait until the head is
+			// removed.
+			if (this.activeJobs.Count == 1)
+			{
+				job.Run();
+			}
+			this.pendingJobs.Enqueue(job);
+			return job;
+		}
+
+		public void Remove(IJobChain jobHandle)
+		{
+			jobHandle.Complete();
+			// Removing a job that is not at the head completes it but leaves it in the list.
+			if (this.activeJobs.FindIndex((JobQueue.QueuedJob a) => a == jobHandle) == 0)
+			{
+				this.activeJobs.RemoveAt(0);
+				if (this.activeJobs.Count > 0)
+				{
+					this.activeJobs[0].Run();
+				}
+			}
+		}
+
+		protected override void OnDestroy()
+		{
+			this.activeJobs.Clear();
+			this.pendingJobs.Clear();
+			base.OnDestroy();
+		}
+
+		public void ScheduleQueuedJobs()
+		{
+			while (this.pendingJobs.Count > 0)
+			{
+				this.pendingJobs.Dequeue().SetCallbacks(delegate()
+				{
+					// Both callbacks drop the head and start the next, so each must fire only once
+					// per job, or a waiting job is dropped unrun.
+					this.activeJobs.RemoveAt(0);
+					if (this.activeJobs.Count > 0)
+					{
+						this.activeJobs[0].Run();
+					}
+				}, delegate()
+				{
+					this.activeJobs.RemoveAt(0);
+					if (this.activeJobs.Count > 0)
+					{
+						this.activeJobs[0].Run();
+					}
+				});
+			}
+		}
+
+		private partial class QueuedJob : IJobChain
+		{
+			private Func<JobHandle> scheduleJob;
+
+			private Action finishedCallback;
+
+			private Action removedCallback;
+
+			private IJobContinuation continuation;
+
+			public Action Continuation { get; private set; }
+
+			public Action Cleanup { get; private set; }
+
+			public IJobChain ContinueWith(Action action)
+			{
+				return this.Chain(action);
+			}
+
+			public IJobChain ContinueWithAll(Action action)
+			{
+				return this.Chain(action);
+			}
+
+			public IJobChain ContinueWithAny(Action action)
+			{
+				return this.Chain(action);
+			}
+
+			public IJobChain ContinueWithNext(Action action)
+			{
+				return this.Chain(action);
+			}
+
+			public void SetCallbacks(Action startNext, Action removeJob)
+			{
+				// The removeJob callback is attached to Continuation and startNext to Cleanup,
+				// crossing the parameter names.
+				this.Continuation += delegate()
+				{
+					removeJob();
+				};
+				this.Cleanup += delegate()
+				{
+					startNext();
+				};
+			}
+
+			public void Run()
+			{
+				this.scheduleJob();
+			}
+		}
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Node that can be told to rebuild its rendered state.
+/// </summary>
+public interface RenderNode
+{
+    void Refresh();
+}

@@ -1,0 +1,9 @@
+using Unity.Entities;
+
+/// <summary>
+/// As system state data, this survives entity destruction until a system removes it explicitly.
+/// </summary>
+public struct EntityHandle : ISystemStateComponentData
+{
+  public Entity Handle;
+}

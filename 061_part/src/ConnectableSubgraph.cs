@@ -1,0 +1,5 @@
+using System;
+
+public sealed partial class ConnectableSubgraph : System.IDisposable, IConnectableGraph
+{
+}
