@@ -7,4 +7,9 @@ using System;
 public class CaptionAttribute : Attribute
 {
     public readonly string Text;
+
+    public CaptionAttribute(string text)
+    {
+        Text = text;
+    }
 }

@@ -9,4 +9,10 @@ public sealed class LabelsAttribute : Attribute
     private readonly string[] labels;
 
     private readonly bool flag;
+
+    public LabelsAttribute(bool flag, params string[] labels)
+    {
+        this.labels = labels;
+        this.flag = flag;
+    }
 }

@@ -13,4 +13,11 @@ public class ConditionalAttributeBase : PropertyAttribute
 	public readonly object[] Arguments;
 
 	public bool IsActive;
+
+	public ConditionalAttributeBase(string memberName, bool isNegated, params object[] arguments)
+	{
+		MemberName = memberName;
+		IsNegated = isNegated;
+		Arguments = arguments;
+	}
 }

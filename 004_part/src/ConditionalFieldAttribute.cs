@@ -4,4 +4,10 @@
 public class ConditionalFieldAttribute : ConditionalAttributeBase
 {
 	public readonly string ConditionName;
+
+	public ConditionalFieldAttribute(string conditionName, string memberName, bool isNegated = false, params object[] arguments)
+		: base(memberName, isNegated, arguments)
+	{
+		ConditionName = conditionName;
+	}
 }

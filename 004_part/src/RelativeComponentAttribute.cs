@@ -12,4 +12,12 @@ public class RelativeComponentAttribute : PropertyAttribute
 	private readonly bool isOptional;
 
 	private readonly bool isReadOnly;
+
+	public RelativeComponentAttribute(SearchScope searchScope = SearchScope.Self, bool includeInactive = false, bool isOptional = false, bool isReadOnly = false)
+	{
+		this.searchScope = searchScope;
+		this.includeInactive = includeInactive;
+		this.isOptional = isOptional;
+		this.isReadOnly = isReadOnly;
+	}
 }

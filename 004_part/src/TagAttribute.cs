@@ -8,4 +8,9 @@ using UnityEngine;
 public class TagAttribute : PropertyAttribute
 {
 	public readonly string TagName;
+
+	public TagAttribute(string tagName)
+	{
+		TagName = tagName;
+	}
 }

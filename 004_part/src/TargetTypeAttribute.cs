@@ -7,4 +7,9 @@ using System;
 public class TargetTypeAttribute : Attribute
 {
 	public readonly Type TargetType;
+
+	public TargetTypeAttribute(Type targetType)
+	{
+		TargetType = targetType;
+	}
 }

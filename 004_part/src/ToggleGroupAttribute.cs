@@ -8,4 +8,10 @@ public class ToggleGroupAttribute : PropertyAttribute
 	public readonly bool EnableToggle;
 
 	public readonly string GroupName;
+
+	public ToggleGroupAttribute(string groupName, bool enableToggle = false)
+	{
+		GroupName = groupName;
+		EnableToggle = enableToggle;
+	}
 }

@@ -21,4 +21,10 @@ public class ValidationMessageAttribute : PropertyAttribute
 	public readonly string MessageText;
 
 	public readonly ValidationMessageAttribute.MessageSeverity Severity;
+
+	public ValidationMessageAttribute(string messageText, ValidationMessageAttribute.MessageSeverity severity = ValidationMessageAttribute.MessageSeverity.None)
+	{
+		MessageText = messageText;
+		Severity = severity;
+	}
 }

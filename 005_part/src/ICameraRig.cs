@@ -9,7 +9,7 @@ public interface ICameraRig
 	/// <summary>
 	/// Settable so a caller can record the tier it applied; PreviousTier holds the one before.
 	/// </summary>
-	RenderTier CurrentTier
+	QualityLevel CurrentTier
 	{
 		get;
 		set;
@@ -17,7 +17,7 @@ public interface ICameraRig
 
 	bool IsVisible { get; }
 
-	RenderTier PreviousTier
+	QualityLevel PreviousTier
 	{
 		get;
 		set;

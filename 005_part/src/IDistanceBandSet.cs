@@ -17,7 +17,7 @@ public interface IDistanceBandSet<T> : IDistanceBandSet2 where T : class, IDista
 
 	void Detach(T target);
 
-	CacheEntry GetBand(T target);
+	DistanceBand GetBand(T target);
 
 	bool IsTracked(T target);
 

@@ -15,7 +15,7 @@ public interface IDistanceBandSet2
 	/// <summary>
 	/// Maps a raw distance to a band without needing any registered target.
 	/// </summary>
-	CacheEntry GetBandForDistance(float distance);
+	DistanceBand GetBandForDistance(float distance);
 
 	/// <summary>
 	/// Untyped overloads let callers holding only the interface register targets without knowing T.
@@ -31,7 +31,7 @@ public interface IDistanceBandSet2
 
 	void Detach(IDistanceBandTarget target);
 
-	CacheEntry GetBand(IDistanceBandTarget target);
+	DistanceBand GetBand(IDistanceBandTarget target);
 
 	bool IsTracked(IDistanceBandTarget target);
 

@@ -10,7 +10,7 @@ public interface IDistanceBandTarget
 	/// <summary>
 	/// Both bands are passed so a handler can react to the direction of change.
 	/// </summary>
-	void OnChangedDistanceBand(CacheEntry previousBand, CacheEntry currentBand);
+	void OnChangedDistanceBand(DistanceBand previousBand, DistanceBand currentBand);
 
 	void OnChangedVisibility(bool isVisible);
 }

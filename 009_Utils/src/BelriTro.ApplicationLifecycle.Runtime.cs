@@ -1,4 +1,5 @@
 using System.Threading;
+using UnityEngine;
 
 public static class MainThreadUtility
 {
@@ -12,12 +13,14 @@ public static class MainThreadUtility
 		get
 		{
 			bool b;
-			b = default(bool);
+			b = mainThread == Thread.CurrentThread;
 			return b;
 		}
 	}
 
+	[RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
 	private static void Initialize()
 	{
+		mainThread = Thread.CurrentThread;
 	}
 }

@@ -6,17 +6,6 @@ public class ByteDigest
 }
 
 /// <summary>
-/// None means the item is in no distance band.
-/// </summary>
-public enum DistanceBand
-{
-    Near,
-    Far,
-    Dynamic,
-    None
-}
-
-/// <summary>
 /// Marks where one item sits in a combined mesh. For example, offset 300 and count 24 cover
 /// vertices 300 to 323.
 /// </summary>

@@ -16,4 +16,10 @@ public class BuildKindAttribute : System.Attribute
 	[Token(Token = "0x4000007")]
 	[FieldOffset(Offset = "0x18")]
 	public readonly BuildKind Kinds;
+
+	public BuildKindAttribute(string label, BuildKind kinds)
+	{
+		Label = label;
+		Kinds = kinds;
+	}
 }

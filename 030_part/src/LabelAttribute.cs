@@ -8,4 +8,9 @@ using System;
 public class LabelAttribute : Attribute
 {
     public string Label { get; private set; }
+
+    public LabelAttribute(string label)
+    {
+        Label = label;
+    }
 }

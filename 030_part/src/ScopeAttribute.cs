@@ -11,4 +11,10 @@ public class ScopeAttribute : Attribute
     public string Scope { get; private set; }
 
     public bool IsEnabled { get; private set; }
+
+    public ScopeAttribute(string scope, bool isEnabled = true)
+    {
+        Scope = scope;
+        IsEnabled = isEnabled;
+    }
 }

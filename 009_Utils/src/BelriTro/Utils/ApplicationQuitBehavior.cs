@@ -9,10 +9,16 @@ namespace BelriTro.Utils
 		/// </summary>
 		private void OnApplicationQuit()
 		{
+			StartupHelper.Shutdown();
 		}
 
 		public static void SafeDestroyGameObject(GameObject gameObject)
 		{
+			if (StartupHelper.IsQuitting)
+			{
+				return;
+			}
+			Destroy(gameObject);
 		}
 	}
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// A camera layer that an effect can be begun on.
+/// </summary>
+public enum CameraLayer
+{
+}

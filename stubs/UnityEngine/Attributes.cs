@@ -1,0 +1,40 @@
+// Stand-in for the engine's serialization, inspector and start-up attributes.
+using System;
+
+namespace UnityEngine
+{
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class SerializeField : Attribute
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+	public abstract class PropertyAttribute : Attribute
+	{
+	}
+
+	public enum RuntimeInitializeLoadType
+	{
+		AfterSceneLoad = 0,
+		BeforeSceneLoad = 1,
+		AfterAssembliesLoaded = 2,
+		BeforeSplashScreen = 3,
+		SubsystemRegistration = 4
+	}
+
+	/// <summary>Marks a static method that EngineHost.Boot calls at start-up.</summary>
+	[AttributeUsage(AttributeTargets.Method)]
+	public class RuntimeInitializeOnLoadMethodAttribute : Attribute
+	{
+		public RuntimeInitializeLoadType loadType { get; set; }
+
+		public RuntimeInitializeOnLoadMethodAttribute() : this(RuntimeInitializeLoadType.AfterSceneLoad)
+		{
+		}
+
+		public RuntimeInitializeOnLoadMethodAttribute(RuntimeInitializeLoadType loadType)
+		{
+			this.loadType = loadType;
+		}
+	}
+}
