@@ -8,4 +8,8 @@ public class RejectionException : Exception {
 	[Token(Token = "0x4000001")]
 	[FieldOffset(Offset = "0x88")]
 	public readonly string ErrorText;
+
+	public RejectionException(string errorText) : base(errorText) {
+		ErrorText = errorText;
+	}
 }

@@ -1,5 +1,6 @@
 using System;
 using Il2CppDummyDll;
+using UnityEngine;
 
 public static partial class Animations
 {
@@ -12,30 +13,64 @@ public static partial class Animations
 
     // Methods
 
-    private static void Initialize() { }
+    /// <summary>
+    /// Builds the shared handles: idle (not started), ready (done) and failed (cancelled).
+    /// </summary>
+    private static void Initialize()
+    {
+        idleTask = new TaskHandle(() => 0f, () => false, () => false);
+        readyTask = new TaskHandle(() => 1f, () => false, () => false);
+        failedTask = new TaskHandle(() => 0f, () => false, () => true);
+        currentTask = idleTask;
+        lastTask = idleTask;
+    }
 
     /// <summary>
     /// The static task properties are get-only, so callers can read these shared handles but cannot
     /// replace them.
     /// </summary>
-    public static ITaskHandle CurrentTask { get; }
+    public static ITaskHandle CurrentTask => currentTask;
 
-    public static ITaskHandle LastTask { get; }
+    public static ITaskHandle LastTask => lastTask;
 
-    public static ITaskHandle IdleTask { get; }
+    public static ITaskHandle IdleTask => idleTask;
 
-    public static ITaskHandle ReadyTask { get; }
+    public static ITaskHandle ReadyTask => readyTask;
 
-    public static ITaskHandle FailedTask { get; }
+    public static ITaskHandle FailedTask => failedTask;
 
     /// <summary>
     /// Leaving easeType out passes default(EaseType), which is the enum's zero value.
     /// </summary>
-    public static ITaskHandle StartTween(float duration, EaseType easeType = default) { return null; }
+    public static ITaskHandle StartTween(float duration, EaseType easeType = default)
+    {
+        float start = Time.time;
+        Func<float> progress = () => duration > 0f ? Math.Min((Time.time - start) / duration, 1f) : 1f;
+        return Begin(new TaskHandle(progress, () => progress() < 1f, () => false));
+    }
 
-    public static ITaskHandle WaitUntil(Func<bool> condition) { return null; }
+    public static ITaskHandle WaitUntil(Func<bool> condition)
+    {
+        return Begin(new TaskHandle(() => condition() ? 1f : 0f, () => !condition(), () => false));
+    }
 
-    public static ITaskHandle AwaitPromise(IPromise promise) { return null; }
+    /// <summary>
+    /// Follows the promise: running while pending, done when fulfilled, cancelled when rejected.
+    /// </summary>
+    public static ITaskHandle AwaitPromise(IPromise2 promise)
+    {
+        return Begin(new TaskHandle(() => promise.IsFulfilled ? 1f : 0f, () => promise.IsPending, () => promise.IsRejected));
+    }
 
-    static Animations() { }
+    private static ITaskHandle Begin(ITaskHandle task)
+    {
+        lastTask = currentTask;
+        currentTask = task;
+        return task;
+    }
+
+    static Animations()
+    {
+        Initialize();
+    }
 }

@@ -4,10 +4,15 @@ public static partial class Bindings
 	/// Adapts a resolved Promise&lt;T&gt; into a CompletionPromise&lt;T&gt; through the OnResolved
 	/// override.
 	/// </summary>
-	private class BindingAdapter<T> : ThreadPromise<Promise<T>, CompletionPromise<T>>
+	private class BindingAdapter<T> : ThreadPromise<GenericPromise<T>, CompletionPromise<T>>
 	{
-		protected override void OnResolved(Promise<T> resolvedPromise)
+		public BindingAdapter(GenericPromise<T> pendingPromise, CompletionPromise<T> mainThreadPromise) : base(pendingPromise, mainThreadPromise)
 		{
+		}
+
+		protected override void OnResolved(GenericPromise<T> resolvedPromise)
+		{
+			resolvedPromise.Done(value => mainThreadPromise.Resolve(value)).Catch(mainThreadPromise.Reject);
 		}
 	}
 }

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
-public static class Bindings
+public static partial class Bindings
 {
     /// <summary>
     /// Holds both promise-backed and plain-action work behind one interface so a single pass can
@@ -11,57 +12,114 @@ public static class Bindings
 
     static Bindings()
     {
+        pendingHandles = new List<IPendingPromise>();
+        PlayerLoop.GetOrCreateSystem(PlayerLoop.LoopPhase.SchedulerUpdate).UpdateHandler.Add(ProcessPending);
+        Application.quitting += FlushMainThread;
     }
 
     /// <summary>
     /// Returns a Promise of the same type, so the call can sit at the end of a chain.
     /// </summary>
-    public static Promise<T> Forget<T>(this Promise<T> promise)
+    public static GenericPromise<T> Forget<T>(this GenericPromise<T> promise)
     {
-        return null;
+        return WrapPromise(promise);
     }
 
+    /// <summary>
+    /// Runs the callback on the main thread at the next frame.
+    /// </summary>
     public static void Forget(Action callback)
     {
+        lock (pendingHandles)
+        {
+            pendingHandles.Add(new ActionPromise(callback));
+        }
     }
 
-    private static Promise<T> WrapPromise<T>(Promise<T> promise)
+    private static GenericPromise<T> WrapPromise<T>(GenericPromise<T> promise)
     {
-        return null;
+        var adapter = new BindingAdapter<T>(promise, new CompletionPromise<T>());
+        lock (pendingHandles)
+        {
+            pendingHandles.Add(adapter);
+        }
+        return adapter.Promise;
     }
 
     private static void ReleaseHandle(IPendingPromise handle)
     {
+        lock (pendingHandles)
+        {
+            pendingHandles.Remove(handle);
+        }
     }
 
+    /// <summary>
+    /// Runs each frame on the main thread: completes each pending handle whose work has finished.
+    /// </summary>
     private static void ProcessPending()
     {
+        IPendingPromise[] handles;
+        lock (pendingHandles)
+        {
+            handles = pendingHandles.FindAll(handle => handle.IsCompleted).ToArray();
+        }
+        foreach (IPendingPromise handle in handles)
+        {
+            ReleaseHandle(handle);
+            try
+            {
+                handle.Complete();
+            }
+            catch (Exception e)
+            {
+                Debug.LogException(e);
+            }
+        }
     }
 
     private static void ClearPending()
     {
+        lock (pendingHandles)
+        {
+            pendingHandles.Clear();
+        }
     }
 
+    /// <summary>
+    /// At quit: hands over the work that has finished and drops the rest.
+    /// </summary>
     private static void FlushMainThread()
     {
+        ProcessPending();
+        ClearPending();
     }
 
     /// <summary>
     /// Used to bridge promise 
     /// </summary>
-    private abstract class ThreadPromise<TPromise, TMainThreadPromise> : IPendingPromise where TPromise : PromiseBase where TMainThreadPromise : TPromise
+    private abstract class ThreadPromise<TPromise, TMainThreadPromise> : IPendingPromise where TPromise : IPromise2 where TMainThreadPromise : TPromise
     {
         private readonly TPromise pendingPromise;
 
         protected readonly TMainThreadPromise mainThreadPromise;
 
+        protected ThreadPromise(TPromise pendingPromise, TMainThreadPromise mainThreadPromise)
+        {
+            this.pendingPromise = pendingPromise;
+            this.mainThreadPromise = mainThreadPromise;
+        }
+
         protected abstract void OnResolved(TPromise promise);
 
+        /// <summary>
+        /// The promise that settles on the main thread.
+        /// </summary>
         public TPromise Promise
         {
             get
             {
-                return default(TPromise);
+                return mainThreadPromise;
             }
         }
 
@@ -69,12 +127,13 @@ public static class Bindings
         {
             get
             {
-                return false;
+                return !pendingPromise.IsPending;
             }
         }
 
         public void Complete()
         {
+            OnResolved(pendingPromise);
         }
     }
 
@@ -85,16 +144,25 @@ public static class Bindings
     {
         private readonly Action callback;
 
+        public ActionPromise(Action callback)
+        {
+            this.callback = callback;
+        }
+
+        /// <summary>
+        /// A plain action has nothing to wait for.
+        /// </summary>
         public bool IsCompleted
         {
             get
             {
-                return false;
+                return true;
             }
         }
 
         public void Complete()
         {
+            callback();
         }
     }
 

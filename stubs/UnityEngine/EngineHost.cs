@@ -5,6 +5,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using UnityEngine.LowLevel;
+using UnityEngine.PlayerLoop;
 
 namespace UnityEngine
 {
@@ -22,6 +24,28 @@ namespace UnityEngine
 		private static readonly List<Coroutine> coroutines = new List<Coroutine>();
 
 		private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+
+		private static readonly Dictionary<Type, Action> engineSteps = new Dictionary<Type, Action>
+		{
+			{ typeof(UnityEngine.PlayerLoop.FixedUpdate.ScriptRunBehaviourFixedUpdate), () => SendToEnabled("FixedUpdate") },
+			{ typeof(Update.ScriptRunBehaviourUpdate), () => SendToEnabled("Update") },
+			{ typeof(Update.ScriptRunDelayedDynamicFrameRate), () => ResumeCoroutines(false) },
+			{ typeof(PreLateUpdate.ScriptRunBehaviourLateUpdate), () => SendToEnabled("LateUpdate") },
+			{ typeof(PostLateUpdate.FinishFrameRendering), () => ResumeCoroutines(true) }
+		};
+
+		/// <summary>The order in which the engine calls the start-up hooks.</summary>
+		private static readonly RuntimeInitializeLoadType[] loadOrder =
+		{
+			RuntimeInitializeLoadType.SubsystemRegistration,
+			RuntimeInitializeLoadType.AfterAssembliesLoaded,
+			RuntimeInitializeLoadType.BeforeSplashScreen,
+			RuntimeInitializeLoadType.BeforeSceneLoad,
+			RuntimeInitializeLoadType.AfterSceneLoad
+		};
+
+		/// <summary>The loop Tick runs; the game may insert systems of its own into it.</summary>
+		internal static PlayerLoopSystem CurrentLoop { get; set; } = DefaultLoop();
 
 		/// <summary>Set by Application.Quit: the host stops ticking after this frame.</summary>
 		public static bool QuitRequested { get; internal set; }
@@ -45,6 +69,7 @@ namespace UnityEngine
 			Time.Reset();
 			Application.Reset();
 			QuitRequested = false;
+			CurrentLoop = DefaultLoop();
 			Application.isPlaying = true;
 			var hooks = from assembly in assemblies
 				from type in assembly.GetTypes()
@@ -52,7 +77,7 @@ namespace UnityEngine
 				from method in type.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 				let attribute = method.GetCustomAttribute<RuntimeInitializeOnLoadMethodAttribute>()
 				where attribute != null
-				orderby attribute.loadType descending
+				orderby Array.IndexOf(loadOrder, attribute.loadType)
 				select method;
 			foreach (MethodInfo hook in hooks.ToList())
 			{
@@ -60,7 +85,10 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>One frame: Start, FixedUpdate, Update, coroutines, LateUpdate, end of frame, destroys.</summary>
+		/// <summary>
+		/// One frame: Start, then the player loop (FixedUpdate, Update, coroutines, LateUpdate, end of
+		/// frame, each followed by what the game inserted in its phase), then the destroys.
+		/// </summary>
 		public static void Tick()
 		{
 			Time.Advance(FrameTime);
@@ -75,16 +103,53 @@ namespace UnityEngine
 					}
 				}
 			}
-			SendToEnabled("FixedUpdate");
-			SendToEnabled("Update");
-			ResumeCoroutines(false);
-			SendToEnabled("LateUpdate");
-			ResumeCoroutines(true);
+			Run(CurrentLoop);
 			while (pendingDestroy.Count > 0)
 			{
 				Object obj = pendingDestroy[0];
 				pendingDestroy.RemoveAt(0);
 				DestroyNow(obj);
+			}
+		}
+
+		/// <summary>The engine's loop as it starts: each phase holds the engine's own steps.</summary>
+		internal static PlayerLoopSystem DefaultLoop()
+		{
+			return Node(null,
+				Node(typeof(Initialization)),
+				Node(typeof(EarlyUpdate)),
+				Node(typeof(UnityEngine.PlayerLoop.FixedUpdate), Node(typeof(UnityEngine.PlayerLoop.FixedUpdate.ScriptRunBehaviourFixedUpdate))),
+				Node(typeof(PreUpdate)),
+				Node(typeof(Update), Node(typeof(Update.ScriptRunBehaviourUpdate)), Node(typeof(Update.ScriptRunDelayedDynamicFrameRate))),
+				Node(typeof(PreLateUpdate), Node(typeof(PreLateUpdate.ScriptRunBehaviourLateUpdate))),
+				Node(typeof(PostLateUpdate), Node(typeof(PostLateUpdate.FinishFrameRendering))));
+		}
+
+		private static PlayerLoopSystem Node(Type type, params PlayerLoopSystem[] subSystems)
+		{
+			return new PlayerLoopSystem { type = type, subSystemList = subSystems };
+		}
+
+		private static void Run(PlayerLoopSystem system)
+		{
+			if (system.updateDelegate != null)
+			{
+				try
+				{
+					system.updateDelegate();
+				}
+				catch (Exception e)
+				{
+					Debug.LogException(e);
+				}
+			}
+			else if (system.type != null && engineSteps.TryGetValue(system.type, out Action step))
+			{
+				step();
+			}
+			foreach (PlayerLoopSystem subSystem in system.subSystemList ?? Array.Empty<PlayerLoopSystem>())
+			{
+				Run(subSystem);
 			}
 		}
 

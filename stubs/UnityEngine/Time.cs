@@ -7,11 +7,18 @@ namespace UnityEngine
 	{
 		private static readonly Stopwatch clock = Stopwatch.StartNew();
 
-		public static float time { get; internal set; }
+		private static double scaledClock;
+
+		private static double unscaledClock;
+
+		public static float time => (float)scaledClock;
 
 		public static float deltaTime { get; internal set; }
 
-		public static float unscaledTime { get; internal set; }
+		public static float unscaledTime => (float)unscaledClock;
+
+		/// <summary>Every frame of the stand-in is as long as the last, so the smoothed delta is the delta.</summary>
+		public static float smoothDeltaTime => deltaTime;
 
 		public static float unscaledDeltaTime { get; internal set; }
 
@@ -25,7 +32,8 @@ namespace UnityEngine
 
 		internal static void Reset()
 		{
-			time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
+			scaledClock = unscaledClock = 0d;
+			deltaTime = unscaledDeltaTime = 0f;
 			timeScale = 1f;
 			frameCount = 0;
 		}
@@ -34,9 +42,9 @@ namespace UnityEngine
 		{
 			frameCount++;
 			unscaledDeltaTime = step;
-			unscaledTime += step;
+			unscaledClock += step;
 			deltaTime = step * timeScale;
-			time += deltaTime;
+			scaledClock += deltaTime;
 		}
 	}
 }

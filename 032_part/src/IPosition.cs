@@ -1,0 +1,6 @@
+/// <summary>
+/// A position on an agent's path.
+/// </summary>
+public interface IPosition
+{
+}

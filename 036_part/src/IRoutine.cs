@@ -1,0 +1,7 @@
+/// <summary>
+/// A routine that can be waited for by another.
+/// </summary>
+public interface IRoutine
+{
+	bool IsFinished { get; }
+}
