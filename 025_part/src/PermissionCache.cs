@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Logger;
+using static Logger;
 using RecNet;
 using RecNet.Permissions;
 using BelriTro.Datastructures;

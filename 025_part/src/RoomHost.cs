@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Logger;
+using static Logger;
 using RecNet;
 using RecNet.Permissions;
 using BelriTro.Utilities;

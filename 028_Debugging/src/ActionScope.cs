@@ -12,10 +12,12 @@ public readonly struct ActionScope<T> : IDisposable
   public ActionScope(Action<T> action, T value, T initialValue)
   {
     _action = action;
-    _value = value;
+    _value = initialValue;
+    action(value);
   }
 
   public void Dispose()
   {
+    _action?.Invoke(_value);
   }
 }

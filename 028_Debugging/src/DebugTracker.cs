@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
+using System.Text;
 
 public static class DebugTracker
 {
@@ -30,6 +32,14 @@ public static class DebugTracker
 
   public static void Reset()
   {
+    _tracked.Clear();
+    _snapshot.Clear();
+    _alive.Clear();
+    _added.Clear();
+    _removed.Clear();
+    _checkpointLabel = null;
+    _enabled = true;
+    Caller = default(CallerInfo);
   }
 
   /// <summary>
@@ -39,29 +49,82 @@ public static class DebugTracker
   [Conditional("BELRITRO_DEBUG")]
   public static void Trace(object target)
   {
+    if (!_enabled || target == null)
+    {
+      return;
+    }
+    if (_tracked.Count >= MaxEntries)
+    {
+      _enabled = false;
+      UnityEngine.Debug.LogWarning("DebugTracker: " + MaxEntries + " objects traced; tracing stops until Reset.");
+      return;
+    }
+    Caller = default(CallerInfo);
+    StackFrame[] frames = new StackTrace(1, true).GetFrames();
+    for (int i = 0; i < frames.Length && i < MaxDepth; i++)
+    {
+      if (frames[i].GetFileName() != null && frames[i].GetMethod()?.DeclaringType != typeof(DebugTracker))
+      {
+        Caller = new CallerInfo(frames[i].GetFileLineNumber(), frames[i].GetFileColumnNumber(), frames[i].GetFileName());
+        break;
+      }
+    }
+    string label = target.GetType().FullName + (Caller.IsEmpty ? "" : " at " + Path.GetFileName(Caller.FilePath) + ":" + Caller.Line);
+    _tracked.Add(new TrackedEntry { Target = new WeakReference(target), Id = _tracked.Count + 1, Generation = GC.GetGeneration(target), Label = label });
   }
 
   [Conditional("BELRITRO_DEBUG")]
   public static void Checkpoint([Optional] string label)
   {
+    _alive.Clear();
+    _alive.AddRange(_tracked.FindAll(entry => entry.Target.IsAlive));
+    string since = _checkpointLabel == null ? "" : " since '" + _checkpointLabel + "'";
+    CompareLists(_alive, _snapshot, "DebugTracker checkpoint '" + label + "'" + since, false);
+    _snapshot.Clear();
+    _snapshot.AddRange(_alive);
+    _checkpointLabel = label;
   }
 
   [Conditional("BELRITRO_DEBUG")]
   public static void Flush()
   {
+    _alive.Clear();
+    _alive.AddRange(_tracked.FindAll(entry => entry.Target.IsAlive));
+    CompareLists(_alive, _snapshot, "DebugTracker flush", true);
+    Reset();
   }
+
 
   private static void CompareLists(List<TrackedEntry> current, List<TrackedEntry> previous, string header, bool verbose)
   {
+    _added.Clear();
+    _added.AddRange(current.FindAll(entry => !previous.Exists(old => old.Id == entry.Id)));
+    _removed.Clear();
+    _removed.AddRange(previous.FindAll(old => !current.Exists(entry => entry.Id == old.Id)));
+    var report = new StringBuilder(header).Append(": ").Append(current.Count).Append(" alive, ")
+      .Append(_added.Count).Append(" new, ").Append(_removed.Count).Append(" collected");
+    _added.ForEach(entry => report.AppendLine().Append("  + ").Append(FormatEntry(entry)));
+    _removed.ForEach(entry => report.AppendLine().Append("  - ").Append(FormatEntry(entry)));
+    if (verbose)
+    {
+      current.ForEach(entry => report.AppendLine().Append("  = ").Append(FormatEntry(entry)));
+    }
+    UnityEngine.Debug.Log(report.ToString());
   }
 
   private static string FormatEntry(TrackedEntry entry)
   {
-    return null;
+    return "#" + entry.Id + " " + entry.Label + " (gen " + entry.Generation + ")";
   }
 
   static DebugTracker()
   {
+    _tracked = new List<TrackedEntry>();
+    _snapshot = new List<TrackedEntry>();
+    _alive = new List<TrackedEntry>();
+    _added = new List<TrackedEntry>();
+    _removed = new List<TrackedEntry>();
+    _enabled = true;
   }
 
   private struct TrackedEntry
@@ -84,13 +147,20 @@ public static class DebugTracker
 
     public int Column;
 
+    private readonly string _filePath;
+
+    internal CallerInfo(int line, int column, string filePath)
+    {
+      Line = line;
+      Column = column;
+      _filePath = filePath;
+    }
+
     public bool IsEmpty
     {
       get
       {
-        bool e;
-        e = default(bool);
-        return e;
+        return _filePath == null && Line == 0 && Column == 0;
       }
     }
 
@@ -98,7 +168,7 @@ public static class DebugTracker
     {
       get
       {
-        return null;
+        return _filePath;
       }
     }
   }

@@ -7,26 +7,24 @@ public struct LoadResult
   /// </summary>
   internal LoadResult(in PackedValue value)
   {
-    _span = default(BufferSpan);
+    _span = new BufferSpan(value);
   }
 
   public bool IsSuccess()
   {
-    bool e;
-    e = default(bool);
-    return e;
+    return !_span.Value.IsEmpty;
   }
 
   public string Message
   {
     get
     {
-      return null;
+      return LogFilterParser.FormatFilter(_span.Value);
     }
   }
 
   public LoadResult Copy()
   {
-    return default(LoadResult);
+    return new LoadResult(_span.Value);
   }
 }

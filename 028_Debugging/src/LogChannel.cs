@@ -124,62 +124,178 @@ public struct LogChannel : IEquatable<LogChannel>
      public static readonly LogChannel Channel104;
 
     // Methods
-     internal LogChannel(PackedValue handle) : this() { }
+     internal LogChannel(PackedValue handle) : this() { Handle = handle; }
 
-     internal LogChannel(LogCategory category) : this() { }
+     internal LogChannel(LogCategory category) : this(ToPackedValue(category)) { }
 
-     public static LogChannel FromSource(LogCategory category) { return default(LogChannel); }
+     public static LogChannel FromSource(LogCategory category) { return new LogChannel(category); }
 
      /// <summary>
      /// Operands are passed with in, meaning by read-only reference, so the callee cannot reassign
      /// the caller's values.
      /// </summary>
-     public static LogChannel Combine(in LogChannel left, in LogChannel right) { return default(LogChannel); }
+     public static LogChannel Combine(in LogChannel left, in LogChannel right) { return new LogChannel(left.Handle | right.Handle); }
 
-     public static LogChannel Exclude(in LogChannel left, in LogChannel right) { return default(LogChannel); }
+     public static LogChannel Exclude(in LogChannel left, in LogChannel right) { return new LogChannel(left.Handle & ~right.Handle); }
 
-     public static LogChannel Intersect(in LogChannel left, in LogChannel right) { return default(LogChannel); }
+     public static LogChannel Intersect(in LogChannel left, in LogChannel right) { return new LogChannel(left.Handle & right.Handle); }
 
-     public static LogChannel Invert(in LogChannel channel) { return default(LogChannel); }
+     public static LogChannel Invert(in LogChannel channel) { return new LogChannel(~channel.Handle); }
 
-     public static bool IsSameAs(in LogChannel first, in LogChannel second) { return default(bool); }
+     public static bool IsSameAs(in LogChannel first, in LogChannel second) { return first.Handle.Equals(second.Handle); }
 
-     public static bool IsDifferentFrom(in LogChannel first, in LogChannel second) { return default(bool); }
+     public static bool IsDifferentFrom(in LogChannel first, in LogChannel second) { return !first.Handle.Equals(second.Handle); }
 
-     public bool Equals(LogChannel other) { return default(bool); }
+     public bool Equals(LogChannel other) { return Handle.Equals(other.Handle); }
 
-     public override bool Equals(object other) { return default(bool); }
+     public override bool Equals(object other) { return other is LogChannel channel && Equals(channel); }
 
      /// <summary>
      /// Must stay consistent with both Equals overloads. Channels that compare equal have to
      /// produce the same hash, or dictionary and set lookups will miss them.
      /// </summary>
-     public override int GetHashCode() { return default(int); }
+     public override int GetHashCode() { return Handle.GetHashCode(); }
 
-     public bool Contains(in LogChannel channel) { return default(bool); }
+     public bool Contains(in LogChannel channel) { return (Handle & channel.Handle).Equals(channel.Handle); }
 
-     public override string ToString() { return default(string); }
+     public override string ToString() { return LogFormatter.FormatMessage(this); }
 
-     public LoadResult GetFilter() { return default(LoadResult); }
+     public LoadResult GetFilter() { return new LoadResult(Handle); }
 
-     internal static string FormatMessage(string message, LogType logType, LogChannel channel, LogFlags flags) { return default(string); }
+     internal static string FormatMessage(string message, LogType logType, LogChannel channel, LogFlags flags) { return LogWriter.FormatLine(message, logType, channel, flags); }
 
-     public static LogChannel FromName(string name) { return default(LogChannel); }
+     public static LogChannel FromName(string name) { return new LogChannel(LogFilterParser.ParseFilter(name)); }
 
-     public string FormatPrefix(string message) { return default(string); }
+     public string FormatPrefix(string message) { return LogFormatter.FormatEntry(this, message); }
 
      /// <summary>
      /// logType is nullable, so callers may pass null for it as well as a LogType value.
      /// </summary>
-     public ValueTuple<LogChannel, string> PrepareLog(LogType? logType, string message, LogFlags flags) { return default(ValueTuple<LogChannel, string>); }
+     public ValueTuple<LogChannel, string> PrepareLog(LogType? logType, string message, LogFlags flags) { return LogFormatter.BuildSegment(this, logType, message, flags); }
 
-     private static PackedValue ToPackedValue(LogCategory category) { return default(PackedValue); }
+     private static PackedValue ToPackedValue(LogCategory category)
+     {
+         if (category == LogCategory.All)
+         {
+             return PackedValue.All;
+         }
+         return category >= LogCategory.Default && category < LogCategory.COUNT ? PackedValue.Of((int)category) : default(PackedValue);
+     }
 
      /// <summary>
      /// An explicit static constructor makes the static fields initialize at the first access to
      /// the type, not at an earlier point the runtime may choose.
+     /// Channel01 to Channel104 hold the members of LogCategory in the order it declares them.
      /// </summary>
-     static LogChannel() { }
+     static LogChannel()
+     {
+#pragma warning disable CS0612
+         Channel01 = FromSource(LogCategory.Default);
+         Channel02 = FromSource(LogCategory.Unity);
+         Channel03 = FromSource(LogCategory.Error);
+         Channel04 = FromSource(LogCategory.Warning);
+         Channel05 = FromSource(LogCategory.Debug);
+         Channel06 = FromSource(LogCategory.PUNNetworkManager);
+         Channel07 = FromSource(LogCategory.PhotonRpcs);
+         Channel08 = FromSource(LogCategory.PhotonCustomProperties);
+         Channel09 = FromSource(LogCategory.PhotonOwnership);
+         Channel10 = FromSource(LogCategory.PhotonNetworkInstantiate);
+         Channel11 = FromSource(LogCategory.PhotonCreateAndDestroy);
+         Channel12 = FromSource(LogCategory.PhotonNetwork);
+         Channel13 = FromSource(LogCategory.SynchronizedFields);
+         Channel14 = FromSource(LogCategory.UJect);
+         Channel15 = FromSource(LogCategory.RoomLoad);
+         Channel16 = FromSource(LogCategory.RecNet);
+         Channel17 = FromSource(LogCategory.ObjectModel);
+         Channel18 = FromSource(LogCategory.Metrics);
+         Channel19 = FromSource(LogCategory.RRCompilationPipeline);
+         Channel20 = FromSource(LogCategory.CircuitsV2DebugLogNode);
+         Channel21 = FromSource(LogCategory.CircuitsV2Reduce);
+         Channel22 = FromSource(LogCategory.CircuitsV2BelriTroIntegration);
+         Channel23 = FromSource(LogCategory.CircuitsV2Lifecycle);
+         Channel24 = FromSource(LogCategory.CircuitsV2Visualization);
+         Channel25 = FromSource(LogCategory.CircuitsV2Heat);
+         Channel26 = FromSource(LogCategory.CircuitsV2Memory);
+         Channel27 = FromSource(LogCategory.CircuitsV2CloudData);
+         Channel28 = FromSource(LogCategory.CircuitsV2Environments);
+         Channel29 = FromSource(LogCategory.CircuitsV2EventBus);
+         Channel30 = FromSource(LogCategory.CircuitsV2Graph);
+         Channel31 = FromSource(LogCategory.CircuitsV2Root);
+         Channel32 = FromSource(LogCategory.CircuitsV2State);
+         Channel33 = FromSource(LogCategory.CircuitsV2Errors);
+         Channel34 = FromSource(LogCategory.RoomReset);
+         Channel35 = FromSource(LogCategory.UgcWatchdog);
+         Channel36 = FromSource(LogCategory.AvatarRendering);
+         Channel37 = FromSource(LogCategory.HashCheck);
+         Channel38 = FromSource(LogCategory.ConvexHullGeneration);
+         Channel39 = FromSource(LogCategory.SpawnableToolInstantiate);
+         Channel40 = FromSource(LogCategory.BufferedEventHelper);
+         Channel41 = FromSource(LogCategory.BufferedEventHelperSendRecv);
+         Channel42 = FromSource(LogCategory.PhotonClient);
+         Channel43 = FromSource(LogCategory.RoomManager);
+         Channel44 = FromSource(LogCategory.QuestManager);
+         Channel45 = FromSource(LogCategory.RoomOperation);
+         Channel46 = FromSource(LogCategory.BigDataTrackedObject);
+         Channel47 = FromSource(LogCategory.LoadingScreen);
+         Channel48 = FromSource(LogCategory.PersistenceView);
+         Channel49 = FromSource(LogCategory.MakerPen);
+         Channel50 = FromSource(LogCategory.Autosave);
+         Channel51 = FromSource(LogCategory.Connectables);
+         Channel52 = FromSource(LogCategory.PlayerLoopInjector);
+         Channel53 = FromSource(LogCategory.Tags);
+         Channel54 = FromSource(LogCategory.ToxMod);
+         Channel55 = FromSource(LogCategory.Roles);
+         Channel56 = FromSource(LogCategory.BootSequence);
+         Channel57 = FromSource(LogCategory.SplitTesting);
+         Channel58 = FromSource(LogCategory.LANTARO);
+         Channel59 = FromSource(LogCategory.Amplitude);
+         Channel60 = FromSource(LogCategory.ArtAssets);
+         Channel61 = FromSource(LogCategory.GiftBox);
+         Channel62 = FromSource(LogCategory.RoomPermissions);
+         Channel63 = FromSource(LogCategory.NewPlayerChallenges);
+         Channel64 = FromSource(LogCategory.Localization);
+         Channel65 = FromSource(LogCategory.UgcLoc);
+         Channel66 = FromSource(LogCategory.MCluster);
+         Channel67 = FromSource(LogCategory.DebugSceneLoader);
+         Channel68 = FromSource(LogCategory.Patching);
+         Channel69 = FromSource(LogCategory.LogGameObjectAddComponentPatch);
+         Channel70 = FromSource(LogCategory.LogTransformSetPositionPatch);
+         Channel71 = FromSource(LogCategory.LogTransformSetRotationPatch);
+         Channel72 = FromSource(LogCategory.LogTransformSetLocalPositionPatch);
+         Channel73 = FromSource(LogCategory.LogTransformSetLocalRotationPatch);
+         Channel74 = FromSource(LogCategory.LogTransformSetLocalScalePatch);
+         Channel75 = FromSource(LogCategory.LogTransformSetParentPatch);
+         Channel76 = FromSource(LogCategory.LogGameObjectDestroyPatch);
+         Channel77 = FromSource(LogCategory.LogTaskCancelPatch);
+         Channel78 = FromSource(LogCategory.LogCancellationTokenSourceDisposePatch);
+         Channel79 = FromSource(LogCategory.ImageCompression);
+         Channel80 = FromSource(LogCategory.AutomationTesting);
+         Channel81 = FromSource(LogCategory.RRAssetDatabase);
+         Channel82 = FromSource(LogCategory.Economy);
+         Channel83 = FromSource(LogCategory.EconomyRRO);
+         Channel84 = FromSource(LogCategory.EconomyUGC);
+         Channel85 = FromSource(LogCategory.EconomyPlayer);
+         Channel86 = FromSource(LogCategory.EconomyCommerce);
+         Channel87 = FromSource(LogCategory.TachyonClient);
+         Channel88 = FromSource(LogCategory.Platform);
+         Channel89 = FromSource(LogCategory.Tools);
+         Channel90 = FromSource(LogCategory.Experience);
+         Channel91 = FromSource(LogCategory.BelriTroStudio);
+         Channel92 = FromSource(LogCategory.Art);
+         Channel93 = FromSource(LogCategory.Avatar);
+         Channel94 = FromSource(LogCategory.MobileHome);
+         Channel95 = FromSource(LogCategory.TrustAndSafety);
+         Channel96 = FromSource(LogCategory.Maker);
+         Channel97 = FromSource(LogCategory.Logic);
+         Channel98 = FromSource(LogCategory.Data);
+         Channel99 = FromSource(LogCategory.Lifecycle);
+         Channel100 = FromSource(LogCategory.Foundation);
+         Channel101 = FromSource(LogCategory.Audio);
+         Channel102 = FromSource(LogCategory.COUNT);
+         Channel103 = FromSource(LogCategory.None);
+         Channel104 = FromSource(LogCategory.All);
+#pragma warning restore CS0612
+     }
 
     // Nested Types
 

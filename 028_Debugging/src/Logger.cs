@@ -1,18 +1,20 @@
 using System;
 using System.Diagnostics;
 
-public static class Logger
+public class Logger
 {
-  private static Logger.ILogSink _sink;
+  private static Logger.ILogSink _sink = EventSinks.DefaultSink.Instance;
 
   [Conditional("BELRITRO_DEBUG")]
   public static void SetSink(Logger.ILogSink sink)
   {
+    _sink = sink;
   }
 
   [Conditional("BELRITRO_DEBUG")]
   public static void Write(string message, LogChannel3 channel = LogChannel3.General)
   {
+    _sink?.Log(channel, message);
   }
 
   /// <summary>
@@ -22,6 +24,10 @@ public static class Logger
   [Conditional("BELRITRO_DEBUG")]
   public static void StartScope(string name, ref IDisposable scope, LogChannel3 channel = LogChannel3.General)
   {
+    if (_sink != null)
+    {
+      scope = _sink.BeginScope(channel, name);
+    }
   }
 
   public interface ILogSink

@@ -5,7 +5,7 @@ public sealed class RefCounter
   /// <summary>
   /// Counts per id, keyed by the id passed to Increment and Decrement.
   /// </summary>
-  private readonly Dictionary<int, int> _counts;
+  private readonly Dictionary<int, int> _counts = new Dictionary<int, int>();
 
   private int _total;
 
@@ -13,24 +13,40 @@ public sealed class RefCounter
   {
     get
     {
-      int e;
-      e = default(int);
-      return e;
+      return _total;
     }
   }
 
   public void Increment(int id)
   {
+    _counts.TryGetValue(id, out int count);
+    _counts[id] = count + 1;
+    _total = ComputeCount();
   }
 
   public void Decrement(int id)
   {
+    if (_counts.TryGetValue(id, out int count))
+    {
+      if (count > 1)
+      {
+        _counts[id] = count - 1;
+      }
+      else
+      {
+        _counts.Remove(id);
+      }
+      _total = ComputeCount();
+    }
   }
 
   private int ComputeCount()
   {
-    int e;
-    e = default(int);
-    return e;
+    int total = 0;
+    foreach (int count in _counts.Values)
+    {
+      total += count;
+    }
+    return total;
   }
 }

@@ -11,14 +11,16 @@ public readonly struct ScopeGuard : IDisposable
 
   internal ScopeGuard(in LogChannel channel, bool enabled)
   {
-    _lease = default(ValueBuffer<LogPayload>.BufferLease);
+    _lease = enabled ? _buffer.Rent(new LogPayload(channel)) : default(ValueBuffer<LogPayload>.BufferLease);
   }
 
   static ScopeGuard()
   {
+    _buffer = new ValueBuffer<LogPayload>();
   }
 
   public void Dispose()
   {
+    _lease.Dispose();
   }
 }

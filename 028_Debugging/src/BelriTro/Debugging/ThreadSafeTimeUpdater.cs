@@ -4,8 +4,29 @@ namespace BelriTro.Debugging
 {
   public sealed class ThreadSafeTimeUpdater : MonoBehaviour
   {
+    private static volatile int frameCount;
+
+    private static volatile float realtimeSinceStartup;
+
+    /// <summary>
+    /// Time.frameCount as of the last frame, readable from any thread.
+    /// </summary>
+    public static int FrameCount => frameCount;
+
+    /// <summary>
+    /// Time.realtimeSinceStartup as of the last frame, readable from any thread.
+    /// </summary>
+    public static float RealtimeSinceStartup => realtimeSinceStartup;
+
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
+    private static void Initialize()
+    {
+      DontDestroyOnLoad(new GameObject(nameof(ThreadSafeTimeUpdater), typeof(ThreadSafeTimeUpdater)));
+    }
+
     private void Awake()
     {
+      Update();
     }
 
     /// <summary>
@@ -13,6 +34,8 @@ namespace BelriTro.Debugging
     /// </summary>
     private void Update()
     {
+      frameCount = Time.frameCount;
+      realtimeSinceStartup = Time.realtimeSinceStartup;
     }
   }
 }
