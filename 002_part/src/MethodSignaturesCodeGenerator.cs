@@ -23,6 +23,6 @@ public delegate void StringHandler(string text);
 /// <summary>
 /// Source passed by readonly reference; result is untyped and needs casting.
 /// </summary>
-public delegate object ResultFactory<T>(in T source);
+public delegate object ObjectResultFactory<T>(in T source);
 
 public delegate TResult ValueMapper<T, out TResult>(in T value);

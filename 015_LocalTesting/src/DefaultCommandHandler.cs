@@ -8,12 +8,16 @@ public sealed class DefaultCommandHandler : ObjectCommandHandler
 {
     protected override string GetRoutePath(int port)
     {
-        return null;
+        return "http://localhost:" + port + "/";
     }
 
+    /// <summary>
+    /// Answers that no handler serves the request's path.
+    /// </summary>
     protected override Task ProcessAsync(object command, HttpListenerContext context)
     {
-        return null;
+        context.Response.StatusCode = (int)HttpStatusCode.NotFound;
+        return Task.CompletedTask;
     }
 
     public DefaultCommandHandler()

@@ -11,6 +11,7 @@ public abstract class DelegateCommandHandler<TCommand> : HttpCommandHandler<TCom
 
     protected DelegateCommandHandler(Func<TCommand, HttpListenerContext, System.Threading.CancellationToken, Task> handler)
     {
+        this.handler = handler;
     }
 
     /// <summary>
@@ -18,6 +19,6 @@ public abstract class DelegateCommandHandler<TCommand> : HttpCommandHandler<TCom
     /// </summary>
     protected override Task ProcessAsync(TCommand command, HttpListenerContext context)
     {
-        return null;
+        return handler(command, context, ShutdownToken);
     }
 }

@@ -16,6 +16,6 @@ public sealed class LoadRoomHandler : DelegateCommandHandler<LoadRoomCommand>
 
     protected override string GetRoutePath(int port)
     {
-        return null;
+        return "http://localhost:" + port + "/load-room/";
     }
 }

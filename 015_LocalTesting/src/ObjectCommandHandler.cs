@@ -6,8 +6,8 @@ public abstract class ObjectCommandHandler : HttpCommandHandler<object>
     /// <summary>
     /// Fixes the command type to object, so subclasses receive the request without a typed payload.
     /// </summary>
-    protected override Task<object> ParseCommandAsync(HttpListenerContext context)
+    protected override async Task<object> ParseCommandAsync(HttpListenerContext context)
     {
-        return null;
+        return await ReadBodyAsync(context);
     }
 }

@@ -30,24 +30,40 @@ public class RotationSmoother
 
 	public void SetTarget(Quaternion target)
 	{
+		Target = target;
 	}
 
 	public void SnapTo(Quaternion target)
 	{
+		Target = target;
+		SetCurrent(target, true);
 	}
 
 	public void SetCurrent(Quaternion current, bool resetVelocity = false)
 	{
+		Current = current;
+		if (resetVelocity)
+		{
+			Speed = 0f;
+		}
 	}
 
 	public Quaternion Sample(float smoothTime, float deltaTime)
 	{
-		return default(Quaternion);
+		return Sample(smoothTime, float.PositiveInfinity, deltaTime);
 	}
 
 	public Quaternion Sample(float smoothTime, float maxSpeed, float deltaTime)
 	{
-		return default(Quaternion);
+		if (Quaternion.Angle(Current, Target) < Epsilon)
+		{
+			SnapTo(Target);
+			return Current;
+		}
+		float speed = Speed;
+		Current = SmoothDamp(Current, Target, ref speed, smoothTime, maxSpeed, deltaTime);
+		Speed = speed;
+		return Current;
 	}
 
 	/// <summary>
@@ -55,6 +71,9 @@ public class RotationSmoother
 	/// </summary>
 	private static Quaternion SmoothDamp(Quaternion current, Quaternion target, ref float speed, float smoothTime, float maxSpeed, float deltaTime)
 	{
-		return default(Quaternion);
+		// The angle left is damped toward zero; the rotation moves the matching share of the way.
+		float angle = Quaternion.Angle(current, target);
+		float left = Mathf.SmoothDamp(angle, 0f, ref speed, smoothTime, maxSpeed, deltaTime);
+		return Quaternion.Slerp(current, target, 1f - left / angle);
 	}
 }

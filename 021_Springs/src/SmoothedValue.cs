@@ -39,24 +39,40 @@ public abstract class SmoothedValue<T>
 
 	public void SetTarget(T target)
 	{
+		Target = target;
 	}
 
 	public void SnapTo(T target)
 	{
+		Target = target;
+		SetCurrent(target, true);
 	}
 
 	public void SetCurrent(T current, bool resetVelocity = false)
 	{
+		Current = current;
+		if (resetVelocity)
+		{
+			Velocity = default(T);
+		}
 	}
 
 	public T Sample(float smoothTime, float deltaTime)
 	{
-		return default(T);
+		return Sample(smoothTime, float.PositiveInfinity, deltaTime);
 	}
 
 	public T Sample(float smoothTime, float maxSpeed, float deltaTime)
 	{
-		return default(T);
+		if (HasReached(Current))
+		{
+			SnapTo(Target);
+			return Current;
+		}
+		T velocity = Velocity;
+		Current = SmoothDamp(Current, Target, ref velocity, smoothTime, maxSpeed, deltaTime);
+		Velocity = velocity;
+		return Current;
 	}
 
 	public abstract bool HasReached(T value);

@@ -26,9 +26,19 @@ public readonly struct ReadOnlyVersionedMap<TDeps, TData, TVersion> where TDeps 
     /// <param name="deps">Dependencies passed to each step</param>
     /// <param name="data">Data to resolve</param>
     /// <param name="version">Version the data was stored with</param>
-    public Outcome<TVersion, Empty> Resolve(TDeps deps, TData data, TVersion version)
+    public Result<TVersion, Empty> Resolve(TDeps deps, TData data, TVersion version)
     {
-        return default;
+        // Steps run in version order, each newer than the last, up to the latest version.
+        TVersion latest = deps.GetLatest();
+        while (deps.IsNewer(latest, version))
+        {
+            version = deps.GetNext(version);
+            if (Versions.TryGetValue(version, out ResultFactory<TDeps, TData> step) && step(deps, data).TryGetErr(out Empty error))
+            {
+                return Result<TVersion, Empty>.FromError(error);
+            }
+        }
+        return Result<TVersion, Empty>.FromValue(version);
     }
 
     /// <summary>

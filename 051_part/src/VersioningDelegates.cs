@@ -6,7 +6,7 @@
 /// <param name="deps">Dependencies passed to the step</param>
 /// <param name="data">Data the step works on</param>
 /// <returns>Outcome of the step</returns>
-public delegate Outcome<Ack, Empty> ResultFactory<TDeps, TData>(TDeps deps, TData data);
+public delegate Result<UnitValue, Empty> ResultFactory<TDeps, TData>(TDeps deps, TData data);
 
 /// <summary>
 /// The delegate for a step that does not require dependencies

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 public class LookupTable<TKey, TVal>
 {
 	/// <summary>
-	/// Values sit beside their key's hash code; lookups scan all entries comparing hashes only.
+	/// Values sit beside their key's hash code.
 	/// </summary>
-	internal readonly Dictionary<TKey, (TVal, int)> Entries;
+	internal readonly Dictionary<TKey, (TVal, int)> Entries = new Dictionary<TKey, (TVal, int)>();
 	private readonly int _capacity;
 	private int _count;
 
@@ -17,14 +17,12 @@ public class LookupTable<TKey, TVal>
 	{
 		int hash = key.GetHashCode();
 
-		// A hash match keeps the stored item: replace makes this throw, otherwise the call does
-		// nothing.
+		// An existing key keeps its stored item unless replace is set.
 		if(TryGetValue(key, out TVal _))
 		{
 			if(replace)
-				throw new System.Exception($"{nameof(LookupTable<TKey, TVal>.Add)} overwrote data for '{key}' with a different instance");
-			else
-				return;
+				Entries[key] = (item, hash);
+			return;
 		}
 
 
@@ -36,19 +34,9 @@ public class LookupTable<TKey, TVal>
 	}
 	public bool TryGetValue(TKey key, out TVal item)
 	{
-		int hash = key.GetHashCode();
-
-		foreach((_, (TVal iItem, int oHash)) in Entries)
-		{
-			if(hash == oHash)
-			{
-				item = iItem;
-				return true;
-			}
-		}
-
-		item = default(TVal);
-		return false;
+		bool found = Entries.TryGetValue(key, out (TVal, int) entry);
+		item = entry.Item1;
+		return found;
 	}
 
 	private void AddEntry(TKey key, TVal item, int hash)
@@ -75,12 +63,6 @@ public class LookupTable<TKey, TVal>
 	}
 	private bool ContainsEntry(TKey key)
 	{
-		int hash = key.GetHashCode();
-
-		foreach((_, (_, int oHash)) in Entries)
-			if(hash == oHash)
-				return true;
-
-		return false;
+		return Entries.ContainsKey(key);
 	}
 }

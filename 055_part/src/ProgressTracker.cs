@@ -11,10 +11,16 @@ public class ProgressTracker : IProgressSource
 	{
 		get
 		{
-			return 0f;
+			return commonProgress;
 		}
 		set
 		{
+			if (value == commonProgress)
+			{
+				return;
+			}
+			commonProgress = value;
+			ProgressChanged?.Invoke(value);
 		}
 	}
 }

@@ -101,19 +101,19 @@ public readonly struct Result<TOk, TErr> : IEquatable<Result<TOk, TErr>>
 		if(IsErr)
 			return Result<UOk, TErr>.FromError(Error);
 
-		return default(Result<UOk, TErr>);
+		return Result<UOk, TErr>.FromValue((UOk)(object)Value);
 	}
 	public Result<UOk, TErr> ConvertOk<UOk>()
 	{
 		if(IsErr)
 			return Result<UOk, TErr>.FromError(Error);
 
-		return default(Result<UOk, TErr>);
+		return Result<UOk, TErr>.FromValue((UOk)Convert.ChangeType(Value, typeof(UOk)));
 	}
 	public Result<TOk, UErr> CastErr<UErr>()
 	{
 		if(IsErr)
-			return Result<TOk, UErr>.FromError(default(UErr));
+			return Result<TOk, UErr>.FromError((UErr)(object)Error);
 
 		return Result<TOk, UErr>.FromValue(Value);
 	}
@@ -161,8 +161,8 @@ public readonly struct Result<TOk, TErr> : IEquatable<Result<TOk, TErr>>
 
 public static class ResultExtensions
 {
-	public static Result<TOk, TErr> WithOk<TOk, TErr>(this in Result<TOk, TErr> result, in TOk item) => result.IsOk ? Result<TOk, TErr>.FromValue(item) : default(Result<TOk, TErr>);
-	public static Result<UnitValue, TErr> WithUnitOk<TErr>(this in Result<UnitValue, TErr> result) => result.IsOk ? Result<UnitValue, TErr>.FromValue(UnitValue.Instance) : default(Result<UnitValue, TErr>);
+	public static Result<TOk, TErr> WithOk<TOk, TErr>(this in Result<TOk, TErr> result, in TOk item) => result.IsOk ? Result<TOk, TErr>.FromValue(item) : result;
+	public static Result<UnitValue, TErr> WithUnitOk<TErr>(this in Result<UnitValue, TErr> result) => result.IsOk ? Result<UnitValue, TErr>.FromValue(UnitValue.Instance) : result;
 	public static Result<TOk, TErr> WithErr<TOk, TErr>(this in Result<TOk, TErr> result, in TErr err) => Result<TOk, TErr>.FromError(err);
 
 

@@ -7,11 +7,11 @@ internal class ColorInterpolator : ValueTween<Color>
 {
 	protected override Color ReadValue()
 	{
-		return default(Color);
+		return Getter();
 	}
 
 	protected override Color Interpolate(Color from, Color to, float t)
 	{
-		return default(Color);
+		return Color.LerpUnclamped(from, to, t);
 	}
 }

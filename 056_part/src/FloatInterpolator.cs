@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// Supplies the read and blend steps that ValueTween needs for float values.
 /// </summary>
@@ -5,11 +7,11 @@ internal class FloatInterpolator : ValueTween<float>
 {
 	protected override float ReadValue()
 	{
-		return default(float);
+		return Getter();
 	}
 
 	protected override float Interpolate(float from, float to, float t)
 	{
-		return default(float);
+		return Mathf.LerpUnclamped(from, to, t);
 	}
 }

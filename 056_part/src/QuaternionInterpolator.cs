@@ -7,11 +7,11 @@ internal class QuaternionInterpolator : ValueTween<Quaternion>
 {
 	protected override Quaternion ReadValue()
 	{
-		return default(Quaternion);
+		return Getter();
 	}
 
 	protected override Quaternion Interpolate(Quaternion from, Quaternion to, float t)
 	{
-		return default(Quaternion);
+		return Quaternion.SlerpUnclamped(from, to, t);
 	}
 }

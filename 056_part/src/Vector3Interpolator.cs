@@ -7,11 +7,11 @@ internal class Vector3Interpolator : ValueTween<Vector3>
 {
 	protected override Vector3 ReadValue()
 	{
-		return default(Vector3);
+		return Getter();
 	}
 
 	protected override Vector3 Interpolate(Vector3 from, Vector3 to, float t)
 	{
-		return default(Vector3);
+		return Vector3.LerpUnclamped(from, to, t);
 	}
 }

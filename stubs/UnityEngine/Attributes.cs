@@ -13,6 +13,17 @@ namespace UnityEngine
 	{
 	}
 
+	/// <summary>Inspector hover text for a field; no behaviour here.</summary>
+	public class TooltipAttribute : PropertyAttribute
+	{
+		public readonly string tooltip;
+
+		public TooltipAttribute(string tooltip)
+		{
+			this.tooltip = tooltip;
+		}
+	}
+
 	public enum RuntimeInitializeLoadType
 	{
 		AfterSceneLoad = 0,

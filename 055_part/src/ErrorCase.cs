@@ -1,0 +1,7 @@
+public partial class ErrorCase<TErr>
+{
+	private ErrorCase(in TErr error)
+	{
+		Error = error;
+	}
+}

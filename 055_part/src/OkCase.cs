@@ -1,0 +1,7 @@
+public partial class OkCase<TOk>
+{
+	private OkCase(in TOk value)
+	{
+		Value = value;
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A tween's description, as ITween.ToTweenInfo gives it.
+/// </summary>
+public struct TweenInfo
+{
+}
