@@ -5,20 +5,29 @@ using System.Collections.Generic;
 /// </summary>
 public class KeyedStore<T>
 {
+	public KeyedStore(object context = null)
+	{
+		Context = context;
+		slots = new Dictionary<object, KeyedStore<T>.StoreSlot>();
+		comparer = EqualityComparer<T>.Default;
+	}
+
 	/// <summary>
-	/// The setter is protected, so only this class and subclasses can change Primary.
+	/// The setter is protected, so only this class and subclasses can change Primary. Primary is the
+	/// value added with the lowest index.
 	/// </summary>
 	public virtual T Primary {
 		get {
-			return default(T);
+			return primary;
 		}
 		protected set {
+			primary = value;
 		}
 	}
 
 	public bool IsEmpty {
 		get {
-			return false;
+			return slots.Count == 0;
 		}
 	}
 
@@ -29,27 +38,54 @@ public class KeyedStore<T>
 	/// </summary>
 	public bool TryAdd(T value, object key, int index)
 	{
-		return false;
+		if (slots.ContainsKey(key))
+		{
+			return false;
+		}
+		slots.Add(key, new KeyedStore<T>.StoreSlot { Index = index, Value = value });
+		UpdatePrimary();
+		return true;
 	}
 
 	public bool ContainsKey(object key)
 	{
-		return false;
+		return slots.ContainsKey(key);
 	}
 
 	public bool TryGet(object key, out T value)
 	{
-		value = default(T);
-		return false;
+		bool found = slots.TryGetValue(key, out KeyedStore<T>.StoreSlot slot);
+		value = slot.Value;
+		return found;
 	}
 
 	public void Reset()
 	{
+		slots.Clear();
+		UpdatePrimary();
 	}
 
+	/// <summary>
+	/// Returns true when Primary changed.
+	/// </summary>
 	private bool UpdatePrimary()
 	{
-		return false;
+		KeyedStore<T>.StoreSlot best = default(KeyedStore<T>.StoreSlot);
+		bool any = false;
+		foreach (KeyedStore<T>.StoreSlot slot in slots.Values)
+		{
+			if (!any || slot.Index < best.Index)
+			{
+				best = slot;
+				any = true;
+			}
+		}
+		if (comparer.Equals(primary, best.Value))
+		{
+			return false;
+		}
+		Primary = best.Value;
+		return true;
 	}
 
 	private readonly Dictionary<object, KeyedStore<T>.StoreSlot> slots;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 public static class ReportHelper
 {
@@ -7,9 +8,18 @@ public static class ReportHelper
 	/// </summary>
 	public static void Report(ReportSink sink, string message)
 	{
+		if (sink != null)
+		{
+			sink(message);
+		}
+		else
+		{
+			Debug.Log(message);
+		}
 	}
 
 	public static void Report(IEnumerable<object> items, string message)
 	{
+		Debug.Log(message + ": " + string.Join(", ", items));
 	}
 }

@@ -13,6 +13,12 @@ public class TimedSampleBuffer<T>
     private List<ComparablePair<float, T>> samples
         = new List<ComparablePair<float, T>>();
 
+    public TimedSampleBuffer(float startTime, float endTime)
+    {
+        StartTime = startTime;
+        EndTime = endTime;
+    }
+
     public int SampleCount => samples.Count;
 
     public bool TryAddSample(float time, T value)
@@ -128,6 +134,9 @@ public class ComparableValue<T1>
 {
     public readonly T1 Value;
 
+    public ComparableValue(T1 value)
+        => Value = value;
+
     public int CompareTo(ComparableValue<T1> other)
     {
         // A null other sorts before this instance, matching the usual IComparable convention.
@@ -155,6 +164,9 @@ public class ComparableTriple<T1, T2, T3>
     public readonly T1 First;
     public readonly T2 Second;
     public readonly T3 Third;
+
+    public ComparableTriple(T1 first, T2 second, T3 third)
+        => (First, Second, Third) = (first, second, third);
 
     /// <summary>
     /// Order is lexicographic: a later field is compared only when all earlier fields are equal.
@@ -203,6 +215,9 @@ public class ComparableQuad<T1, T2, T3, T4>
     public readonly T3 Third;
     public readonly T4 Fourth;
 
+    public ComparableQuad(T1 first, T2 second, T3 third, T4 fourth)
+        => (First, Second, Third, Fourth) = (first, second, third, fourth);
+
     public int CompareTo(ComparableQuad<T1, T2, T3, T4> other)
     {
         if(other == null) return 1;
@@ -249,6 +264,9 @@ public class ComparableQuintuple<T1, T2, T3, T4, T5>
     public readonly T3 Third;
     public readonly T4 Fourth;
     public readonly T5 Fifth;
+
+    public ComparableQuintuple(T1 first, T2 second, T3 third, T4 fourth, T5 fifth)
+        => (First, Second, Third, Fourth, Fifth) = (first, second, third, fourth, fifth);
 
     public int CompareTo(ComparableQuintuple<T1, T2, T3, T4, T5> other)
     {
@@ -297,6 +315,9 @@ public class ComparablePair<T1, T2>
 {
     public readonly T1 First;
     public readonly T2 Second;
+
+    public ComparablePair(T1 first, T2 second)
+        => (First, Second) = (first, second);
 
     /// <summary>
     /// Orders by First, then by Second. TimedSampleBuffer relies on this to sort samples by time,

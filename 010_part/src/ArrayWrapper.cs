@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -13,11 +14,11 @@ public readonly struct ArrayWrapper<T>
 
     public static ArrayWrapper<T> Empty() => default;
 
-    public ArrayWrapperEnumerator GetArrayEnumerator() => default;
+    public ArrayWrapperEnumerator GetArrayEnumerator() => ArrayWrapperEnumerator.Create(Items);
 
-    public T[] ToArray() => null;
+    public T[] ToArray() => Items == null ? Array.Empty<T>() : (T[])Items.Clone();
 
-    public override string ToString() => null;
+    public override string ToString() => "[" + (Items ?? Array.Empty<T>()).JoinToStringComma() + "]";
 
     /// <summary>
     /// Both Current properties are explicit interface implementations, so Current is readable only
@@ -28,7 +29,7 @@ public readonly struct ArrayWrapper<T>
         private readonly T[] array;
         private int index;
 
-        public readonly int Count => 0;
+        public readonly int Count => array?.Length ?? 0;
 
         /// <summary>
         /// Private, so instances come from Create, which takes only the array.
@@ -39,15 +40,17 @@ public readonly struct ArrayWrapper<T>
             this.index = index;
         }
 
-        public static ArrayWrapperEnumerator Create(T[] array) => default;
+        public static ArrayWrapperEnumerator Create(T[] array) => new ArrayWrapperEnumerator(array, -1);
 
-        readonly T IEnumerator<T>.Current => default;
+        public readonly ref T CurrentRef => ref array[index];
 
-        readonly object IEnumerator.Current => null;
+        readonly T IEnumerator<T>.Current => array[index];
 
-        public bool MoveNext() => false;
+        readonly object IEnumerator.Current => array[index];
 
-        public void Reset() { }
+        public bool MoveNext() => ++index < Count;
+
+        public void Reset() => index = -1;
 
         public void Dispose() { }
     }

@@ -7,9 +7,9 @@ internal static class EnumerableTextExtensions
     /// </summary>
     public static string JoinToStringComma<T>(
        this IEnumerable<T> toCycle) =>
-        null;
+        toCycle.JoinToString(", ");
 
     public static string JoinToString<T>(
        this IEnumerable<T> toCycle, string separator) =>
-        null;
+        string.Join(separator, toCycle);
 }

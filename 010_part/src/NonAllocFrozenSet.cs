@@ -20,10 +20,10 @@ public readonly struct ViewEnumerable<T, U> : IEnumerable<T> where U : ISequence
 
     System.Collections.Generic.IEnumerator<T>
         System.Collections.Generic.IEnumerable<T>.GetEnumerator() =>
-        null;
+        Source;
 
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() =>
-        null;
+        Source;
 
     #endregion
 }
@@ -31,5 +31,6 @@ public readonly struct ViewEnumerable<T, U> : IEnumerable<T> where U : ISequence
 public static class ViewEnumerableFactory<T>
 {
     public static ViewEnumerable<T, U> Wrap<U>(in U enumerator)
-        where U : ISequenceSource<T> => default;
+        where U : ISequenceSource<T> =>
+        new ViewEnumerable<T, U>(in enumerator);
 }

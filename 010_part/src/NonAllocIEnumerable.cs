@@ -17,10 +17,10 @@ public readonly struct EnumeratorWrapper<T, U> : IEnumerable<T>
 
     System.Collections.Generic.IEnumerator<T>
         System.Collections.Generic.IEnumerable<T>.GetEnumerator() =>
-        null;
+        Source;
 
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() =>
-        null;
+        Source;
 
     #endregion
 }
@@ -31,5 +31,6 @@ public static class EnumeratorWrapperFactory<T>
     /// U needs only IEnumerator&lt;T&gt;, so this accepts ordinary enumerators.
     /// </summary>
     public static EnumeratorWrapper<T, U> Wrap<U>(in U enumerator)
-        where U : IEnumerator<T> => default;
+        where U : IEnumerator<T> =>
+        new EnumeratorWrapper<T, U>(in enumerator);
 }

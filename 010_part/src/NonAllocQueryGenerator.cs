@@ -21,10 +21,10 @@ public readonly struct ReferenceEnumerable<T, U> : IEnumerable<T>
 
     System.Collections.Generic.IEnumerator<T>
         System.Collections.Generic.IEnumerable<T>.GetEnumerator() =>
-        null;
+        Source;
 
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() =>
-        null;
+        Source;
 
     #endregion
 }
@@ -32,5 +32,6 @@ public readonly struct ReferenceEnumerable<T, U> : IEnumerable<T>
 public static class ReferenceEnumerableFactory<T>
 {
     public static ReferenceEnumerable<T, U> Wrap<U>(in U enumerator)
-        where U : ISourceEnumerator<T> => default;
+        where U : ISourceEnumerator<T> =>
+        new ReferenceEnumerable<T, U>(in enumerator);
 }

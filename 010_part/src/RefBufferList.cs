@@ -9,21 +9,29 @@ public sealed class RefBufferList<T> : IDisposable, ICountable, IEnumerable<T>
 {
     private ChunkBuffer<T> buffer;
 
-    public int Count => 0;
+    public int Count => buffer.GetCount();
 
-    public static RefBufferList<T> CreateEmpty() => null;
+    public static RefBufferList<T> CreateEmpty() => new RefBufferList<T>();
 
-    public static RefBufferList<T> CreateWithCapacity(int capacity) => null;
+    public static RefBufferList<T> CreateWithCapacity(int capacity) =>
+        new RefBufferList<T> { buffer = new ChunkBuffer<T>(capacity) };
 
-    public void Dispose() { }
+    /// <summary>
+    /// Clears the items and lets the array go.
+    /// </summary>
+    public void Dispose()
+    {
+        buffer.Clear();
+        buffer = default;
+    }
 
-    public void Add(in T item) { }
+    public void Add(in T item) => buffer.Add(in item);
 
-    public void RemoveAt(int index) { }
+    public void RemoveAt(int index) => buffer.RemoveAt(index);
 
-    public ChunkBuffer<T>.Builder GetEnumerator() => default;
+    public ChunkBuffer<T>.Builder GetEnumerator() => buffer.CreateBuilder();
 
-    IEnumerator<T> IEnumerable<T>.GetEnumerator() => null;
+    IEnumerator<T> IEnumerable<T>.GetEnumerator() => GetEnumerator();
 
-    IEnumerator IEnumerable.GetEnumerator() => null;
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 }

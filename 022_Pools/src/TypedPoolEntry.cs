@@ -77,8 +77,8 @@ public class TypedPoolEntry<T> : PooledEntry where T : Component
 		{
 			Debug.LogError("Released objects must be deactivated: " + PrefabName);
 		}
-		// Exact type match only; a subclass of T is refused.
-		if (typeof(T) != component.GetType())
+		// Any T is taken back, subclasses too: a prefilled entry's T is Component.
+		if (!(component is T))
 		{
 			return false;
 		}
@@ -115,6 +115,7 @@ public class TypedPoolEntry<T> : PooledEntry where T : Component
 		// Parented under the pool, so instances share its lifetime, including DontDestroyOnLoad
 		// for GlobalPool.
 		T val = UnityEngine.Object.Instantiate(_original, _pool.transform);
+		_pool.TrackInstantiation(PrefabName);
 		PooledObject pooledObject = val.GetComponent<PooledObject>();
 		if (pooledObject == null)
 		{

@@ -15,9 +15,22 @@ namespace UnityEngine
 			Console.WriteLine("Warning: " + message);
 		}
 
+		public static void LogWarning(object message, Object context)
+		{
+			LogWarning(message);
+		}
+
 		public static void LogError(object message)
 		{
 			Console.Error.WriteLine("Error: " + message);
+		}
+
+		public static void Assert(bool condition)
+		{
+			if (!condition)
+			{
+				LogError("Assertion failed");
+			}
 		}
 
 		public static void LogException(Exception exception)

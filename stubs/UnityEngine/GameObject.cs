@@ -35,6 +35,13 @@ namespace UnityEngine
 
 		public GameObject gameObject => this;
 
+		public string tag { get; set; } = "Untagged";
+
+		public bool CompareTag(string tag)
+		{
+			return this.tag == tag;
+		}
+
 		public bool activeSelf => activeSelfValue;
 
 		public bool activeInHierarchy

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.JsonUtility: fills an object's serialized fields (public fields and
-// [SerializeField] privates, nested [Serializable] types, arrays and lists) from JSON.
+// [SerializeField] privates, nested [Serializable] types, arrays and lists) from JSON, then calls
+// OnAfterDeserialize on each ISerializationCallbackReceiver it filled.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,6 +37,7 @@ namespace UnityEngine
 					field.SetValue(target, Read(value, field.FieldType, field.GetValue(target)));
 				}
 			}
+			(target as ISerializationCallbackReceiver)?.OnAfterDeserialize();
 		}
 
 		private static IEnumerable<FieldInfo> SerializedFields(Type type)

@@ -122,6 +122,7 @@ namespace UnityEngine
 		{
 			var copy = new GameObject(source.name);
 			copy.activeSelfValue = source.activeSelf;
+			copy.tag = source.tag;
 			map[source] = copy;
 			map[source.transform] = copy.transform;
 			foreach (Component component in source.components)

@@ -11,6 +11,10 @@ public class ObjectPool : MonoBehaviour
 {
 	private readonly Dictionary<Component, PooledEntry> _entries = new Dictionary<Component, PooledEntry>();
 
+	private readonly Dictionary<string, int> _instantiations = new Dictionary<string, int>();
+
+	private bool _statsEnabled;
+
 	public T Acquire<T>(T original, Action<Component> withNewlySpawnedInstance = null) where T : Component
 	{
 		PooledEntry entry = GetOrCreateEntry(original);
@@ -87,15 +91,27 @@ public class ObjectPool : MonoBehaviour
 		return entry;
 	}
 
+	/// <summary>
+	/// While stats are enabled, counts and logs each instance made of the named prefab.
+	/// </summary>
 	public void TrackInstantiation(string name)
 	{
+		if (!_statsEnabled)
+		{
+			return;
+		}
+		_instantiations.TryGetValue(name, out int count);
+		_instantiations[name] = ++count;
+		Debug.Log($"<color=cyan>[ObjectPool]</color> Instantiated <color=yellow>'{name}'</color> {count} times");
 	}
 
 	public void EnableStats(bool enable)
 	{
+		_statsEnabled = enable;
 	}
 
 	public void ResetStats()
 	{
+		_instantiations.Clear();
 	}
 }

@@ -1,0 +1,34 @@
+// Stand-in for UnityEngine.Vector3: a point or direction in 3D, with the engine's exact math.
+using System;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public struct Vector3
+	{
+		public float x;
+
+		public float y;
+
+		public float z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		/// <summary>Interpolates from a to b; t is clamped to [0, 1].</summary>
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+		{
+			t = Math.Clamp(t, 0f, 1f);
+			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+		}
+
+		public override string ToString()
+		{
+			return $"({x:F2}, {y:F2}, {z:F2})";
+		}
+	}
+}
