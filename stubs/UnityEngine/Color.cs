@@ -1,6 +1,9 @@
-// Stand-in for UnityEngine.Color: an RGBA colour with the engine's math for what the game calls.
+// Stand-in for UnityEngine.Color: an RGBA colour with float channels.
+using System;
+
 namespace UnityEngine
 {
+	[Serializable]
 	public struct Color
 	{
 		public float r;
@@ -22,6 +25,18 @@ namespace UnityEngine
 		public static Color LerpUnclamped(Color a, Color b, float t)
 		{
 			return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
+		}
+
+		/// <summary>Interpolates from a to b channel by channel; t is clamped to [0, 1].</summary>
+		public static Color Lerp(Color a, Color b, float t)
+		{
+			t = Math.Clamp(t, 0f, 1f);
+			return LerpUnclamped(a, b, t);
+		}
+
+		public override string ToString()
+		{
+			return $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
 		}
 	}
 }

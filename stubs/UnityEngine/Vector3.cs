@@ -1,6 +1,9 @@
-// Stand-in for UnityEngine.Vector3: a 3D vector with the engine's math for what the game calls.
+// Stand-in for UnityEngine.Vector3: a point or direction in 3D, with the engine's exact math.
+using System;
+
 namespace UnityEngine
 {
+	[Serializable]
 	public struct Vector3
 	{
 		public float x;
@@ -19,6 +22,18 @@ namespace UnityEngine
 		public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t)
 		{
 			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+		}
+
+		/// <summary>Interpolates from a to b; t is clamped to [0, 1].</summary>
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+		{
+			t = Math.Clamp(t, 0f, 1f);
+			return LerpUnclamped(a, b, t);
+		}
+
+		public override string ToString()
+		{
+			return $"({x:F2}, {y:F2}, {z:F2})";
 		}
 	}
 }
