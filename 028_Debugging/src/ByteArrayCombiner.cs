@@ -11,6 +11,6 @@ public class ByteArrayCombiner {
 	[Token(Token = "0x6000210")]
 	[Address(RVA = "0x8AA350", Offset = "0x8A9150", VA = "0x1808AA350")]
 	public static string HashCombine(byte[] first, byte[] second) {
-		return default(string);
+		return ByteStringConverter.JoinBytesAsString(first, second);
 	}
 }
