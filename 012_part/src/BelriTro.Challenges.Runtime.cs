@@ -26,43 +26,71 @@ public class ChallengeList : RecordSet
 
     public int MaxCount
     {
-        get { return default; }
+        get { return requiredCount; }
     }
 
     public ChallengeList()
     {
+        Challenges2 = new List<Challenge>();
+        ChallengeIds = new List<int>();
     }
 
     protected override void OnCleared()
     {
+        Challenges2.Clear();
+        Reset();
     }
 
     private bool IsSatisfied()
     {
-        return default;
+        return CurrentCount >= requiredCount;
     }
 
     private float GetProgress()
     {
-        return default;
+        return requiredCount <= 0 ? 1f : Math.Min(1f, (float)CurrentCount / requiredCount);
     }
 
+    /// <summary>
+    /// An event counts when its kind is one of ChallengeIds, until the required count is reached.
+    /// </summary>
     protected override bool ValidateRequest(GameEvent gameEvent)
     {
-        return default;
+        if (gameEvent == null || IsSatisfied() || !ChallengeIds.Contains((int)gameEvent.EventType))
+        {
+            return false;
+        }
+        CurrentCount = ++progressCount;
+        lastValue = progressValue;
+        progressValue = GetProgress();
+        return true;
     }
 
     public override void Reset()
     {
+        CurrentCount = progressCount = 0;
+        progressValue = lastValue = 0f;
+        foreach (Challenge challenge in Challenges2)
+        {
+            challenge.Reset();
+        }
     }
 
     public override Dictionary<string, object> ToDictionary()
     {
-        return null;
+        return new Dictionary<string, object>
+        {
+            { "currentCount", CurrentCount },
+            { "requiredCount", requiredCount },
+            { "progress", progressValue }
+        };
     }
 
     protected override void LoadState(Dictionary<string, object> data)
     {
+        requiredCount = Convert.ToInt32(data["requiredCount"]);
+        CurrentCount = progressCount = Convert.ToInt32(data["currentCount"]);
+        progressValue = lastValue = GetProgress();
     }
 
     public override DataSource Metadata => default;
@@ -89,16 +117,20 @@ public class StatTracker : RecordSet
         /// </summary>
         public void FromDictionary(Dictionary<string, object> data)
         {
+            Amount = Convert.ToSingle(data["amount"]);
+            Data = data["data"] as Dictionary<string, object>;
         }
 
         public Dictionary<string, object> ToDictionary()
         {
-            return null;
+            return new Dictionary<string, object> { { "amount", Amount }, { "data", Data } };
         }
 
         public static StatEntry FromDictionary4(Dictionary<string, object> data)
         {
-            return default;
+            var entry = new StatEntry();
+            entry.FromDictionary(data);
+            return entry;
         }
     }
 
@@ -157,35 +189,109 @@ public class StatTracker : RecordSet
 
     public StatTracker()
     {
+        valueSelector = DefaultValueSelector;
+        entries = new List<StatEntry>();
+        TrackedChallenges = new List<Challenge>();
+        TrackedIds = new List<int>();
     }
 
     protected override void OnCleared()
     {
+        TrackedChallenges.Clear();
+        Reset();
     }
 
     public override void Reset()
     {
+        accumulatedValue = 0f;
+        hitCount = processedCount = 0;
+        entries.Clear();
     }
 
+    /// <summary>
+    /// The key an event is counted under: none for Count, else its attacker (the event's source),
+    /// its defender or its game.
+    /// </summary>
+    private object KeyOf(GameEvent gameEvent)
+    {
+        switch (StatType)
+        {
+            case StatKind.UniqueAttackerCount:
+                return gameEvent.Source.Id;
+            case StatKind.UniqueDefenderCount:
+                return gameEvent.GetValue("defender");
+            case StatKind.UniqueGameCount:
+                return gameEvent.GetValue("game");
+            default:
+                return null;
+        }
+    }
+
+    /// <summary>
+    /// An event of a tracked kind adds its value to the entry of its key (a new entry for a new
+    /// key). The stat is the number of such events for Count, else the number of keys.
+    /// </summary>
     protected override bool ValidateRequest(GameEvent gameEvent)
     {
-        return default;
+        processedCount++;
+        if (gameEvent == null || !TrackedIds.Contains((int)gameEvent.EventType))
+        {
+            return false;
+        }
+        object key = KeyOf(gameEvent);
+        float amount = valueSelector();
+        int index = entries.FindIndex(e => Equals(e.Data["key"], key));
+        StatEntry entry = index >= 0 ? entries[index] : new StatEntry { Data = new Dictionary<string, object> { { "key", key } } };
+        entry.Amount += amount;
+        entry.Payload = gameEvent;
+        if (index >= 0)
+        {
+            entries[index] = entry;
+        }
+        else
+        {
+            entries.Add(entry);
+        }
+        accumulatedValue += amount;
+        hitCount++;
+        return true;
     }
 
     public override ChallengeRules DefaultStyle => default;
 
     public override Dictionary<string, object> ToDictionary()
     {
-        return null;
+        return new Dictionary<string, object>
+        {
+            { "statType", (int)StatType },
+            { "resultKind", (int)ResultKind },
+            { "value", StatType == StatKind.Count ? hitCount : entries.Count },
+            { "hits", hitCount },
+            { "total", accumulatedValue },
+            { "entries", entries.ConvertAll(e => (object)e.ToDictionary()) }
+        };
     }
 
     protected override void LoadState(Dictionary<string, object> data)
     {
+        StatType = (StatKind)Convert.ToInt32(data["statType"]);
+        ResultKind = (ResultKind2)Convert.ToInt32(data["resultKind"]);
+        hitCount = Convert.ToInt32(data["hits"]);
+        accumulatedValue = Convert.ToSingle(data["total"]);
+        entries.Clear();
+        foreach (object entry in (IEnumerable<object>)data["entries"])
+        {
+            entries.Add(StatEntry.FromDictionary4((Dictionary<string, object>)entry));
+        }
     }
 
     public override DataSource Metadata => default;
 
+    /// <summary>
+    /// Each counted event is worth 1 unless a tracker picks another value.
+    /// </summary>
     static StatTracker()
     {
+        DefaultValueSelector = () => 1f;
     }
 }

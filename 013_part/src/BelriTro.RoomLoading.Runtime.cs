@@ -101,8 +101,8 @@ public interface IRecordStoreProvider
 
 public interface IDataSource<TGetDataArg, TData>
 {
-	Task<DataResponse<byte[], ErrorInfo>> FetchDataAsync(TGetDataArg argument, CancellationToken cancellationToken);
-	DataResponse<AssetWrapper<TData>, ErrorInfo> DecodeData(byte[] data);
+	Task<Result<byte[], ErrorInfo>> FetchDataAsync(TGetDataArg argument, CancellationToken cancellationToken);
+	Result<AssetWrapper<TData>, ErrorInfo> DecodeData(byte[] data);
 }
 
 

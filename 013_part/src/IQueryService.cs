@@ -9,5 +9,5 @@ public interface IQueryService
 	/// The response holds either a MainAsset or an ErrorInfo. The token cancels the search.
 	/// </summary>
 	[Token(Token = "0x60000D9")]
-	Task<DataResponse<MainAsset, ErrorInfo>> SearchAsync(string query, long ownerId, BundleCatalog.BundleInfo bundle, CancellationToken cancellationToken);
+	Task<Result<MainAsset, ErrorInfo>> SearchAsync(string query, long ownerId, BundleCatalog.BundleInfo bundle, CancellationToken cancellationToken);
 }

@@ -85,7 +85,7 @@ internal interface IRecordSource : IResourceHandle, IDisposable
 	IIdObserver Filter { [Token(Token = "0x600031C")] get; }
 
 	[Token(Token = "0x1700007E")]
-	IRoomSession Window { [Token(Token = "0x600031D")] get; }
+	IRoomScope Window { [Token(Token = "0x600031D")] get; }
 
 	[Token(Token = "0x1700007F")]
 	IRetryPolicy Counter { [Token(Token = "0x600031E")] get; }

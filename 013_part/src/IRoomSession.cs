@@ -5,7 +5,7 @@ using Il2CppDummyDll;
 /// Disposable session that is opened and closed explicitly. Scope exposes its ResponseEnvelopes.
 /// </summary>
 [Token(Token = "0x2000009")]
-internal interface IRoomSession : IMessageSink, IDisposable
+internal interface IRoomScope : IMessageSink, IDisposable
 {
 	[Token(Token = "0x17000001")]
 	ResponseEnvelopes Scope

@@ -27,33 +27,42 @@ public struct PoseTransform
         Scale = scale;
     }
 
+    /// <summary>
+    /// The pose second taken in the space of first: first.Matrix * second.Matrix.
+    /// </summary>
     public static PoseTransform Combine(PoseTransform first, PoseTransform second)
     {
-        return default(PoseTransform);
+        return new PoseTransform(first.Position + first.Rotation * (second.Position * first.Scale), first.Rotation * second.Rotation, first.Scale * second.Scale);
     }
 
     public static PoseTransform FromTuple((Vector3 position, Quaternion rotation, float scale) tuple)
     {
-        return default(PoseTransform);
+        return new PoseTransform(tuple.position, tuple.rotation, tuple.scale);
     }
 
+    /// <summary>
+    /// The pose of a TRS matrix; the scale is the length of its first axis.
+    /// </summary>
     public static PoseTransform FromMatrix(Matrix4x4 transformation)
     {
-        return default(PoseTransform);
+        return new PoseTransform(transformation.GetPosition(), transformation.rotation, transformation.lossyScale.x);
     }
 
-    public Matrix4x4 Matrix => default(Matrix4x4);
+    public Matrix4x4 Matrix => Matrix4x4.TRS(Position, Rotation, Vector3.one * Scale);
 
     public EventMetadata Placement => default(EventMetadata);
 
+    /// <summary>
+    /// This pose moved by matrix: FromMatrix(matrix * Matrix).
+    /// </summary>
     public PoseTransform ApplyMatrix(Matrix4x4 matrix)
     {
-        return default(PoseTransform);
+        return FromMatrix(matrix * Matrix);
     }
 
     public static PoseTransform FromPosition(Vector3 position)
     {
-        return default(PoseTransform);
+        return new PoseTransform(position, Quaternion.identity, DEFAULT_SCALE);
     }
 
     /// <summary>
@@ -62,7 +71,7 @@ public struct PoseTransform
     /// </summary>
     public readonly Frame ToFrame()
     {
-        return default(Frame);
+        return new Frame { Position = Position, Rotation = Rotation, Scale = Scale };
     }
 }
 
@@ -74,6 +83,6 @@ public static class TransformExtensions
     /// </summary>
     public static PoseTransform ToPose(this in Frame receiver)
     {
-        return default(PoseTransform);
+        return new PoseTransform(receiver.Position, receiver.Rotation, receiver.Scale);
     }
 }

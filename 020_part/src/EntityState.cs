@@ -19,7 +19,7 @@ public struct EntityState
 
     public IGraphMigrator Attributes;
 
-    public IRoomSession Gear;
+    public IReplicationSession Gear;
 
     public Wrapper<Modifier> Modifiers;
 
@@ -35,5 +35,8 @@ public struct EntityState
 
     public IPersistenceViewResolver Profile;
 
-    public bool IsAlive => false;
+    /// <summary>
+    /// Alive once loaded (it has its header) and while active.
+    /// </summary>
+    public bool IsAlive => IsActive && Meta != null;
 }

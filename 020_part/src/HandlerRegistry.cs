@@ -8,12 +8,27 @@ public class HandlerRegistry
     /// </summary>
     private static readonly ICommandHandler[] Handlers;
 
+    static HandlerRegistry()
+    {
+        Handlers = new ICommandHandler[]
+        {
+            new GuidMapHandler(), new RandomSeedHandler(), new PassthroughHandler(), new TimerHandler(),
+            new ReplyHandler(), new QueueHandler(), new ScriptHandler(), new FrameHandler(),
+            new ConnectionHandler(), new InputHandler(), new OutputHandler(), new LogHandler()
+        };
+    }
+
+    /// <summary>
+    /// Hands the item, with the id aliases to apply, to every handler.
+    /// </summary>
     public static void Attach(EntryItem item, Dictionary<Guid, Guid> aliases)
     {
+        Dispatch(new SessionState { Item = item, Aliases = aliases, Counters = new Dictionary<int, int>() });
     }
 
     public static void Configure(EntryItem item, IdentifierMap map)
     {
+        Attach(item, new Dictionary<Guid, Guid>(map.ReadOnlyEntries));
     }
 
     /// <summary>
@@ -22,5 +37,9 @@ public class HandlerRegistry
     /// </summary>
     public static void Dispatch(SessionState state)
     {
+        foreach (ICommandHandler handler in Handlers)
+        {
+            handler.Handle(state);
+        }
     }
 }

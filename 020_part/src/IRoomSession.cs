@@ -1,7 +1,7 @@
 using System;
 using Google.Protobuf;
 
-public interface IRoomSession : IDisposable
+public interface IReplicationSession : IDisposable
 {
     bool IsOpen { get; }
 

@@ -14,8 +14,14 @@ public class IdentifierMap
     {
         get
         {
-            return null;
+            return remapping;
         }
+    }
+
+    private IdentifierMap(Dictionary<Guid, Guid> remapping)
+    {
+        MapId = Guid.NewGuid();
+        this.remapping = remapping;
     }
 
     /// <summary>
@@ -23,17 +29,25 @@ public class IdentifierMap
     /// </summary>
     public static IdentifierMap FromReadOnly(IReadOnlyDictionary<Guid, Guid> viewIdRemapping)
     {
-        return null;
+        return FromPairs(viewIdRemapping);
     }
 
+    /// <summary>
+    /// Copies the pairs, so later changes to the source do not reach the map.
+    /// </summary>
     public static IdentifierMap FromPairs(IEnumerable<KeyValuePair<Guid, Guid>> viewIdRemapping)
     {
-        return null;
+        Dictionary<Guid, Guid> remapping = CreateDictionary();
+        foreach (KeyValuePair<Guid, Guid> pair in viewIdRemapping)
+        {
+            remapping[pair.Key] = pair.Value;
+        }
+        return new IdentifierMap(remapping);
     }
 
     private static Dictionary<Guid, Guid> CreateDictionary()
     {
-        return null;
+        return new Dictionary<Guid, Guid>();
     }
 
     /// <summary>
@@ -41,7 +55,11 @@ public class IdentifierMap
     /// </summary>
     public Guid ResolveId(in Guid viewId, bool newViewIsFallback)
     {
-        return default(Guid);
+        if (TryResolveId(viewId, out Guid newViewId))
+        {
+            return newViewId;
+        }
+        return newViewIsFallback ? Guid.NewGuid() : viewId;
     }
 
     /// <summary>
@@ -49,9 +67,6 @@ public class IdentifierMap
     /// </summary>
     public bool TryResolveId(in Guid oldViewId, out Guid newViewId)
     {
-        newViewId = default(Guid);
-        bool result;
-        result = default;
-        return result;
+        return remapping.TryGetValue(oldViewId, out newViewId);
     }
 }

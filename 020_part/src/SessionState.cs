@@ -15,8 +15,11 @@ public struct SessionState
     /// </summary>
     public Dictionary<Guid, Guid> Aliases;
 
+    /// <summary>
+    /// The id the alias map gives id, or id itself when it has none.
+    /// </summary>
     public Guid ResolveId(Guid id)
     {
-        return default(Guid);
+        return Aliases != null && Aliases.TryGetValue(id, out Guid alias) ? alias : id;
     }
 }

@@ -14,6 +14,15 @@ public sealed partial class IntWrapper : pb::IMessage<IntWrapper> {
   private int value_;
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public IntWrapper() {
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public IntWrapper(IntWrapper other) : this() {
+    value_ = other.value_;
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pb::MessageParser<IntWrapper> Parser { get { return _parser; } }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

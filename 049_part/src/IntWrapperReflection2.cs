@@ -7,10 +7,13 @@ using scg = global::System.Collections.Generic;
 
 public static class IntWrapperReflection2 {
   #region Descriptor
-  /// <summary>
-  /// Never assigned in the code shown, so Descriptor returns null unless it is set elsewhere.
-  /// </summary>
   private static pbr::FileDescriptor descriptor;
+
+  static IntWrapperReflection2() {
+    descriptor = DescriptorBuilder.Build("int_wrapper.proto", new pbr::FileDescriptor[0], 0,
+        new[] { DescriptorBuilder.Message("IntWrapper", DescriptorBuilder.Field("value", 1, pbr::FieldDescriptorProto.Types.Type.Int32)) },
+        new[] { new pbr::GeneratedClrTypeInfo(typeof(IntWrapper), IntWrapper.Parser, new[] { "Value" }, null, null, null, null) });
+  }
 
   public static pbr::FileDescriptor Descriptor {
     get {

@@ -15,6 +15,15 @@ public sealed partial class PayloadMessage2 : pb::IMessage<PayloadMessage2> {
   private TriangleMessage triangle_;
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public PayloadMessage2() {
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public PayloadMessage2(PayloadMessage2 other) : this() {
+    triangle_ = other.triangle_ != null ? other.triangle_.Clone() : null;
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pb::MessageParser<PayloadMessage2> Parser { get { return _parser; } }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -7,11 +7,16 @@ using scg = global::System.Collections.Generic;
 
 public static class PayloadReflection4 {
   #region Descriptor
-  /// <summary>
-  /// Never assigned in the code shown, so Descriptor returns null unless it is set elsewhere in
-  /// this partial class.
-  /// </summary>
   private static pbr::FileDescriptor descriptor;
+
+  /// <summary>
+  /// PayloadMessage2 is message 85 of its file; its field refers to ScaledSampleReflection's TriangleMessage.
+  /// </summary>
+  static PayloadReflection4() {
+    descriptor = DescriptorBuilder.Build("payload.proto", new[] { ScaledSampleReflection.Descriptor }, 85,
+        new[] { DescriptorBuilder.Message("PayloadMessage2", DescriptorBuilder.Field("triangle", 1, pbr::FieldDescriptorProto.Types.Type.Message, "TriangleMessage")) },
+        new[] { new pbr::GeneratedClrTypeInfo(typeof(PayloadMessage2), PayloadMessage2.Parser, new[] { "UnknownFields" }, null, null, null, null) });
+  }
 
   public static pbr::FileDescriptor Descriptor {
     get {

@@ -18,6 +18,18 @@ public sealed partial class ScaledSample : pb::IMessage<ScaledSample> {
   private TriangleMessage triangle_;
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public ScaledSample() {
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public ScaledSample(ScaledSample other) : this() {
+    firstValue_ = other.firstValue_;
+    secondValue_ = other.secondValue_;
+    ratio_ = other.ratio_;
+    triangle_ = other.triangle_ != null ? other.triangle_.Clone() : null;
+  }
+
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pb::MessageParser<ScaledSample> Parser { get { return _parser; } }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -60,5 +60,30 @@ namespace UnityEngine
 			float length = MathF.Sqrt(Dot(q, q));
 			return length < kEpsilon ? q : new Quaternion(q.x / length, q.y / length, q.z / length, q.w / length);
 		}
+
+		public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
+
+		/// <summary>The rotation rhs followed by lhs.</summary>
+		public static Quaternion operator *(Quaternion lhs, Quaternion rhs)
+		{
+			return new Quaternion(
+				lhs.w * rhs.x + lhs.x * rhs.w + lhs.y * rhs.z - lhs.z * rhs.y,
+				lhs.w * rhs.y + lhs.y * rhs.w + lhs.z * rhs.x - lhs.x * rhs.z,
+				lhs.w * rhs.z + lhs.z * rhs.w + lhs.x * rhs.y - lhs.y * rhs.x,
+				lhs.w * rhs.w - lhs.x * rhs.x - lhs.y * rhs.y - lhs.z * rhs.z);
+		}
+
+		/// <summary>Rotates a point (the engine's formula).</summary>
+		public static Vector3 operator *(Quaternion rotation, Vector3 point)
+		{
+			float x = rotation.x * 2f, y = rotation.y * 2f, z = rotation.z * 2f;
+			float xx = rotation.x * x, yy = rotation.y * y, zz = rotation.z * z;
+			float xy = rotation.x * y, xz = rotation.x * z, yz = rotation.y * z;
+			float wx = rotation.w * x, wy = rotation.w * y, wz = rotation.w * z;
+			return new Vector3(
+				(1f - (yy + zz)) * point.x + (xy - wz) * point.y + (xz + wy) * point.z,
+				(xy + wz) * point.x + (1f - (xx + zz)) * point.y + (yz - wx) * point.z,
+				(xz - wy) * point.x + (yz + wx) * point.y + (1f - (xx + yy)) * point.z);
+		}
 	}
 }

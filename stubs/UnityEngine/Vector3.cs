@@ -35,5 +35,19 @@ namespace UnityEngine
 		{
 			return $"({x:F2}, {y:F2}, {z:F2})";
 		}
+
+		public static Vector3 one => new Vector3(1f, 1f, 1f);
+
+		public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator *(Vector3 a, float d)
+		{
+			return new Vector3(a.x * d, a.y * d, a.z * d);
+		}
 	}
 }

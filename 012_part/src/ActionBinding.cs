@@ -1,0 +1,6 @@
+/// <summary>
+/// The optional value of an IOptionalValueProvider.
+/// </summary>
+public struct ActionBinding
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A record's metadata (RecordSet.Metadata). The records give none.
+/// </summary>
+public class DataSource
+{
+}

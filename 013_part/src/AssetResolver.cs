@@ -1,0 +1,6 @@
+/// <summary>
+/// Resolves the assets of a room. Only named in signatures here.
+/// </summary>
+public class AssetResolver
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Settings of the autosave service. Only named in signatures here.
+/// </summary>
+public class AutosaveOptions
+{
+}

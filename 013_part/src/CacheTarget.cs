@@ -1,0 +1,6 @@
+/// <summary>
+/// The target of a cached request. Only named in signatures here.
+/// </summary>
+public class CacheTarget
+{
+}

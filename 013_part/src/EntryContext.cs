@@ -1,0 +1,6 @@
+/// <summary>
+/// An entry of a room's record index. Only named in signatures here.
+/// </summary>
+public class EntryContext
+{
+}

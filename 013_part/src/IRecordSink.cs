@@ -1,0 +1,6 @@
+/// <summary>
+/// Receives room records. Only named in signatures here.
+/// </summary>
+internal interface IRecordSink
+{
+}

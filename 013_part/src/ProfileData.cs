@@ -1,0 +1,6 @@
+/// <summary>
+/// A player profile. Only named in signatures here.
+/// </summary>
+public class ProfileData
+{
+}

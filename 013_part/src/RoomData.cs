@@ -1,0 +1,6 @@
+/// <summary>
+/// The data of a room being loaded. Only named in signatures here.
+/// </summary>
+public class RoomData
+{
+}

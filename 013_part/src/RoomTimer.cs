@@ -1,0 +1,6 @@
+/// <summary>
+/// A timer kept in a session's history. Only named in signatures here.
+/// </summary>
+public class RoomTimer
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The client a room is loaded for.
+/// </summary>
+public interface IClientIdentity
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Options of a graph's pre-initialization migration.
+/// </summary>
+public class MigrationOptions
+{
+}

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// The answer an item takes from the view SourceId.
+/// </summary>
+public class ResponsePayload
+{
+	public Guid SourceId;
+
+	public CommandResponse Command;
+}

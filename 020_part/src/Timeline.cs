@@ -1,0 +1,6 @@
+/// <summary>
+/// An entity's schedule (EntityState.Schedule). Only named in a field here.
+/// </summary>
+public class Timeline
+{
+}
