@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using Unity.Collections;
 using Unity;
+using Unity.Entities;
 
 /// <summary>
 /// A fixed-capacity set of bits indexed by integer position, backed by native memory that the owner
@@ -23,30 +24,51 @@ internal struct BitSet : IDisposable
 	/// </summary>
 	public static BitSet Create(int capacity, NativeArray<int> indices)
 	{
-		return default(BitSet);
+		BitSet set = new BitSet(capacity);
+		for (int i = 0; i < indices.Length; i++)
+		{
+			set.SetBit(indices[i], true);
+		}
+		return set;
 	}
 
 	public bool IsSet(int index)
 	{
-		return false;
+		return this.bits.IsSet(index);
 	}
 
 	public void SetBit(int index, bool value)
 	{
+		this.bits.Set(index, value);
 	}
 
 	public bool ContainsAll(Entity[] entities)
 	{
-		return false;
+		foreach (Entity entity in entities)
+		{
+			if (!IsSet(entity.Index))
+			{
+				return false;
+			}
+		}
+		return true;
 	}
 
 	public bool ContainsAny(Entity[] entities)
 	{
+		foreach (Entity entity in entities)
+		{
+			if (IsSet(entity.Index))
+			{
+				return true;
+			}
+		}
 		return false;
 	}
 
 	public void Dispose()
 	{
+		this.bits.Dispose();
 	}
 
 	private NativeBitArray bits;

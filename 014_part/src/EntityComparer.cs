@@ -8,10 +8,11 @@ internal struct EntityComparer : IComparer<ChangeEntry>
 {
 	public int Compare(ChangeEntry x, ChangeEntry y)
 	{
-		return 0;
+		return x.Entity.CompareTo(y.Entity);
 	}
 
 	public static void SortEntities(NativeList<ChangeEntry> entries)
 	{
+		entries.Sort(default(EntityComparer));
 	}
 }

@@ -1,4 +1,5 @@
 using Unity.Collections;
+using Unity.Jobs;
 
 [Options]
 internal class FixedStringProcessor : ValueHandlerBase<FixedString64Bytes>
@@ -8,5 +9,6 @@ internal class FixedStringProcessor : ValueHandlerBase<FixedString64Bytes>
 	/// </summary>
 	public override void Handle(ExecutionContext context, JobHandle jobHandle)
 	{
+		base.Handle(context, jobHandle);
 	}
 }

@@ -1,3 +1,5 @@
+using Unity.Jobs;
+
 [Options]
 internal class FloatProcessor : ValueHandlerBase<float>
 {
@@ -6,5 +8,6 @@ internal class FloatProcessor : ValueHandlerBase<float>
 	/// </summary>
 	public override void Handle(ExecutionContext context, JobHandle jobHandle)
 	{
+		base.Handle(context, jobHandle);
 	}
 }

@@ -1,4 +1,5 @@
 using Unity.Collections;
+using Unity.Entities;
 using UnityEngine;
 
 internal struct NativeListFactory
@@ -8,11 +9,20 @@ internal struct NativeListFactory
 	/// </summary>
 	public static NativeList<int> CreateIndexList(World world, EntityRef root)
 	{
-		return default(NativeList<int>);
+		NativeList<int> indices = new NativeList<int>(Allocator.Temp);
+		for (int i = 0; i < world.EntityCount; i++)
+		{
+			Entity entity = world.GetEntity(i);
+			if (IsConfigEntity(entity, world) && world.HPFPIPGNFLK<ComponentConfig>(entity).Owner == root.Entity)
+			{
+				indices.Add(i);
+			}
+		}
+		return indices;
 	}
 
 	private static bool IsConfigEntity(Entity entity, World world)
 	{
-		return false;
+		return world.HasComponent<ComponentConfig>(entity);
 	}
 }

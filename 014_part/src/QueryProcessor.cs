@@ -1,3 +1,6 @@
+using Unity.Entities;
+using Unity.Jobs;
+
 [ProcessorOptions]
 internal sealed class QueryProcessor : ProcessorBase, IMatcher, IComponent
 {

@@ -1,4 +1,5 @@
 using System;
+using Unity.Entities;
 
 /// <summary>
 /// Tracks one component of one entity and raises Changed when its observer reports a change.
@@ -7,11 +8,23 @@ public class Subscription : ExecutionContext, IDisposable
 {
 	public event Action Changed;
 
+	/// <summary>
+	/// Tracks, on the config entity's owner, the component its ComponentConfig names.
+	/// </summary>
+	public Subscription(World world, Entity configEntity)
+	{
+		this.world = world;
+		this.entity = configEntity;
+		this.entityRef = new EntityRef(world, Config.Owner);
+		Subscribe(OnObserverChanged);
+		this.isActive = true;
+	}
+
 	public string Label
 	{
 		get
 		{
-			return null;
+			return Config.Label;
 		}
 	}
 
@@ -19,7 +32,7 @@ public class Subscription : ExecutionContext, IDisposable
 	{
 		get
 		{
-			return false;
+			return isActive;
 		}
 	}
 
@@ -27,7 +40,7 @@ public class Subscription : ExecutionContext, IDisposable
 	{
 		get
 		{
-			return default(ComponentConfig);
+			return world.HPFPIPGNFLK<ComponentConfig>(entity);
 		}
 	}
 
@@ -35,7 +48,7 @@ public class Subscription : ExecutionContext, IDisposable
 	{
 		get
 		{
-			return null;
+			return Config.ComponentType;
 		}
 	}
 
@@ -44,18 +57,32 @@ public class Subscription : ExecutionContext, IDisposable
 	/// </summary>
 	private void OnObserverChanged(Sender sender, EventKind kind, Observer previous, Observer current)
 	{
+		if (isActive && previous != current)
+		{
+			Changed?.Invoke();
+		}
 	}
 
 	public void Subscribe(Listener listener)
 	{
+		world.AddListener(entityRef.Entity, ComponentType, listener);
 	}
 
+	/// <summary>
+	/// Stops this subscription hearing of the component the observer records.
+	/// </summary>
 	public void Unsubscribe(Observer observer)
 	{
+		world.RemoveListener(observer.Entity, observer.ComponentType, OnObserverChanged);
 	}
 
 	public void Dispose()
 	{
+		if (isActive)
+		{
+			isActive = false;
+			world.RemoveListener(entityRef.Entity, ComponentType, OnObserverChanged);
+		}
 	}
 
 	private readonly Entity entity;

@@ -1,3 +1,7 @@
+using System;
+using Unity.Entities;
+using Unity.Jobs;
+
 /// <summary>
 /// Base for systems that declare the component types they read and write, so a scheduler can order
 /// them.
@@ -8,7 +12,7 @@ internal abstract class SystemBase : IEntitySystem, IComponent
 	{
 		get
 		{
-			return null;
+			return readTypes;
 		}
 	}
 
@@ -16,7 +20,7 @@ internal abstract class SystemBase : IEntitySystem, IComponent
 	{
 		get
 		{
-			return null;
+			return writeTypes;
 		}
 	}
 
@@ -26,8 +30,14 @@ internal abstract class SystemBase : IEntitySystem, IComponent
 
 	public abstract void Execute(ExecutionContext context, World world, EntityRef root, JobHandle jobHandle);
 
+	/// <summary>
+	/// Takes the system into a scheduler: its read and write sets come from its input and output
+	/// types.
+	/// </summary>
 	public void Attach(EntityQuery query)
 	{
+		readTypes = Array.ConvertAll(InputTypes, type => type.Entity);
+		writeTypes = Array.ConvertAll(OutputTypes, type => type.Entity);
 	}
 
 	/// <summary>
@@ -40,6 +50,7 @@ internal abstract class SystemBase : IEntitySystem, IComponent
 
 	protected static void WriteComponent<T>(World world, Entity entity, T value) where T : struct
 	{
+		world.SetComponent(entity, value);
 	}
 
 	private Entity[] readTypes;

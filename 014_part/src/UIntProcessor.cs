@@ -1,3 +1,5 @@
+using Unity.Jobs;
+
 [Options]
 internal class UIntProcessor : ValueHandlerBase<uint>
 {
@@ -6,5 +8,6 @@ internal class UIntProcessor : ValueHandlerBase<uint>
 	/// </summary>
 	public override void Handle(ExecutionContext context, JobHandle jobHandle)
 	{
+		base.Handle(context, jobHandle);
 	}
 }

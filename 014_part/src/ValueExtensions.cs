@@ -1,10 +1,12 @@
-public static class ValueExtensions
+using Unity.Entities;
+
+public static partial class ValueExtensions
 {
 	/// <summary>
 	/// Reports whether the entity holds no value.
 	/// </summary>
 	public static bool IsEmpty(this Entity entity)
 	{
-		return false;
+		return entity == Entity.Null;
 	}
 }

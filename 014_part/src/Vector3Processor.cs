@@ -1,3 +1,4 @@
+using Unity.Jobs;
 using UnityEngine;
 
 [Options]
@@ -8,5 +9,6 @@ internal class Vector3Processor : ValueHandlerBase<Vector3>
 	/// </summary>
 	public override void Handle(ExecutionContext context, JobHandle jobHandle)
 	{
+		base.Handle(context, jobHandle);
 	}
 }

@@ -2,5 +2,5 @@
 /// Runs in the InitReferences phase, value 2 of InitPhase.
 /// </summary>
 public interface IReferenceInitializer {
-    void InitReferences(IServiceDescriptor context);
+    void InitReferences(ReferenceRegistry context);
 }

@@ -15,7 +15,7 @@ public interface IDataContext : IDisposable
 
     Type ItemType { get; }
 
-    void Read(StoreKey key);
+    StoreValue Read(StoreKey key);
 
     void Write(StoreValue value);
 }

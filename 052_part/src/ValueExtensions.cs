@@ -1,26 +1,28 @@
 using System;
 
-public static class ValueExtensions
+public static partial class ValueExtensions
 {
     /// <summary>
     /// Struct and enum constraints keep reference types out of these helpers.
     /// </summary>
     public static T GetStruct<T>(this IDataContext context) where T : struct
     {
-        return default(T);
+        return context.Read(new StoreKey(typeof(T))).Value is T value ? value : default(T);
     }
 
     public static void SetStruct<T>(this IDataContext context, T value) where T : struct
     {
+        context.Write(new StoreValue(value));
     }
 
     public static T GetEnum<T>(this IDataContext context) where T : Enum
     {
-        return default(T);
+        return context.Read(new StoreKey(typeof(T))).Value is T value ? value : default(T);
     }
 
     public static void SetEnum<T>(this IDataContext context, T value) where T : Enum
     {
+        context.Write(new StoreValue(value));
     }
 
     /// <summary>
@@ -28,10 +30,11 @@ public static class ValueExtensions
     /// </summary>
     public static Enum GetEnum(this IDataContext context)
     {
-        return null;
+        return (Enum)context.Read(new StoreKey(context.ItemType)).Value;
     }
 
     public static void SetEnumValue(this IDataContext context, Enum value)
     {
+        context.Write(new StoreValue(value));
     }
 }

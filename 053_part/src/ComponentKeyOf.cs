@@ -17,6 +17,6 @@ public struct ComponentKeyOf<T>
 
 	public static ComponentKey ToComponentKey(ComponentKeyOf<T> key)
 	{
-		return default(ComponentKey);
+		return new ComponentKey(key.ComponentType, key.Name);
 	}
 }

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using Unity.Entities;
 
 /// <summary>
 /// Read-only view: the backing list is readonly and the indexer has only a getter.
@@ -8,11 +9,19 @@ public class EntityItemCollection : ComponentBase, IEnumerable<ComponentType>, I
 {
 	private readonly List<ComponentType> items;
 
+	/// <summary>
+	/// The component types of the layouts, each once, in the order first seen.
+	/// </summary>
+	public EntityItemCollection(IEnumerable<IChunkLayout> layouts)
+	{
+		items = BuildItems(layouts);
+	}
+
 	public int Count
 	{
 		get
 		{
-			return 0;
+			return items.Count;
 		}
 	}
 
@@ -20,18 +29,29 @@ public class EntityItemCollection : ComponentBase, IEnumerable<ComponentType>, I
 	{
 		get
 		{
-			return null;
+			return items[index];
 		}
 	}
 
 	private List<ComponentType> BuildItems(IEnumerable<IChunkLayout> layouts)
 	{
-		return null;
+		List<ComponentType> types = new List<ComponentType>();
+		foreach (IChunkLayout layout in layouts)
+		{
+			foreach (ComponentType type in layout.ComponentTypes)
+			{
+				if (!types.Contains(type))
+				{
+					types.Add(type);
+				}
+			}
+		}
+		return types;
 	}
 
 	public IEnumerator<ComponentType> GetEnumerator()
 	{
-		return null;
+		return items.GetEnumerator();
 	}
 
 	/// <summary>

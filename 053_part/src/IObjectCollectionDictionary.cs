@@ -14,7 +14,7 @@ public interface IKeyedStore<TKey> : IComponentContainer, IDisposable {
 
     bool Contains(TKey key);
 
-    bool TryGet(TKey key, in object obj);
+    bool TryGet(TKey key, out object obj);
 
     void Set(TKey key, in ComponentValue obj);
 

@@ -1,4 +1,4 @@
-internal interface IPositionedBinding : ComponentType, IKeyedStore<Unity.Entities.Entity>, IComponentContainer, System.IDisposable
+internal interface IPositionedBinding : IKeyedStore<Unity.Entities.Entity>, IComponentContainer, System.IDisposable
 {
 	/// <summary>
 	/// Adds a setter, hiding the get-only Index inherited from IComponentContainer.

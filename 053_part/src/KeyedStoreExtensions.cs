@@ -6,22 +6,27 @@ public static class KeyedStoreExtensions
 	public static bool TryGetValue<TKey, T>(this IKeyedStore<TKey> store, TKey key, out T value) where T : struct
 	{
 		// An out parameter must be assigned on every path, including a miss.
-		value = default(T);
-		return false;
+		bool found = store.TryGet(key, out object obj) && obj is T;
+		value = found ? (T)obj : default(T);
+		return found;
 	}
 
+	/// <summary>
+	/// The value under the key; default when there is none.
+	/// </summary>
 	public static T GetValue<TKey, T>(this IKeyedStore<TKey> store, TKey key) where T : struct
 	{
-		return default(T);
+		store.TryGetValue(key, out T value);
+		return value;
 	}
 
 	public static bool TryAdd<TKey, T>(this IKeyedStore<TKey> store, TKey key, T value) where T : struct
 	{
-		return false;
+		return store.TryAdd(key, new ComponentHandle(value));
 	}
 
 	public static bool TryUpdate<TKey, T>(this IKeyedStore<TKey> store, TKey key, T value) where T : struct
 	{
-		return false;
+		return store.TryUpdate(key, new ComponentHandle(value));
 	}
 }

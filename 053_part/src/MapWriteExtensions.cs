@@ -5,5 +5,6 @@ public static class MapWriteExtensions
 	/// </summary>
 	public static void SetValue<TKey, T>(this KeyChangedHandler<TKey> handler, TKey key, T oldValue, T newValue) where T : struct
 	{
+		handler?.Invoke(key, new ComponentHandle(oldValue), new ComponentHandle(newValue));
 	}
 }

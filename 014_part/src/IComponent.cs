@@ -1,0 +1,6 @@
+/// <summary>
+/// Anything JobScheduler can hold and run: matchers, stores, systems and processors.
+/// </summary>
+public interface IComponent
+{
+}

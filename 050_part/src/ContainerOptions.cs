@@ -1,0 +1,5 @@
+/// <summary>
+/// Settings of a service container; no caller reads one yet.
+/// </summary>
+public sealed class ContainerOptions {
+}

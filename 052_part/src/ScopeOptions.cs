@@ -1,0 +1,6 @@
+/// <summary>
+/// Options for resolving bindings of one key; no caller reads a member of it yet.
+/// </summary>
+public sealed class ScopeOptions
+{
+}

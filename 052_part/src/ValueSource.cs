@@ -1,0 +1,7 @@
+/// <summary>
+/// Where a data context keeps its value; contexts made on one source share it.
+/// </summary>
+public sealed class ValueSource
+{
+    public object Value;
+}
