@@ -1,5 +1,4 @@
 // Stand-in for Unity.Collections.NativeSortExtension: sorts a native list in place.
-using System;
 using System.Collections.Generic;
 
 namespace Unity.Collections
