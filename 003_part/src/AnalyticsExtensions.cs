@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using JetBrains.Annotations;
@@ -11,13 +12,32 @@ internal static class AnalyticsExtensions
 	/// <summary>
 	/// The analytics client may be null, so callers need not check it before chaining.
 	/// </summary>
-	public static Task<T> LogActionAsync<T>(this Task<T> task, [CanBeNull] IAnalyticsClient analytics, string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
+	public static async Task<T> LogActionAsync<T>(this Task<T> task, [CanBeNull] IConnectionAnalytics analytics, string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
 	{
-		return null;
+		try
+		{
+			T result = await task;
+			analytics?.LogEvent(clientName, actionName, actionContext, additionalInfo);
+			return result;
+		}
+		catch (Exception exception)
+		{
+			analytics?.LogException(clientName, actionName, actionContext, exception, additionalInfo);
+			throw;
+		}
 	}
 
-	public static Task LogActionAsync(this Task task, [CanBeNull] IAnalyticsClient analytics, string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
+	public static async Task LogActionAsync(this Task task, [CanBeNull] IConnectionAnalytics analytics, string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
 	{
-		return null;
+		try
+		{
+			await task;
+			analytics?.LogEvent(clientName, actionName, actionContext, additionalInfo);
+		}
+		catch (Exception exception)
+		{
+			analytics?.LogException(clientName, actionName, actionContext, exception, additionalInfo);
+			throw;
+		}
 	}
 }

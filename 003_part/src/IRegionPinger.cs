@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 
-public interface IRegionPinger : IConnectionHandler, IRoomSession, IDisposable
+public interface IRegionPinger : IConnectionHandler, IRoomNavigation, IDisposable
 {
     /// <summary>
     /// Returns ping per region name; timeout is optional and may be left null.

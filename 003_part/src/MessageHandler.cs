@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Photon.Realtime;
 
 /// <summary>
 /// Handler awaited with the cause when a connection drops.

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// Analytics sink; each entry is keyed by client name, action name and server address.
 /// </summary>
-public interface IAnalyticsClient
+public interface IConnectionAnalytics
 {
 	void LogEvent(string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo);
 

@@ -1,7 +1,12 @@
 /// <summary>
 /// Model holding only a session identifier string.
 /// </summary>
-public class SessionInfo2 : ModelBase
+public class SessionInfo : ModelBase
 {
 	public readonly string SessionId;
+
+	public SessionInfo(string sessionId)
+	{
+		SessionId = sessionId;
+	}
 }

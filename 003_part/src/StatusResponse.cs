@@ -1,7 +1,7 @@
 /// <summary>
 /// Status payload pairing a numeric code with a readable message.
 /// </summary>
-public class StatusPacket : ModelBase
+public class StatusResponse : ModelBase
 {
     // Fields
     public readonly short StatusCode;

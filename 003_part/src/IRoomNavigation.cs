@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 /// <summary>
 /// Contract for a room session; it is disposable, so its owner must dispose it.
 /// </summary>
-public interface IRoomSession : IDisposable
+public interface IRoomNavigation : IDisposable
 {
 	SessionInfo CurrentRoom { get; }
 

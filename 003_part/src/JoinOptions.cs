@@ -1,0 +1,6 @@
+/// <summary>
+/// Options for joining a voice channel.
+/// </summary>
+public class JoinOptions : OptionsBase
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the room navigators.
+/// </summary>
+public abstract class NavigatorBase
+{
+}

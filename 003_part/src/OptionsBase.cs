@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the option sets passed with client requests.
+/// </summary>
+public abstract class OptionsBase
+{
+}
