@@ -1,7 +1,7 @@
 using ExitGames.Client.Photon;
 
 public interface IEventSender {
-    event IEventListener.Handler EventReceived;
+    event INetworkEventListener.Handler EventReceived;
     /// <summary>
     /// Returns false when the event could not be queued for sending; the caller decides whether to
     /// retry.

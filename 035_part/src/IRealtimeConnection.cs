@@ -1,10 +1,11 @@
 using System;
 using ExitGames.Client.Photon;
 using JetBrains.Annotations;
+using Photon.Realtime;
 
 public interface IRealtimeConnection : IDisposable {
     Player LocalPlayer {get; }
-    event IEventListener.Handler MessageReceived;
+    event INetworkEventListener.Handler MessageReceived;
     event Action<Player, Player> PlayerChanged;
     /// <summary>
     /// Null while the connection is not inside a room; check before reading room or player data.

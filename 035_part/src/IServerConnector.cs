@@ -12,7 +12,7 @@ public interface IServerConnector {
     /// </summary>
     [CanBeNull] IRealtimeConnection Connection { get; }
     bool IsReconnecting { get; }
-    void HandleEvent(IEventListener listener);
+    void HandleEvent(INetworkEventListener listener);
     bool AutoJoin { get; set; }
     bool IsAuthenticated { get; }
     bool IsOnline { get; }

@@ -3,12 +3,25 @@
 /// lookup and event sending, while this class holds send rate, timeout, pause scopes and status
 /// text.
 /// </summary>
-public abstract class NetworkClientBase : IGameSession, IServerConnector, IConnectionListener, IEventSender, IPlayerProvider, IUpdateNotifier
+public abstract class NetworkClientBase : INetworkSession, IServerConnector, IConnectionListener, IEventSender, IPlayerProvider, IUpdateNotifier
 {
     private readonly object syncRoot;
     private readonly object stateLock;
     private float sendRate;
     private float timeoutSeconds;
+    private int pauseCount;
+    private bool isRunning;
+    private int sessionId;
+    private int sentCount;
+    private INetworkEventListener.Handler eventReceived;
+    protected NetworkClientBase()
+    {
+        syncRoot = new object();
+        stateLock = new object();
+        IncomingEvents = new EventQueue();
+        OutgoingEvents = new EventQueue();
+        RateSources = new ValueCache<System.Func<float>>();
+    }
     public abstract event System.Action<Player2> PlayerEvent;
     public abstract bool HasPendingOps
     {
@@ -35,9 +48,12 @@ public abstract class NetworkClientBase : IGameSession, IServerConnector, IConne
     {
         get;
     }
+    /// <summary>
+    /// Counts the runs: each Start begins a new session.
+    /// </summary>
     public int SessionId
     {
-        get => default;
+        get => sessionId;
     }
     public abstract int ActorNumber
     {
@@ -49,7 +65,7 @@ public abstract class NetworkClientBase : IGameSession, IServerConnector, IConne
     }
     public bool IsLocal
     {
-        get => default;
+        get => !IsOnline;
     }
     /// <summary>
     /// May return null; the interface marks this lookup CanBeNull, so callers must check the
@@ -58,16 +74,19 @@ public abstract class NetworkClientBase : IGameSession, IServerConnector, IConne
     public abstract Player2 GetPlayer(int actorNumber);
     public float SendRate
     {
-        get => default;
+        get => sendRate;
         set
         {
+            sendRate = value;
+            UpdateRates();
         }
     }
     public float TimeoutSeconds
     {
-        get => default;
+        get => timeoutSeconds;
         set
         {
+            timeoutSeconds = value;
         }
     }
     public abstract bool ConnectUsing(Photon.Realtime.AppSettings settings);
@@ -83,13 +102,21 @@ public abstract class NetworkClientBase : IGameSession, IServerConnector, IConne
     {
         get;
     }
-    public event IEventListener.Handler EventReceived
+    public event INetworkEventListener.Handler EventReceived
     {
         add
         {
+            lock (syncRoot)
+            {
+                eventReceived += value;
+            }
         }
         remove
         {
+            lock (syncRoot)
+            {
+                eventReceived -= value;
+            }
         }
     }
     /// <summary>
@@ -127,7 +154,7 @@ public abstract class NetworkClientBase : IGameSession, IServerConnector, IConne
     }
     public abstract bool Authenticate(string userId, AuthValues authValues);
     public abstract void SelectRegion(string region);
-    public abstract void HandleEvent(IEventListener listener);
+    public abstract void HandleEvent(INetworkEventListener listener);
     private EventQueue IncomingEvents
     {
         get;
@@ -144,57 +171,192 @@ public abstract class NetworkClientBase : IGameSession, IServerConnector, IConne
     {
         get;
     }
-    public void Update() { }
+    /// <summary>
+    /// Pumped by the host each frame: applies the send rate, hands queued incoming events to the
+    /// listeners and, when sending is allowed, sends the queued outgoing ones.
+    /// </summary>
+    public void Update()
+    {
+        if (!IsRunning)
+        {
+            return;
+        }
+        UpdateRates();
+        while (!IsPaused && IncomingEvents.TryDequeue(out ExitGames.Client.Photon.EventData data))
+        {
+            INetworkEventListener.Handler handler;
+            lock (syncRoot)
+            {
+                handler = eventReceived;
+            }
+            handler?.Invoke(data);
+        }
+        while (CanSend() && OutgoingEvents.TryDequeue(out ExitGames.Client.Photon.EventData data))
+        {
+            RaiseEvent(data.Code, data.CustomData as ExitGames.Client.Photon.Hashtable, null, ExitGames.Client.Photon.SendOptions.SendReliable);
+        }
+    }
     public event System.Action<bool> ConnectionChanged;
     public event System.Action Ready;
-    public void OnStateChanged(object source, bool state) { }
-    public void OnDataReceived(object source) { }
-    public void OnDataSent(object source) { }
+    /// <summary>
+    /// The connection went up (true) or down (false).
+    /// </summary>
+    public void OnStateChanged(object source, bool state)
+    {
+        if (state)
+        {
+            UpdateRates();
+        }
+        ConnectionChanged?.Invoke(state);
+        if (state)
+        {
+            Ready?.Invoke();
+        }
+    }
+    /// <summary>
+    /// The connection received an event; it waits in the incoming queue for Update.
+    /// </summary>
+    public void OnDataReceived(object source)
+    {
+        if (source is ExitGames.Client.Photon.EventData data)
+        {
+            IncomingEvents.Enqueue(data);
+        }
+    }
+    public void OnDataSent(object source)
+    {
+        System.Threading.Interlocked.Increment(ref sentCount);
+    }
     /// <summary>
     /// The caller owns the returned scope and ends it by disposing it, best with a using block.
     /// </summary>
     public System.IDisposable BeginScope()
     {
-        return default;
+        return new PauseScope(this);
     }
     /// <summary>
     /// Virtual so subclasses can add to the status. The out text goes with the bool result.
     /// </summary>
     public virtual bool TryGetStatus(bool verbose, out string status)
     {
-        status = default;
-        return default;
+        bool online = TryGetConnectionStatus(out status);
+        if (verbose && TryGetQueueStatus(out string queues))
+        {
+            status += "; " + queues;
+        }
+        return online;
     }
-    private bool TryGetConnectionStatus(out string status) { status = default; return default; }
-    private bool TryGetQueueStatus(out string status) { status = default; return default; }
+    private bool TryGetConnectionStatus(out string status)
+    {
+        status = !IsRunning ? "stopped" : IsReconnecting ? "reconnecting" : IsConnecting ? "connecting" : IsOnline ? "online" : "offline";
+        if (IsPaused)
+        {
+            status += " (paused)";
+        }
+        return IsRunning && IsOnline;
+    }
+    private bool TryGetQueueStatus(out string status)
+    {
+        status = "incoming " + IncomingEvents.Count + ", outgoing " + OutgoingEvents.Count + ", sent " + sentCount;
+        return IncomingEvents.Count + OutgoingEvents.Count > 0;
+    }
     public bool CanSend()
     {
-        return default;
+        return !IsSuspended && IsOnline;
     }
-    public void AppendDebugInfo(System.Text.StringBuilder builder) { }
+    public void AppendDebugInfo(System.Text.StringBuilder builder)
+    {
+        TryGetConnectionStatus(out string connection);
+        TryGetQueueStatus(out string queues);
+        builder.Append("Network: ").Append(connection).Append("; ").Append(queues)
+            .Append("; send rate ").Append(GetSendRateValue()).Append(", timeout ").Append(GetTimeoutValue()).AppendLine(" s");
+    }
     private bool IsSuspended
     {
-        get => default;
+        get => !IsRunning || IsPaused;
     }
     protected bool IsPaused
     {
-        get => default;
+        get => System.Threading.Volatile.Read(ref pauseCount) > 0;
     }
     protected bool IsRunning
     {
-        get => default;
+        get => isRunning;
     }
-    private void UpdateRates() { }
-    private void AddRateSource(System.Func<float> source, object owner, int priority) { }
-    public void HandleMessage(object message) { }
-    public void Start() { }
-    public void Stop() { }
-    private void ApplySendRate(float rate) { }
-    private float GetTimeoutValue() { return default; }
-    private float GetSendRateValue() { return default; }
-    private void ResetRates() { }
+    private void UpdateRates()
+    {
+        ApplySendRate(GetSendRateValue());
+    }
+    private void AddRateSource(System.Func<float> source, object owner, int priority)
+    {
+        RateSources.Add(source, owner, priority);
+        UpdateRates();
+    }
+    /// <summary>
+    /// Sends an event now when sending is allowed; else it waits in the outgoing queue for Update.
+    /// </summary>
+    public void HandleMessage(object message)
+    {
+        if (!(message is ExitGames.Client.Photon.EventData data))
+        {
+            return;
+        }
+        if (!CanSend() || !RaiseEvent(data.Code, data.CustomData as ExitGames.Client.Photon.Hashtable, null, ExitGames.Client.Photon.SendOptions.SendReliable))
+        {
+            OutgoingEvents.Enqueue(data);
+        }
+    }
+    public void Start()
+    {
+        lock (stateLock)
+        {
+            if (isRunning)
+            {
+                return;
+            }
+            isRunning = true;
+            sessionId++;
+        }
+        UpdateRates();
+        TryConnect();
+    }
+    public void Stop()
+    {
+        lock (stateLock)
+        {
+            if (!isRunning)
+            {
+                return;
+            }
+            isRunning = false;
+        }
+        Disconnect();
+        IncomingEvents.Clear();
+        OutgoingEvents.Clear();
+        ResetRates();
+    }
+    private void ApplySendRate(float rate)
+    {
+        SendRate2 = rate;
+    }
+    private float GetTimeoutValue() { return timeoutSeconds; }
+    /// <summary>
+    /// The rate of the highest-priority source; the SendRate setting when there is none.
+    /// </summary>
+    private float GetSendRateValue()
+    {
+        return RateSources.TryGetValue(out System.Func<float> source) ? source() : sendRate;
+    }
+    private void ResetRates()
+    {
+        RateSources.Clear();
+        UpdateRates();
+    }
     public event System.Action Refreshed;
-    public void Refresh() { }
+    public void Refresh()
+    {
+        Refreshed?.Invoke();
+    }
     /// <summary>
     /// Holds its owner; isDisposed records whether this scope has already been disposed.
     /// </summary>
@@ -202,7 +364,22 @@ public abstract class NetworkClientBase : IGameSession, IServerConnector, IConne
     {
         private readonly NetworkClientBase owner;
         private bool isDisposed;
-        public void Dispose() { }
-        private void Release() { }
+        public PauseScope(NetworkClientBase owner)
+        {
+            this.owner = owner;
+            System.Threading.Interlocked.Increment(ref owner.pauseCount);
+        }
+        public void Dispose()
+        {
+            if (!isDisposed)
+            {
+                isDisposed = true;
+                Release();
+            }
+        }
+        private void Release()
+        {
+            System.Threading.Interlocked.Decrement(ref owner.pauseCount);
+        }
     }
 }

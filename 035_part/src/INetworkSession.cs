@@ -1,6 +1,6 @@
 using System;
 
-public interface IGameSession : IServerConnector, IConnectionListener, IEventSender, IPlayerProvider, IUpdateNotifier
+public interface INetworkSession : IServerConnector, IConnectionListener, IEventSender, IPlayerProvider, IUpdateNotifier
 {
     event Action Ready;
     int PlayerCount { get; }

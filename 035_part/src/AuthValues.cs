@@ -1,0 +1,3 @@
+// Authenticate's values are those the realtime client connects with: AuthValues names
+// Photon.Realtime.AuthenticationValues.
+global using AuthValues = Photon.Realtime.AuthenticationValues;

@@ -1,0 +1,3 @@
+// RaiseEvent's options are the realtime client's: EventOptions names
+// Photon.Realtime.RaiseEventOptions.
+global using EventOptions = Photon.Realtime.RaiseEventOptions;
