@@ -15,5 +15,5 @@ public interface IQueryProvider
 	/// once.
 	/// </summary>
 	[Token(Token = "0x17000002")]
-	Func<string, AsyncResult<bool>> Filter { [Token(Token = "0x6000002")] get; }
+	Func<string, IPromise<bool>> Filter { [Token(Token = "0x6000002")] get; }
 }

@@ -7,9 +7,17 @@ public static class ComponentListExtensions
 {
     public static void ConnectAll(this IList<SyncedBehaviour> components)
     {
+        foreach (SyncedBehaviour component in components)
+        {
+            component?.SetConnected(true);
+        }
     }
 
     public static void DisconnectAll(this IList<SyncedBehaviour> components)
     {
+        foreach (SyncedBehaviour component in components)
+        {
+            component?.SetConnected(false);
+        }
     }
 }

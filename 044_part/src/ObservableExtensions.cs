@@ -8,17 +8,17 @@ public static class ObservableExtensions
     /// </summary>
     public static Binding<T> ToBinding<T>(this SyncDescriptor descriptor, T defaultValue)
     {
-        return default;
+        return new Binding<T>(descriptor, defaultValue);
     }
 
     public static Binding2<T1, T2> ToBinding<T1, T2>(this SyncDescriptor descriptor, T1 first, T2 second)
     {
-        return default;
+        return new Binding2<T1, T2>(descriptor, first, second);
     }
 
     public static Binding3<T1, T2, T3> ToBinding<T1, T2, T3>(this SyncDescriptor descriptor, T1 first, T2 second, T3 third)
     {
-        return default;
+        return new Binding3<T1, T2, T3>(descriptor, first, second, third);
     }
 
     /// <summary>
@@ -27,16 +27,16 @@ public static class ObservableExtensions
     /// </summary>
     public static ValueSlot<T> ToSlot<T>(this SyncDescriptor descriptor, T defaultValue)
     {
-        return default;
+        return new ValueSlot<T>(descriptor, defaultValue);
     }
 
     public static PairSlot<T1, T2> ToSlot<T1, T2>(this SyncDescriptor descriptor, T1 first, T2 second)
     {
-        return default;
+        return new PairSlot<T1, T2>(descriptor, first, second);
     }
 
     public static TripleSlot<T1, T2, T3> ToSlot<T1, T2, T3>(this SyncDescriptor descriptor, T1 first, T2 second, T3 third)
     {
-        return default;
+        return new TripleSlot<T1, T2, T3>(descriptor, first, second, third);
     }
 }

@@ -26,6 +26,13 @@ public struct SyncDescriptor
     /// </summary>
     public SyncDescriptor(SyncDescriptor other) : this()
     {
+        Target = other.Target;
+        Host = other.Host;
+        MemberName = other.MemberName;
+        Access = other.Access;
+        IsPersistent = other.IsPersistent;
+        OnChanged = other.OnChanged;
+        Scope = other.Scope;
     }
 
     /// <summary>
@@ -33,10 +40,15 @@ public struct SyncDescriptor
     /// </summary>
     public SyncDescriptor(IObjectLifecycle host, string memberName, AccessMode access, [Optional] Action onChanged, [Optional] ISyncContext scope) : this()
     {
+        Host = host;
+        MemberName = memberName;
+        Access = access;
+        OnChanged = onChanged;
+        Scope = scope;
     }
 
     public static SyncDescriptor Create(IObjectLifecycle host, string memberName, AccessMode access, [Optional] Action onChanged, [Optional] ISyncContext scope)
     {
-        return default;
+        return new SyncDescriptor(host, memberName, access, onChanged, scope);
     }
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// What a delivered notification carried; handed to the delivery callbacks.
+/// </summary>
+public class NotificationContent
+{
+}

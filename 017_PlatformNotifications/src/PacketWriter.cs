@@ -1,0 +1,6 @@
+/// <summary>
+/// Writes the packets a NotificationHub sends.
+/// </summary>
+public class PacketWriter
+{
+}
