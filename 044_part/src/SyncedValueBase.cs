@@ -272,7 +272,7 @@ public abstract class SyncedValueBase : SyncedBehaviour, IDisposable
         object current = ReadCurrentValue();
         if (current != null)
         {
-            Assign(current, false, true);
+            Assign(current, isLocal: false, notify: true);
         }
     }
 
@@ -331,7 +331,7 @@ public abstract class SyncedValueBase : SyncedBehaviour, IDisposable
     /// </summary>
     private void OnRemoteValueChanged(object value, int sender)
     {
-        Assign(value, false, true);
+        Assign(value, isLocal: false, notify: true);
     }
 
     private void SetValueInternal(object value, bool force)
