@@ -19,7 +19,7 @@ public struct EntityState
 
     public IGraphMigrator Attributes;
 
-    public IReplicationSession Gear;
+    public IRoomSession Gear;
 
     public Wrapper<Modifier> Modifiers;
 

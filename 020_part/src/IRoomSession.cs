@@ -1,7 +1,7 @@
 using System;
 using Google.Protobuf;
 
-public interface IReplicationSession : IDisposable
+public interface IRoomSession : IDisposable
 {
     bool IsOpen { get; }
 
