@@ -93,13 +93,13 @@ public class AvatarOutfitData
 	{
 		get
 		{
-			// Label is null when there are no hair patterns. Otherwise it is the texture path of
+			// Label is null when there are no hair patterns. Otherwise it is the pattern GUID of
 			// the first pattern only.
 			if (this.hairPatterns == null || this.hairPatterns.Count <= 0)
 			{
 				return null;
 			}
-			return this.hairPatterns[0].PatternTexturePath;
+			return this.hairPatterns[0].PatternGuid;
 		}
 	}
 }

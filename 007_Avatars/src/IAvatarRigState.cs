@@ -4,7 +4,7 @@ using UnityEngine;
 /// Read-only view of an avatar's visibility, handedness and scale; the two position methods convert
 /// between world and avatar-local space.
 /// </summary>
-public interface IAvatarRigState
+public interface IAvatarRigState : IAvatarSpace
 {
     // Properties
     bool IsHeadHidden { get; }
@@ -18,12 +18,11 @@ public interface IAvatarRigState
     float HeightScale { get; }
     float WidthScale { get; }
 
-    // Methods
-    Vector3 ToLocalPosition(Vector3 worldPosition);
-
-    Vector3 ToWorldPosition(Vector3 localPosition);
-
-    Vector3 GetHeadPosition();
-
-    Vector3 GetRootPosition();
+    /// <summary>
+    /// Where the avatar's anchor sits: position on the fit-mesh hemisphere (0..1), offset and
+    /// rotation there.
+    /// </summary>
+    Vector2 NormalizedPosition { get; }
+    Vector3 HemisphereOffset { get; }
+    Vector3 HemisphereRotation { get; }
 }

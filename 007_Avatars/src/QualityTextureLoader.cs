@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Rendering.Universal;
 
 public class QualityTextureLoader : ITextureSource, IDisposable
 {
@@ -47,7 +46,7 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 		}
 	}
 
-	public AsyncResult<Texture2D> RequestTexture(TextureRequest request, StateContainer state = default(StateContainer))
+	public GenericPromise<Texture2D> RequestTexture(TextureRequest request, StateContainer state = default(StateContainer))
 	{
 		uint num = this.GetRequestKey(request, state);
 		Action<Texture2D> action = delegate(Texture2D t)
@@ -63,8 +62,14 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 	{
 		// The state hash sits in the top 8 bits. The request hash is ORed over all 32 bits, so the
 		// two can overlap and keys can collide.
-		uint num = (uint)state.GetHashCode() << 24;
+		uint num = (uint)(state ?? StateContainer.Default).GetHashCode() << 24;
 		return (uint)((int)num | request.text.JCIJICNCGLL().GetHashCode());
+	}
+
+	public QualityTextureLoader(QualityConfigSource qualitySource, IBelriTroQualityConfigProvider qualityConfigProvider)
+	{
+		this.qualitySource = qualitySource;
+		this.qualityConfigProvider = qualityConfigProvider;
 	}
 
 	private QualityConfigSource qualitySource;

@@ -10,4 +10,10 @@ public partial class StateContainer
     /// Shared instance with index zero and the default state value.
     /// </summary>
     public static readonly StateContainer Default = new StateContainer(0, default);
+
+    public StateContainer(int index, ObscuredMode state)
+    {
+        Index = index;
+        CurrentState = state;
+    }
 }

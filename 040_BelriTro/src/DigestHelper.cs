@@ -8,6 +8,6 @@ public class DigestHelper
     /// </summary>
     public static string ComputeDigest(byte[] data, byte[] key)
     {
-        return null;
+        return ByteStringConverter.JoinBytesAsString(key, data);
     }
 }

@@ -1,3 +1,4 @@
+using BelriTro;
 using UnityEngine;
 
 /// <summary>
@@ -34,11 +35,16 @@ internal sealed class RigidbodyStabilizer : IPlayerInput
     /// </summary>
     private int _stableFrames;
 
+    public RigidbodyStabilizer(BodyRef body)
+    {
+        _body = body;
+    }
+
     private Rigidbody Body
     {
         get
         {
-            return null;
+            return _body.Body;
         }
     }
 
@@ -46,15 +52,18 @@ internal sealed class RigidbodyStabilizer : IPlayerInput
     {
         get
         {
-            return default(bool);
+            return Body.IsSleeping();
         }
     }
 
+    /// <summary>
+    /// Only a started stabilizer with a dynamic body attached steadies it.
+    /// </summary>
     private bool IsActive
     {
         get
         {
-            return default(bool);
+            return !_isStopped && Body != null && !Body.isKinematic;
         }
     }
 
@@ -62,7 +71,7 @@ internal sealed class RigidbodyStabilizer : IPlayerInput
     {
         get
         {
-            return null;
+            return _body.Hand?.Partner;
         }
     }
 
@@ -70,7 +79,7 @@ internal sealed class RigidbodyStabilizer : IPlayerInput
     {
         get
         {
-            return default(bool);
+            return _isHeld || (Partner != null && Partner.IsHeld);
         }
     }
 
@@ -78,39 +87,92 @@ internal sealed class RigidbodyStabilizer : IPlayerInput
 
     public void BeginUse()
     {
+        _isHeld = true;
+        _stableFrames = 0;
     }
 
     public void Release()
     {
+        _isHeld = false;
     }
 
+    /// <summary>
+    /// True once the body has stayed still for StableFrameCount frames.
+    /// </summary>
     public bool IsPressed()
     {
-        return default(bool);
+        return IsStable();
     }
 
     public void ClearHeldState()
     {
+        _isHeld = false;
+        _stableFrames = 0;
     }
 
+    /// <summary>
+    /// Stops steadying; Start resumes it.
+    /// </summary>
     public void Stop()
     {
+        _isStopped = true;
+        PhysicsManager.UpdateAfterFixedUpdateRan -= Stabilize;
     }
 
     public void SetHeld(bool held)
     {
+        _isHeld = held;
     }
 
+    /// <summary>
+    /// Steadies the body once in each frame that takes a fixed physics step.
+    /// </summary>
     public void Start()
     {
+        _isStopped = false;
+        PhysicsManager.UpdateAfterFixedUpdateRan -= Stabilize;
+        PhysicsManager.UpdateAfterFixedUpdateRan += Stabilize;
     }
 
     private bool IsStable()
     {
-        return default(bool);
+        return _stableFrames >= StableFrameCount;
     }
 
+    /// <summary>
+    /// Counts a frame as still below LowerThreshold (squared speed) and restarts the count above
+    /// UpperThreshold; in between the count stays. A held body is kept under SpeedLimit. The body
+    /// sleeps once stable, and Interacted is raised when a stable body moves again.
+    /// </summary>
     private void Stabilize()
     {
+        if (!IsActive)
+        {
+            return;
+        }
+        Vector3 velocity = Body.velocity;
+        float speed = velocity.magnitude;
+        if (IsHeld && speed > SpeedLimit)
+        {
+            Body.velocity = velocity * (SpeedLimit / speed);
+        }
+        float sqrSpeed = Body.velocity.sqrMagnitude;
+        if (IsSleeping || sqrSpeed < LowerThreshold)
+        {
+            _stableFrames++;
+            if (_stableFrames == StableFrameCount)
+            {
+                Body.Sleep();
+            }
+        }
+        else if (sqrSpeed > UpperThreshold)
+        {
+            bool wasStable = IsStable();
+            _stableFrames = 0;
+            if (wasStable)
+            {
+                Interacted?.Invoke(Body.GetComponent<RigidbodyEx>());
+            }
+        }
     }
 }

@@ -132,6 +132,11 @@ namespace UnityEngine
 
 		private static void Run(PlayerLoopSystem system)
 		{
+			if (system.type == typeof(UnityEngine.PlayerLoop.FixedUpdate) && Time.deltaTime <= 0f)
+			{
+				// Fixed steps follow scaled time: a frame with time stopped (timeScale 0) takes none.
+				return;
+			}
 			if (system.updateDelegate != null)
 			{
 				try

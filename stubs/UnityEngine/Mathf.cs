@@ -32,5 +32,16 @@ namespace UnityEngine
 			}
 			return output;
 		}
+
+		/// <summary>True when a and b differ by less than a millionth of the larger, as in the engine.</summary>
+		public static bool Approximately(float a, float b)
+		{
+			return Math.Abs(b - a) < Math.Max(0.000001f * Math.Max(Math.Abs(a), Math.Abs(b)), float.Epsilon * 8f);
+		}
+
+		public static float Clamp(float value, float min, float max)
+		{
+			return value < min ? min : value > max ? max : value;
+		}
 	}
 }

@@ -60,5 +60,52 @@ namespace UnityEngine
 			float length = MathF.Sqrt(Dot(q, q));
 			return length < kEpsilon ? q : new Quaternion(q.x / length, q.y / length, q.z / length, q.w / length);
 		}
+
+		public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
+
+		/// <summary>Rotates z degrees about z, then x about x, then y about y (the engine's order).</summary>
+		public static Quaternion Euler(float x, float y, float z)
+		{
+			const float half = MathF.PI / 360f;
+			var qx = new Quaternion(MathF.Sin(x * half), 0f, 0f, MathF.Cos(x * half));
+			var qy = new Quaternion(0f, MathF.Sin(y * half), 0f, MathF.Cos(y * half));
+			var qz = new Quaternion(0f, 0f, MathF.Sin(z * half), MathF.Cos(z * half));
+			return qy * qx * qz;
+		}
+
+		/// <summary>A rotation of angle degrees about axis (normalized here).</summary>
+		public static Quaternion AngleAxis(float angle, Vector3 axis)
+		{
+			float length = axis.magnitude;
+			if (length < kEpsilon)
+			{
+				return identity;
+			}
+			float s = MathF.Sin(angle * MathF.PI / 360f) / length;
+			return new Quaternion(axis.x * s, axis.y * s, axis.z * s, MathF.Cos(angle * MathF.PI / 360f));
+		}
+
+		/// <summary>The rotation rhs followed by lhs.</summary>
+		public static Quaternion operator *(Quaternion lhs, Quaternion rhs)
+		{
+			return new Quaternion(
+				lhs.w * rhs.x + lhs.x * rhs.w + lhs.y * rhs.z - lhs.z * rhs.y,
+				lhs.w * rhs.y + lhs.y * rhs.w + lhs.z * rhs.x - lhs.x * rhs.z,
+				lhs.w * rhs.z + lhs.z * rhs.w + lhs.x * rhs.y - lhs.y * rhs.x,
+				lhs.w * rhs.w - lhs.x * rhs.x - lhs.y * rhs.y - lhs.z * rhs.z);
+		}
+
+		/// <summary>Rotates the point by the rotation.</summary>
+		public static Vector3 operator *(Quaternion q, Vector3 p)
+		{
+			float x2 = q.x * 2f, y2 = q.y * 2f, z2 = q.z * 2f;
+			float xx = q.x * x2, yy = q.y * y2, zz = q.z * z2;
+			float xy = q.x * y2, xz = q.x * z2, yz = q.y * z2;
+			float wx = q.w * x2, wy = q.w * y2, wz = q.w * z2;
+			return new Vector3(
+				(1f - (yy + zz)) * p.x + (xy - wz) * p.y + (xz + wy) * p.z,
+				(xy + wz) * p.x + (1f - (xx + zz)) * p.y + (yz - wx) * p.z,
+				(xz - wy) * p.x + (yz + wx) * p.y + (1f - (xx + yy)) * p.z);
+		}
 	}
 }

@@ -35,5 +35,53 @@ namespace UnityEngine
 		{
 			return $"({x:F2}, {y:F2}, {z:F2})";
 		}
+
+		public static Vector3 zero => new Vector3(0f, 0f, 0f);
+
+		public static Vector3 one => new Vector3(1f, 1f, 1f);
+
+		public static Vector3 up => new Vector3(0f, 1f, 0f);
+
+		public static Vector3 forward => new Vector3(0f, 0f, 1f);
+
+		public float sqrMagnitude => x * x + y * y + z * z;
+
+		public float magnitude => MathF.Sqrt(sqrMagnitude);
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static Vector3 operator *(Vector3 a, float d)
+		{
+			return new Vector3(a.x * d, a.y * d, a.z * d);
+		}
+
+		/// <summary>Equal when the difference is shorter than 1e-5, as in the engine.</summary>
+		public static bool operator ==(Vector3 lhs, Vector3 rhs)
+		{
+			return (lhs - rhs).sqrMagnitude < 9.99999944E-11f;
+		}
+
+		public static bool operator !=(Vector3 lhs, Vector3 rhs)
+		{
+			return !(lhs == rhs);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Vector3 v && x.Equals(v.x) && y.Equals(v.y) && z.Equals(v.z);
+		}
+
+		public override int GetHashCode()
+		{
+			return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2);
+		}
 	}
 }

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 
 namespace BelriTro
 {
@@ -25,14 +23,30 @@ namespace BelriTro
 
 		protected void FixedUpdate()
 		{
+			lastFixedUpdateFrame = Time.frameCount;
 		}
 
 		protected void LateUpdate()
 		{
+			RunAfterFixedUpdate();
 		}
 
 		protected void Update()
 		{
+			RunAfterFixedUpdate();
+		}
+
+		/// <summary>
+		/// Runs UpdateAfterFixedUpdateRan once in a frame that took a fixed step, at its first
+		/// Update or LateUpdate.
+		/// </summary>
+		private void RunAfterFixedUpdate()
+		{
+			if (lastFixedUpdateFrame == Time.frameCount && lastLateColliderUpdateFrame != Time.frameCount)
+			{
+				lastLateColliderUpdateFrame = Time.frameCount;
+				UpdateAfterFixedUpdateRan?.Invoke();
+			}
 		}
 
 		public static PhysicsUpdateStep UpdateAfterFixedUpdateRan;
@@ -49,6 +63,7 @@ public static class PhysicsSources
 
 	static PhysicsSources()
 	{
+		Current = new EmptyPhysicsSource();
 	}
 
 	/// <summary>

@@ -48,5 +48,21 @@ namespace BelriTro.Avatars
 		public Vector3 HemisphereOffsets;
 
 		public Vector3 HemisphereRotations;
+
+		/// <summary>
+		/// The axes along which an anchor may move: bit 1 X, bit 2 Y, bit 4 Z.
+		/// </summary>
+		public static class Translations
+		{
+			public const ulong All = 7uL;
+		}
+
+		/// <summary>
+		/// The axes about which an anchor may turn, bits as in Translations.
+		/// </summary>
+		public static class Rotations
+		{
+			public const int All = 5;
+		}
 	}
 }

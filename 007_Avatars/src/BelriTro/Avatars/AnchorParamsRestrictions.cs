@@ -5,7 +5,7 @@ namespace BelriTro.Avatars
 {
 	// Token: 0x02000031 RID: 49
 	[Serializable]
-	public class AnchorParamsRestrictions : IAvatarRigState
+	public class AnchorParamsRestrictions : IAvatarSpace
 	{
 		// Token: 0x04000153 RID: 339
 		public bool AllowTranslation;
@@ -250,18 +250,37 @@ namespace BelriTro.Avatars
 		private float GetMinVCoordinate => MinVCoordinate;
 
 		// Token: 0x060000E5 RID: 229
-		public AnchorParams ClampParams(AnchorParams anchorParams) => default;
+		/// <summary>
+		/// Keeps the position inside the U and V range, each allowed offset inside its Min and Max
+		/// and each allowed rotation within its freedoms around the default (Right above it, Left
+		/// below); what is not allowed takes its default.
+		/// </summary>
+		public AnchorParams ClampParams(AnchorParams anchorParams)
+		{
+			Vector2 position = new Vector2(Mathf.Clamp(anchorParams.NormalizedPosition.x, GetMinUCoordinate, GetMaxUCoordinate), Mathf.Clamp(anchorParams.NormalizedPosition.y, GetMinVCoordinate, GetMaxVCoordinate));
+			Vector3 offsets = anchorParams.HemisphereOffsets;
+			Vector3 offset = new Vector3(GetAllowTranslationX ? Mathf.Clamp(offsets.x, GetMinXOffset, GetMaxXOffset) : GetDefaultOffsetX, GetAllowTranslationY ? Mathf.Clamp(offsets.y, GetMinYOffset, GetMaxYOffset) : GetDefaultOffsetY, GetAllowTranslationZ ? Mathf.Clamp(offsets.z, GetMinZOffset, GetMaxZOffset) : GetDefaultOffsetZ);
+			Vector3 rotations = anchorParams.HemisphereRotations;
+			Vector3 rotation = new Vector3(GetAllowRotationX ? Mathf.Clamp(rotations.x, GetDefaultRotationX - GetLeftRotationFreedomX, GetDefaultRotationX + GetRightRotationFreedomX) : GetDefaultRotationX, GetAllowRotationY ? Mathf.Clamp(rotations.y, DefaultRotationY - LeftRotationFreedomY, DefaultRotationY + RightRotationFreedomY) : DefaultRotationY, GetAllowRotationZ ? Mathf.Clamp(rotations.z, DefaultRotationZ - LeftRotationFreedomZ, DefaultRotationZ + RightRotationFreedomZ) : DefaultRotationZ);
+			return new AnchorParams(position, offset, rotation);
+		}
 
 		// Token: 0x060000E6 RID: 230
-		public Vector3 GetHeadPosition() => default;
+		/// <summary>
+		/// The default offset raised to the highest offset allowed.
+		/// </summary>
+		public Vector3 GetHeadPosition() => new Vector3(GetDefaultOffsetX, GetMaxYOffset, GetDefaultOffsetZ);
 
 		// Token: 0x060000E7 RID: 231
-		public Vector3 GetRootPosition() => default;
+		/// <summary>
+		/// The default offset, where an anchor rests.
+		/// </summary>
+		public Vector3 GetRootPosition() => new Vector3(GetDefaultOffsetX, GetDefaultOffsetY, GetDefaultOffsetZ);
 
 		// Token: 0x060000E8 RID: 232
-		public Vector3 ToLocalPosition(Vector3 worldPosition) => default;
+		public Vector3 ToLocalPosition(Vector3 worldPosition) => worldPosition - GetRootPosition();
 
 		// Token: 0x060000E9 RID: 233
-		public Vector3 ToWorldPosition(Vector3 localPosition) => default;
+		public Vector3 ToWorldPosition(Vector3 localPosition) => localPosition + GetRootPosition();
 	}
 }

@@ -17,8 +17,15 @@ namespace BelriTro.Avatars
         /// </summary>
         private Collider[] Colliders => colliders ?? (colliders = RootGameObject.GetComponentsInChildren<Collider>());
 
+        /// <summary>
+        /// Without a root set, the colliders are looked for under this object.
+        /// </summary>
         private void Awake()
         {
+            if (RootGameObject == null)
+            {
+                RootGameObject = gameObject;
+            }
         }
 
         public void UpdateBones(AvatarBoneSet bones)

@@ -27,6 +27,11 @@ namespace BelriTro.Avatars.Face
 		/// to be assigned from inside this class.
 		/// </summary>
 		public UnityEngine.Vector2 JitteredScale { get; private set; }
+
+		/// <summary>
+		/// The asset's name, which a style set finds the feature by.
+		/// </summary>
+		public string Name => name;
 	}
 }
 
@@ -47,7 +52,7 @@ public interface ITextureSource
 	/// The state argument is optional, so callers may leave it out and get the parameter type's
 	/// default.
 	/// </summary>
-	AsyncResult<UnityEngine.Texture2D> RequestTexture(TextureRequest request, [System.Runtime.InteropServices.Optional] StateContainer state);
+	GenericPromise<UnityEngine.Texture2D> RequestTexture(TextureRequest request, [System.Runtime.InteropServices.Optional] StateContainer state);
 }
 
 public enum HandGesture
@@ -144,7 +149,7 @@ public struct AvatarRigReferences
 public struct FaceColorSettings
 {
 	// Fields
-	public FaceFeatureSet Material; // 0x0
+	public BelriTro.Avatars.Face.FaceFeatureBase Material; // 0x0
 	public int PrimaryIndex; // 0x8
 	public int SecondaryIndex; // 0xC
 	public UnityEngine.Color BaseColor; // 0x10
@@ -244,7 +249,7 @@ public struct HandAnchors
 public struct FaceJitterSettings
 {
 	// Fields
-	public FaceFeatureSet Texture; // 0x0
+	public BelriTro.Avatars.Face.FaceFeatureBase Texture; // 0x0
 	public UnityEngine.Vector2 MinJitter; // 0x8
 	public float JitterSpeed; // 0x10
 	public UnityEngine.Vector2 MaxOffset; // 0x14

@@ -5,10 +5,10 @@ namespace BelriTro.Avatars.Face
     /// </summary>
     public enum FaceFeatureType : int
     {
-        Eye = 0,
+        Eyes = 0,
         Mouth = 1,
         Nose = 2,
-        Brows = 3,
+        EyeBrows = 3,
         Other = 10
     }
 }

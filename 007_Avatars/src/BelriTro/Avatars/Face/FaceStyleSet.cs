@@ -46,17 +46,17 @@ namespace BelriTro.Avatars.Face
 		}
 
 		// Token: 0x060000ED RID: 237
-		public FaceFeatureSet GetFeatureSelection(int featureType, int featureIndex, int variantIndex)
+		public FaceFeatureBase GetFeatureSelection(int featureType, int featureIndex, int variantIndex)
 		{
-			// featureType 0, 1 and 2 select Eyes, EyeBrows and Mouths; any other value returns
-			// null. featureIndex is not range checked, and variantIndex is ignored.
+			// featureType is a FaceFeatureType value selecting Eyes, EyeBrows or Mouths; any other
+			// value returns null. featureIndex is not range checked, and variantIndex is ignored.
 			switch (featureType)
 			{
-			case 0:
+			case (int)FaceFeatureType.Eyes:
 				return Eyes[featureIndex];
-			case 1:
+			case (int)FaceFeatureType.EyeBrows:
 				return EyeBrows[featureIndex];
-			case 2:
+			case (int)FaceFeatureType.Mouth:
 				return Mouths[featureIndex];
 			default:
 				return null;
@@ -101,8 +101,8 @@ namespace BelriTro.Avatars.Face
 		// Token: 0x060000F0 RID: 240
 		private void InitializeDictionaries()
 		{
-			// Each dictionary is rebuilt from scratch, but featureToIndexMap is never cleared, so
-			// a second build throws on Add for a name already recorded there.
+			// Each dictionary, and featureToIndexMap, is rebuilt from scratch.
+			featureToIndexMap.Clear();
 			eyeFeatureDictionary = new Dictionary<string, EyesFaceFeature>();
 			PopulateDictionary(eyeFeatureDictionary, Eyes);
 			eyeBrowFeatureDictionary = new Dictionary<string, SymmetricalFaceFeature>();
@@ -125,26 +125,29 @@ namespace BelriTro.Avatars.Face
 					throw new ArgumentNullException("InArray contains an element that is null.");
 				}
 				// Names must be unique within one array. featureToIndexMap is shared by all three
-				// arrays, so the same name in two arrays throws from its Add.
+				// arrays, so a name in two arrays keeps the index of the later one.
 				if (dictionary.ContainsKey(val.Name))
 				{
 					throw new ArgumentException("InArray contains an element ('" + val.Name + "') with a duplicate name.");
 				}
 				dictionary.Add(val.Name, val);
-				featureToIndexMap.Add(val.Name, i);
+				featureToIndexMap[val.Name] = i;
 			}
 		}
 
 		// Token: 0x060000F2 RID: 242
 		public string GetFeatureKey(FaceFeatureType featureType)
 		{
-			return string.Empty;
+			return featureType.ToString();
 		}
 
 		// Token: 0x060000F3 RID: 243
+		/// <summary>
+		/// The type's name in words, e.g. "Eye Brows".
+		/// </summary>
 		public string GetFeatureLabel(FaceFeatureType featureType)
 		{
-			return string.Empty;
+			return System.Text.RegularExpressions.Regex.Replace(featureType.ToString(), "(?<=[a-z])(?=[A-Z])", " ");
 		}
 	}
 }

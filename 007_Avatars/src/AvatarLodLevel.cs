@@ -1,0 +1,6 @@
+/// <summary>
+/// An avatar's level of detail.
+/// </summary>
+public enum AvatarLodLevel
+{
+}

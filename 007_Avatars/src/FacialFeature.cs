@@ -1,0 +1,6 @@
+/// <summary>
+/// A facial feature an outfit can override.
+/// </summary>
+public enum FacialFeature
+{
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// A load of textures: the request it fills in (Texture) and the loads it groups (DAEFKBFLANE).
+/// </summary>
+public class LoadRequest
+{
+	public TextureRequest Texture;
+
+	public readonly List<LoadRequest> DAEFKBFLANE = new List<LoadRequest>();
+}

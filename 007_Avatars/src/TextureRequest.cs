@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// A texture asked of a texture source: text names the asset wanted.
+/// </summary>
+public class TextureRequest
+{
+	public KEMIMCLKDHK<Texture2D> text;
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// An actor an effect player fills its slots with.
+/// </summary>
+public class ActorBase
+{
+}

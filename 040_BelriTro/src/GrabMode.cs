@@ -1,0 +1,6 @@
+/// <summary>
+/// How a hand holds what it grabs.
+/// </summary>
+public enum GrabMode
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Names a hand; swap and state events pass two of them.
+/// </summary>
+public enum HandId
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The hands a container holds.
+/// </summary>
+public interface IHandCollection<T>
+{
+}

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.Material: a material asset (no rendering).
+namespace UnityEngine
+{
+	public class Material : Object
+	{
+	}
+}
