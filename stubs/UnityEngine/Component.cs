@@ -61,6 +61,11 @@ namespace UnityEngine
 			gameObject.GetComponentsInChildren(includeInactive, results);
 		}
 
+		public T GetComponentInParent<T>(bool includeInactive = false)
+		{
+			return gameObject.GetComponentInParent<T>(includeInactive);
+		}
+
 		/// <summary>Makes a clone belong to its new GameObject, as yet untold of any message.</summary>
 		internal virtual void ResetForEngine(GameObject owner)
 		{

@@ -200,5 +200,22 @@ namespace UnityEngine
 				Collect(child.gameObject, includeInactive, results);
 			}
 		}
+
+		/// <summary>The first match on this object or the nearest of its parents.</summary>
+		public T GetComponentInParent<T>(bool includeInactive = false)
+		{
+			for (Transform t = transform; t != null; t = t.parent)
+			{
+				if (includeInactive || t.gameObject.activeInHierarchy)
+				{
+					T found = t.gameObject.GetComponent<T>();
+					if (found != null)
+					{
+						return found;
+					}
+				}
+			}
+			return default(T);
+		}
 	}
 }

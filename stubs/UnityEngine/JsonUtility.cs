@@ -1,6 +1,9 @@
 // Stand-in for UnityEngine.JsonUtility: fills an object's serialized fields (public fields and
 // [SerializeField] privates, nested [Serializable] types, arrays and lists) from JSON, then calls
-// OnAfterDeserialize on each ISerializationCallbackReceiver it filled.
+// OnAfterDeserialize on each ISerializationCallbackReceiver it filled. A reference to an engine
+// object is {"instanceID": id}; a [SerializeReference] field is {"rid": id}, its object (of the
+// class named there) in the "references" block: {"RefIds": [{"rid", "type": {"class", "ns", "asm"},
+// "data"}]}, as the engine writes them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,12 +22,14 @@ namespace UnityEngine
 		public static object FromJson(string json, Type type)
 		{
 			using JsonDocument document = JsonDocument.Parse(json);
+			ReadReferences(document.RootElement);
 			return Read(document.RootElement, type, null);
 		}
 
 		public static void FromJsonOverwrite(string json, object objectToOverwrite)
 		{
 			using JsonDocument document = JsonDocument.Parse(json);
+			ReadReferences(document.RootElement);
 			Populate(document.RootElement, objectToOverwrite);
 		}
 
@@ -47,6 +52,7 @@ namespace UnityEngine
 				foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					bool serialized = field.IsPublic ? !field.IsDefined(typeof(NonSerializedAttribute)) : field.IsDefined(typeof(SerializeField));
+					serialized |= field.IsDefined(typeof(SerializeReference));
 					if (serialized && !field.IsInitOnly)
 					{
 						yield return field;
@@ -64,6 +70,14 @@ namespace UnityEngine
 			if (type == typeof(string))
 			{
 				return element.GetString();
+			}
+			if (element.ValueKind == JsonValueKind.Object && element.TryGetProperty("rid", out JsonElement rid))
+			{
+				return ResolveReference(rid.GetInt64());
+			}
+			if (typeof(Object).IsAssignableFrom(type) && element.ValueKind == JsonValueKind.Object)
+			{
+				return element.TryGetProperty("instanceID", out JsonElement id) ? EngineHost.FindObject(id.GetInt32()) : null;
 			}
 			if (type == typeof(bool))
 			{
@@ -103,6 +117,40 @@ namespace UnityEngine
 			object target = existing ?? Activator.CreateInstance(type, true);
 			Populate(element, target);
 			return target;
+		}
+
+		/// <summary>The objects of the "references" block being read, by rid; made when first asked for.</summary>
+		[ThreadStatic]
+		private static Dictionary<long, (JsonElement type, JsonElement data, object made)> references;
+
+		private static void ReadReferences(JsonElement root)
+		{
+			references = new Dictionary<long, (JsonElement, JsonElement, object)>();
+			if (root.ValueKind == JsonValueKind.Object && root.TryGetProperty("references", out JsonElement block)
+				&& block.TryGetProperty("RefIds", out JsonElement ids))
+			{
+				foreach (JsonElement entry in ids.EnumerateArray())
+				{
+					references[entry.GetProperty("rid").GetInt64()] = (entry.GetProperty("type"), entry.GetProperty("data"), null);
+				}
+			}
+		}
+
+		private static object ResolveReference(long rid)
+		{
+			if (!references.TryGetValue(rid, out var entry))
+			{
+				return null;
+			}
+			if (entry.made == null)
+			{
+				string name = entry.type.GetProperty("ns").GetString() + "." + entry.type.GetProperty("class").GetString().Replace('/', '+');
+				Type type = Type.GetType(name.TrimStart('.') + ", " + entry.type.GetProperty("asm").GetString(), true);
+				entry.made = Activator.CreateInstance(type, true);
+				references[rid] = entry;
+				Populate(entry.data, entry.made);
+			}
+			return entry.made;
 		}
 	}
 }

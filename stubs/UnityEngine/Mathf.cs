@@ -32,5 +32,10 @@ namespace UnityEngine
 			}
 			return output;
 		}
+
+		public static float Abs(float f)
+		{
+			return Math.Abs(f);
+		}
 	}
 }

@@ -60,5 +60,50 @@ namespace UnityEngine
 			float length = MathF.Sqrt(Dot(q, q));
 			return length < kEpsilon ? q : new Quaternion(q.x / length, q.y / length, q.z / length, q.w / length);
 		}
+
+		public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
+
+		/// <summary>The rotation b followed by a.</summary>
+		public static Quaternion operator *(Quaternion a, Quaternion b)
+		{
+			return new Quaternion(
+				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+				a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
+				a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
+				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+		}
+
+		/// <summary>Rotates the point by the rotation.</summary>
+		public static Vector3 operator *(Quaternion q, Vector3 p)
+		{
+			Quaternion r = q * new Quaternion(p.x, p.y, p.z, 0f) * Inverse(q);
+			return new Vector3(r.x, r.y, r.z);
+		}
+
+		public static Quaternion Inverse(Quaternion q)
+		{
+			return new Quaternion(-q.x, -q.y, -q.z, q.w);
+		}
+
+		/// <summary>True when the two rotations are all but equal, as the engine compares them.</summary>
+		public static bool operator ==(Quaternion a, Quaternion b)
+		{
+			return Dot(a, b) > 1f - kEpsilon;
+		}
+
+		public static bool operator !=(Quaternion a, Quaternion b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Quaternion q && x == q.x && y == q.y && z == q.z && w == q.w;
+		}
+
+		public override int GetHashCode()
+		{
+			return HashCode.Combine(x, y, z, w);
+		}
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Transform: the hierarchy of GameObjects (parent, children, root).
+// Stand-in for UnityEngine.Transform: the hierarchy of GameObjects (parent, children, root) and
+// their pose (position, rotation, scale; local and in the world).
 using System.Collections;
 using System.Collections.Generic;
 
@@ -41,9 +42,16 @@ namespace UnityEngine
 				return;
 			}
 			bool wasActive = gameObject.activeInHierarchy;
+			Vector3 worldPosition = position;
+			Quaternion worldRotation = rotation;
 			parentValue?.children.Remove(this);
 			parentValue = parent;
 			parent?.children.Add(this);
+			if (worldPositionStays)
+			{
+				position = worldPosition;
+				rotation = worldRotation;
+			}
 			bool isActive = gameObject.activeInHierarchy;
 			if (!wasActive && isActive)
 			{
@@ -63,6 +71,38 @@ namespace UnityEngine
 		public IEnumerator GetEnumerator()
 		{
 			return children.ToArray().GetEnumerator();
+		}
+
+		/// <summary>The pose relative to the parent.</summary>
+		public Vector3 localPosition { get; set; }
+
+		public Quaternion localRotation { get; set; } = Quaternion.identity;
+
+		public Vector3 localScale { get; set; } = Vector3.one;
+
+		/// <summary>The scale in the world: the product of the scales up the hierarchy.</summary>
+		public Vector3 lossyScale => parentValue == null ? localScale : Vector3.Scale(parentValue.lossyScale, localScale);
+
+		public Vector3 position
+		{
+			get => parentValue == null ? localPosition : parentValue.position + parentValue.rotation * Vector3.Scale(parentValue.lossyScale, localPosition);
+			set
+			{
+				if (parentValue == null)
+				{
+					localPosition = value;
+					return;
+				}
+				Vector3 local = Quaternion.Inverse(parentValue.rotation) * (value - parentValue.position);
+				Vector3 scale = parentValue.lossyScale;
+				localPosition = new Vector3(local.x / scale.x, local.y / scale.y, local.z / scale.z);
+			}
+		}
+
+		public Quaternion rotation
+		{
+			get => parentValue == null ? localRotation : parentValue.rotation * localRotation;
+			set => localRotation = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value;
 		}
 	}
 }

@@ -35,5 +35,47 @@ namespace UnityEngine
 		{
 			return $"({x:F2}, {y:F2}, {z:F2})";
 		}
+
+		public static Vector3 zero => new Vector3(0f, 0f, 0f);
+
+		public static Vector3 one => new Vector3(1f, 1f, 1f);
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		/// <summary>Multiplies two vectors component-wise.</summary>
+		public static Vector3 Scale(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
+		}
+
+		/// <summary>True when the two are closer than 1e-5, as the engine compares them.</summary>
+		public static bool operator ==(Vector3 a, Vector3 b)
+		{
+			Vector3 d = a - b;
+			return d.x * d.x + d.y * d.y + d.z * d.z < 9.99999944E-11f;
+		}
+
+		public static bool operator !=(Vector3 a, Vector3 b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Vector3 v && x == v.x && y == v.y && z == v.z;
+		}
+
+		public override int GetHashCode()
+		{
+			return HashCode.Combine(x, y, z);
+		}
 	}
 }

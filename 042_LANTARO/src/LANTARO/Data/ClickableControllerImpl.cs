@@ -15,15 +15,26 @@ where T : class, IViewComponent
 protected Clickable clickable = default;
 private bool trackClickEvents = false;
 private bool trackHoverEvents = false;
+/// <summary>
+/// Turning these on or off subscribes to or unsubscribes from the clickable's events at once.
+/// </summary>
 protected bool IsClickEnabled
 {
-    get => false;
-    set { }
+    get => trackClickEvents;
+    set
+    {
+        trackClickEvents = value;
+        UpdateClickHandlers();
+    }
 }
 protected bool IsHoverEnabled
 {
-    get => false;
-    set { }
+    get => trackHoverEvents;
+    set
+    {
+        trackHoverEvents = value;
+        UpdateHoverHandlers();
+    }
 }
 /// <summary>
 /// Pointer callbacks are empty virtuals, so a subclass overrides only the events it handles.
@@ -41,24 +52,78 @@ protected virtual void OnEndDrag(PointerEventData eventData) { }
 /// </summary>
 protected override void OnInitialize()
 {
+    UpdateClickHandlers();
+    UpdateHoverHandlers();
 }
 protected override void OnDispose()
 {
+    trackClickEvents = false;
+    trackHoverEvents = false;
+    UpdateClickHandlers();
+    UpdateHoverHandlers();
 }
+/// <summary>
+/// Each Update method removes its handlers, then adds them back while the events are tracked,
+/// so a handler is never added twice.
+/// </summary>
 private void UpdateClickHandlers()
 {
+    if (clickable == null)
+    {
+        return;
+    }
+    clickable.Clicked.RemoveListener(OnClickableClicked);
+    clickable.PointerDown.RemoveListener(OnPointerDown);
+    clickable.PointerUp.RemoveListener(OnPointerUp);
+    if (trackClickEvents)
+    {
+        clickable.Clicked.AddListener(OnClickableClicked);
+        clickable.PointerDown.AddListener(OnPointerDown);
+        clickable.PointerUp.AddListener(OnPointerUp);
+    }
 }
 private void UpdateHoverHandlers()
 {
+    UpdateHoverEnterHandler();
+    UpdateHoverExitHandler();
 }
 private void UpdateHoverEnterHandler()
 {
+    if (clickable == null)
+    {
+        return;
+    }
+    clickable.PointerEntered.RemoveListener(OnPointerEnter);
+    if (trackHoverEvents)
+    {
+        clickable.PointerEntered.AddListener(OnPointerEnter);
+    }
 }
 private void UpdateHoverExitHandler()
 {
+    if (clickable == null)
+    {
+        return;
+    }
+    clickable.PointerExited.RemoveListener(OnPointerExit);
+    if (trackHoverEvents)
+    {
+        clickable.PointerExited.AddListener(OnPointerExit);
+    }
 }
+/// <summary>
+/// The second click in a row counts as a double click.
+/// </summary>
 private void OnClickableClicked(PointerEventData eventData)
 {
+    if (eventData.clickCount == 2)
+    {
+        OnDoubleClick(eventData);
+    }
+    else
+    {
+        OnClick(eventData);
+    }
 }
 }
 }

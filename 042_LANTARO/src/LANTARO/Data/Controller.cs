@@ -11,12 +11,16 @@ public abstract class Controller<T> : ControllerBase, IViewHandle where T : clas
     private T model;
     bool initialized;
 
-    public MonoBehaviour HostBehaviour => null;
+    public MonoBehaviour HostBehaviour => this;
 
+    /// <summary>
+    /// Setting a model binds the controller to it; before the controller is initialized this
+    /// initializes it, after that the pieces get the new model as a model change.
+    /// </summary>
     public virtual IViewComponent Model
     {
-        get => null;
-        set { }
+        get => model;
+        set => OnModelReplaced(value);
     }
 
     /// <summary>
@@ -30,6 +34,8 @@ public abstract class Controller<T> : ControllerBase, IViewHandle where T : clas
     /// Explicit members keep the IViewHandle view off the public surface of the class.
     /// </summary>
     MonoBehaviour IViewHandle.ViewBehaviour => HostBehaviour;
+
+    GameObject IViewHandle.ViewObject => gameObject;
 
     bool IViewHandle.IsBound => IsModelSet;
 
@@ -51,30 +57,76 @@ public abstract class Controller<T> : ControllerBase, IViewHandle where T : clas
     /// </summary>
     protected sealed override void Awake()
     {
+        if (ShouldAutoInitialize)
+        {
+            TryInitialize();
+        }
     }
 
     protected sealed override void Start()
     {
+        TryInitialize();
     }
 
     protected sealed override void OnDestroy()
     {
+        CancelQueuedRefresh();
+        if (initialized)
+        {
+            initialized = false;
+            UninitializeModelReference(model);
+            Dispose();
+        }
     }
 
     protected override void OnShow()
     {
+        TryInitialize();
+        if (ShouldRefreshOnShow && initialized)
+        {
+            OnModelChanged(model);
+        }
     }
 
     protected override void OnHide()
     {
+        if (ShouldAutoDispose && initialized)
+        {
+            initialized = false;
+            UninitializeModelReference(model);
+            Dispose();
+        }
     }
 
+    /// <summary>
+    /// Initializes once, as soon as there is a model: the assigned one, else the serialized one.
+    /// </summary>
     public void TryInitialize()
     {
+        if (initialized || IsSceneInvalid)
+        {
+            return;
+        }
+        InitializeModel();
+        if (!IsModelSet)
+        {
+            return;
+        }
+        initialized = true;
+        Initialize();
     }
 
     private void InitializeModel()
     {
+        if (model == null && TryGetSerializedModel(out T serialized))
+        {
+            model = serialized;
+        }
+        IsModelSet = model != null;
+        if (IsModelSet)
+        {
+            InitializeModelReference(ref model);
+        }
     }
 
     protected virtual void Initialize()
@@ -85,12 +137,39 @@ public abstract class Controller<T> : ControllerBase, IViewHandle where T : clas
     {
     }
 
+    /// <summary>
+    /// A bound model told of a change: the controller refreshes from its own model.
+    /// </summary>
     private void OnModelDataChanged(IViewComponent model)
     {
+        if (initialized)
+        {
+            OnModelChanged(this.model);
+        }
     }
 
     private void OnModelReplaced(IViewComponent model)
     {
+        T typed = model as T;
+        if (typed == this.model)
+        {
+            return;
+        }
+        if (!initialized)
+        {
+            this.model = typed;
+            IsModelSet = typed != null;
+            TryInitialize();
+            return;
+        }
+        UninitializeModelReference(this.model);
+        this.model = typed;
+        IsModelSet = typed != null;
+        if (IsModelSet)
+        {
+            InitializeModelReference(ref this.model);
+            OnModelChanged(typed);
+        }
     }
 
     /// <summary>
@@ -99,10 +178,15 @@ public abstract class Controller<T> : ControllerBase, IViewHandle where T : clas
     /// </summary>
     public void InitializeModelReference<U>(ref U model, bool initialize = true) where U : class, IViewComponent
     {
+        if (model != null && initialize)
+        {
+            model.ModelSource.AddValueListener(OnModelDataChanged);
+        }
     }
 
     public void UninitializeModelReference<U>(U model) where U : class, IViewComponent
     {
+        model?.ModelSource.RemoveValueListener(OnModelDataChanged);
     }
 
     /// <summary>

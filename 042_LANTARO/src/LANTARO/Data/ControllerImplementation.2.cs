@@ -13,6 +13,20 @@ namespace LANTARO.Data
         public abstract IViewComponent CachedModel { get; set; }
 
         /// <summary>
+        /// The piece's model as the view lifecycle sees it.
+        /// </summary>
+        public abstract IViewComponent Model2 { get; set; }
+
+        /// <summary>
+        /// The stage the piece has reached: set by the Invoke methods.
+        /// </summary>
+        public bool IsInitialized { get; protected set; }
+        public bool IsShown { get; protected set; }
+        public bool IsHidden { get; protected set; }
+        public bool IsDisposed { get; protected set; }
+        public bool IsReady => IsInitialized && IsShown;
+
+        /// <summary>
         /// Whether or not the built-in layout refresh events apply to this controller.
         /// Controllers that do not organize child UI Components need not listen for these events.
         /// </summary>
@@ -26,10 +40,11 @@ namespace LANTARO.Data
         public virtual bool OnModelChangedCanBeQueued => false;
 
         /// <summary>
-        /// Defaults are opt-in: a piece receives these extra refreshes only when it overrides the
-        /// flag to true.
+        /// A piece hears its model's changes unless it overrides this to false (to listen to
+        /// another source instead). The two refreshes below are opt-in: a piece receives them only
+        /// when it overrides the flag to true.
         /// </summary>
-        public virtual bool SubscribeToDefaultModelEvents => false;
+        public virtual bool SubscribeToDefaultModelEvents => true;
         public virtual bool RefreshWhileInactiveOrHidden => false;
         public virtual bool RefreshOnShow => false;
         
@@ -55,6 +70,8 @@ namespace LANTARO.Data
         /// </summary>
         public override sealed IViewComponent CachedModel { get => null; set { } }
 
+        public override sealed IViewComponent Model2 { get => Model; set => Model = value as T; }
+
         protected T Model { get; private set; }
         protected IViewHandle Controller { get; private set; }
         protected MonoBehaviour Behaviour { get; private set; }
@@ -70,8 +87,10 @@ namespace LANTARO.Data
             // check for that.
             Model = model as T;
             Controller = controller;
-            Behaviour = controller.behaviour;
-            GameObject = controller.GameObject;
+            Behaviour = controller.ViewBehaviour;
+            GameObject = controller.ViewObject;
+            IsInitialized = true;
+            IsDisposed = false;
             Configure();
             OnInitialize();
         }
@@ -86,6 +105,8 @@ namespace LANTARO.Data
         /// </summary>
         public sealed override void InvokeOnShow()
         {
+            IsShown = true;
+            IsHidden = false;
             OnShow();
         }
 
@@ -93,6 +114,8 @@ namespace LANTARO.Data
 
         public sealed override void InvokeOnHide()
         {
+            IsShown = false;
+            IsHidden = true;
             OnHide();
         }
 
@@ -100,6 +123,8 @@ namespace LANTARO.Data
 
         public sealed override void InvokeDispose()
         {
+            IsInitialized = false;
+            IsDisposed = true;
             OnDispose();
         }
 
@@ -110,7 +135,14 @@ namespace LANTARO.Data
             OnModelChanged(model);
         }
 
-        protected virtual void OnModelChanged(IViewComponent model) { }
+        /// <summary>
+        /// A new or changed model: the piece takes it and configures itself again.
+        /// </summary>
+        protected virtual void OnModelChanged(IViewComponent model)
+        {
+            Model = model as T;
+            Configure();
+        }
 
         public sealed override void InvokeOnValidate()
         {

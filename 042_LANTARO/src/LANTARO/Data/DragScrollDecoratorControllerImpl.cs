@@ -19,8 +19,8 @@ namespace LANTARO.Data
             {
                 // Removes the same method groups added in OnInitialize so a disposed piece stops
                 // receiving events.
-                dragScrollDecorator.onDrag.RemoveListener(OnDrag);
-                dragScrollDecorator.onScroll.RemoveListener(OnScroll);
+                dragScrollDecorator.DragEvent.RemoveListener(OnDrag);
+                dragScrollDecorator.ScrollEvent.RemoveListener(OnScroll);
             }
         }
 
@@ -33,8 +33,8 @@ namespace LANTARO.Data
             // The decorator is optional; with none assigned, OnDrag and OnScroll are never called.
             if (dragScrollDecorator != null)
             {
-                dragScrollDecorator.onDrag.AddListener(OnDrag);
-                dragScrollDecorator.onScroll.AddListener(OnScroll);
+                dragScrollDecorator.DragEvent.AddListener(OnDrag);
+                dragScrollDecorator.ScrollEvent.AddListener(OnScroll);
             }
         }
     }

@@ -20,21 +20,54 @@ namespace LANTARO.Data
 
         private static ControllerHandle EventQueue
         {
-            get { return null; }
-        }
-
-        private UnityEngine.Canvas Canvas
-        {
-            get { return null; }
+            get
+            {
+                // Made on first use, and again after the play session that held it ended.
+                if (_eventQueue == null)
+                {
+                    _eventQueue = new UnityEngine.GameObject("ControllerEventQueue").AddComponent<ControllerHandle>();
+                    DontDestroyOnLoad(_eventQueue.gameObject);
+                }
+                return _eventQueue;
+            }
         }
 
         /// <summary>
-        /// Read-only check; it reports false from this class, so callers cannot rely on it to
-        /// confirm the canvases are live.
+        /// The nearest canvas above this controller, if any.
+        /// </summary>
+        private UnityEngine.Canvas Canvas
+        {
+            get
+            {
+                if (_canvas == null)
+                {
+                    _canvas = GetComponentInParent<UnityEngine.Canvas>(true);
+                }
+                return _canvas;
+            }
+        }
+
+        /// <summary>
+        /// True when this controller is active and every canvas above it is enabled.
         /// </summary>
         public bool CanvasesInHierarchyAreActiveAndEnabled
         {
-            get { return false; }
+            get
+            {
+                if (!isActiveAndEnabled)
+                {
+                    return false;
+                }
+                for (UnityEngine.Transform t = Canvas != null ? Canvas.transform : null; t != null; t = t.parent)
+                {
+                    UnityEngine.Canvas canvas = t.GetComponent<UnityEngine.Canvas>();
+                    if (canvas != null && !canvas.enabled)
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
         }
 
         /// <summary>
@@ -45,8 +78,20 @@ namespace LANTARO.Data
             get { return false; }
         }
 
+        /// <summary>
+        /// A canvas above was turned on or off: show or hide to match.
+        /// </summary>
         protected override void OnCanvasHierarchyChanged()
         {
+            _canvas = null;
+            if (CanvasesInHierarchyAreActiveAndEnabled)
+            {
+                TryInvokeOnShow();
+            }
+            else
+            {
+                TryInvokeOnHide();
+            }
         }
 
         /// <summary>
@@ -55,10 +100,16 @@ namespace LANTARO.Data
         /// </summary>
         protected sealed override void OnEnable()
         {
+            TryInvokeOnShow();
         }
 
         private void TryInvokeOnShow()
         {
+            if (!_isVisible && CanvasesInHierarchyAreActiveAndEnabled)
+            {
+                _isVisible = true;
+                OnShow();
+            }
         }
 
         protected virtual void OnShow()
@@ -70,10 +121,16 @@ namespace LANTARO.Data
         /// </summary>
         protected sealed override void OnDisable()
         {
+            TryInvokeOnHide();
         }
 
         private void TryInvokeOnHide()
         {
+            if (_isVisible)
+            {
+                _isVisible = false;
+                OnHide();
+            }
         }
 
         protected virtual void OnHide()
@@ -86,6 +143,7 @@ namespace LANTARO.Data
         /// </summary>
         protected void QueueRefresh(Action operation)
         {
+            EventQueue.Queue(this, DelayQueueRefreshUntilLayoutComplete(operation));
         }
 
         /// <summary>
@@ -94,11 +152,16 @@ namespace LANTARO.Data
         /// </summary>
         private IEnumerator<HoldStep> DelayQueueRefreshUntilLayoutComplete(Action operation)
         {
-            return null;
+            yield return HoldStep.UntilLayoutComplete;
+            operation();
         }
 
         protected void CancelQueuedRefresh()
         {
+            if (_eventQueue != null)
+            {
+                _eventQueue.Cancel(this);
+            }
         }
 
         /// <summary>
@@ -106,7 +169,7 @@ namespace LANTARO.Data
         /// </summary>
         protected bool IsRefreshQueued()
         {
-            return false;
+            return _eventQueue != null && _eventQueue.IsQueued(this);
         }
     }
     /// <summary>

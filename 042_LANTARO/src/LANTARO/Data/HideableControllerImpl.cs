@@ -39,6 +39,16 @@ namespace LANTARO.Data
             Assert.IsNotNull(this.hideable);
         }
 
+        public void SetHidden(bool hidden)
+        {
+            this.hideable.SetHidden(hidden);
+        }
+
+        public void SetVisible(bool visible)
+        {
+            this.hideable.SetVisible(visible);
+        }
+
         protected HideableControllerImpl()
         {
         }

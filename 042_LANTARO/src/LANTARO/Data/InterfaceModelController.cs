@@ -21,12 +21,12 @@ public abstract class InterfaceModelController<TModel> : CompositeController<TMo
     protected sealed override bool SupportsNonInterfaceModelTypes => false;
 
     /// <summary>
-    /// The out value is always default and the result always false.
+    /// With the override on, the model is the TModel on modelObjectOverride; else there is none.
     /// </summary>
     protected override bool TryGetSerializedModel(out TModel model)
     {
-        model = default;
-        return false;
+        model = overrideModelObject && modelObjectOverride != null ? modelObjectOverride.GetComponent<TModel>() : default;
+        return model != null;
     }
 }
 }

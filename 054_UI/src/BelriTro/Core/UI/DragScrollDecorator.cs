@@ -22,9 +22,9 @@ namespace BelriTro.Core.UI
 		[SerializeField]
 		private bool supportsVerticalScrolling;
 
-		public readonly EventSignal<Vector2> DragEvent;
+		public readonly EventSignal<Vector2> DragEvent = new EventSignal<Vector2>();
 
-		public readonly EventSignal<Vector2> ScrollEvent;
+		public readonly EventSignal<Vector2> ScrollEvent = new EventSignal<Vector2>();
 
 		public bool IsDragActive
 		{
@@ -54,7 +54,7 @@ namespace BelriTro.Core.UI
 		{
 			get
 			{
-				return null;
+				return rectTransform;
 			}
 		}
 
@@ -63,10 +63,12 @@ namespace BelriTro.Core.UI
 		/// </summary>
 		public void OnDrag(PointerEventData eventData)
 		{
+			DragEvent.Raise(FilterScrollAxes(eventData.delta));
 		}
 
 		public void OnScroll(PointerEventData eventData)
 		{
+			ScrollEvent.Raise(FilterScrollAxes(eventData.scrollDelta));
 		}
 
 		/// <summary>
@@ -74,7 +76,7 @@ namespace BelriTro.Core.UI
 		/// </summary>
 		private Vector2 FilterScrollAxes(Vector2 delta)
 		{
-			return default(Vector2);
+			return new Vector2(supportsHorizontalScrolling ? delta.x : 0f, supportsVerticalScrolling ? delta.y : 0f);
 		}
 	}
 }

@@ -22,28 +22,47 @@ namespace BelriTro.Core.UI
 		{
 			get
 			{
-				return default(bool);
+				return follower != null;
 			}
 		}
 
 		protected override void Awake()
 		{
+			if (HasFollower)
+			{
+				follower.Initialize(this);
+			}
 		}
 
 		protected override void OnEnable()
 		{
+			UpdateFollowerState();
 		}
 
 		protected override void OnDisable()
 		{
+			UpdateFollowerState();
 		}
 
+		/// <summary>
+		/// The follower goes with its anchor.
+		/// </summary>
 		protected override void OnDestroy()
 		{
+			if (HasFollower)
+			{
+				follower.SetAnchorObjectEnabled(false);
+			}
 		}
 
 		protected override void Start()
 		{
+			hasStarted = true;
+			RefreshFollowerEnabled();
+			if (isSyncPending)
+			{
+				SyncFollower();
+			}
 		}
 
 		/// <summary>
@@ -52,18 +71,54 @@ namespace BelriTro.Core.UI
 		/// </summary>
 		protected override void OnCanvasHierarchyChanged()
 		{
+			RefreshFollowerEnabled();
 		}
 
+		/// <summary>
+		/// Before Start the sync waits for Start.
+		/// </summary>
 		public void SyncFollower()
 		{
+			if (!hasStarted)
+			{
+				isSyncPending = true;
+				return;
+			}
+			isSyncPending = false;
+			if (HasFollower)
+			{
+				follower.SyncTransform();
+			}
 		}
 
+		/// <summary>
+		/// The follower shows while this anchor is active and enabled.
+		/// </summary>
 		private void UpdateFollowerState()
 		{
+			bool active = isActiveAndEnabled;
+			if (!HasFollower || active == isFollowerActive)
+			{
+				return;
+			}
+			isFollowerActive = active;
+			follower.SetAnchorObjectEnabled(active);
+			if (active)
+			{
+				SyncFollower();
+			}
 		}
 
+		/// <summary>
+		/// The follower renders only while the canvas above this anchor, if any, is enabled.
+		/// </summary>
 		private void RefreshFollowerEnabled()
 		{
+			if (HasFollower)
+			{
+				Canvas parentCanvas = GetComponentInParent<Canvas>(true);
+				follower.SetCanvasRenderingEnabled(parentCanvas == null || parentCanvas.isActiveAndEnabled);
+			}
 		}
 
 		/// <summary>
@@ -71,6 +126,10 @@ namespace BelriTro.Core.UI
 		/// </summary>
 		public void ForceSyncFollowerScale()
 		{
+			if (HasFollower)
+			{
+				follower.ForceSyncScale();
+			}
 		}
 	}
 }

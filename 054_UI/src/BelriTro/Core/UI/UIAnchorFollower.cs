@@ -29,7 +29,7 @@ namespace BelriTro.Core.UI
 
 		public static readonly SimpleEvent OnUIAnchorsUpdated;
 
-		public readonly SimpleEvent OnSyncTransform;
+		public readonly SimpleEvent OnSyncTransform = new SimpleEvent();
 
 		/// <summary>
 		/// A single static host serves every follower.
@@ -55,23 +55,40 @@ namespace BelriTro.Core.UI
 
 		private UIAnchor anchor;
 
+		/// <summary>
+		/// The reasons that now ask for this follower to be off; it is on while there is none.
+		/// </summary>
+		private readonly HashSet<object> disabledReasons = new HashSet<object>();
+
+		[RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.SubsystemRegistration)]
 		private static void ResetStatics()
 		{
+			ActiveFollowers.Clear();
+			anchorHost = null;
 		}
 
+		/// <summary>
+		/// Syncs every follower whenever the host's transforms are synced.
+		/// </summary>
 		private static void RegisterCallbacks()
 		{
+			anchorHost?.TransformSyncEvent.AddListener(SyncAllFollowers);
 		}
 
 		public static void SyncAllFollowers()
 		{
+			foreach (UIAnchorFollower follower in ActiveFollowers.ToArray())
+			{
+				follower.SyncTransform();
+			}
+			OnUIAnchorsUpdated.Raise();
 		}
 
 		public UIAnchor Anchor
 		{
 			get
 			{
-				return null;
+				return anchor;
 			}
 		}
 
@@ -79,32 +96,51 @@ namespace BelriTro.Core.UI
 		{
 			get
 			{
-				return default(bool);
+				return useOptimizedEnableDisable ? canvas != null && canvas.enabled : gameObject.activeSelf;
 			}
 		}
 
 		protected override void Awake()
 		{
+			if (ActiveFollowers.Count == 0)
+			{
+				RegisterCallbacks();
+			}
+			ActiveFollowers.Add(this);
 		}
 
 		protected override void OnDestroy()
 		{
+			ActiveFollowers.Remove(this);
+			if (ActiveFollowers.Count == 0)
+			{
+				anchorHost?.TransformSyncEvent.RemoveListener(SyncAllFollowers);
+			}
 		}
 
 		public void Initialize(UIAnchor targetAnchor)
 		{
+			anchor = targetAnchor;
+			SyncTransform();
 		}
 
 		public void SetAnchorObjectEnabled(bool enabled)
 		{
+			SetEnabledForReason(enabled, AnchorObjectDisabledReason);
 		}
 
 		public void SetCanvasRenderingEnabled(bool enabled)
 		{
+			SetEnabledForReason(enabled, CanvasHierarchyDisabledReason);
 		}
 
 		public void ForceSyncScale()
 		{
+			if (anchor != null)
+			{
+				lastScale = anchor.transform.localScale;
+				transform.localScale = lastScale;
+			}
 		}
 
 		/// <summary>
@@ -112,22 +148,79 @@ namespace BelriTro.Core.UI
 		/// </summary>
 		private void SetEnabledForReason(bool enabled, object reason)
 		{
+			if (enabled)
+			{
+				disabledReasons.Remove(reason);
+			}
+			else
+			{
+				disabledReasons.Add(reason);
+			}
+			ApplyEnabled(disabledReasons.Count == 0);
 		}
 
+		/// <summary>
+		/// The optimized mode keeps the object active and turns off only its canvas and raycaster.
+		/// </summary>
 		private void ApplyEnabled(bool enabled)
 		{
+			if (enabled == IsCanvasVisible)
+			{
+				return;
+			}
+			if (useOptimizedEnableDisable)
+			{
+				canvas.enabled = enabled;
+				if (fastGraphicRaycaster != null)
+				{
+					fastGraphicRaycaster.enabled = enabled;
+				}
+			}
+			else
+			{
+				gameObject.SetActive(enabled);
+			}
+			if (enabled)
+			{
+				SyncTransform();
+			}
 		}
 
+		/// <summary>
+		/// Takes the anchor's pose when it has changed since the last sync, then raises OnSyncTransform.
+		/// </summary>
 		public void SyncTransform()
 		{
+			if (anchor == null)
+			{
+				return;
+			}
+			Transform target = anchor.transform;
+			Vector3 scale = target.localScale;
+			bool scaleChanged = Mathf.Abs(scale.x - lastScale.x) > ScaleEpsilon || Mathf.Abs(scale.y - lastScale.y) > ScaleEpsilon || Mathf.Abs(scale.z - lastScale.z) > ScaleEpsilon;
+			if (target.position == lastPosition && target.rotation == lastRotation && !scaleChanged)
+			{
+				return;
+			}
+			CacheTransform();
+			transform.position = lastPosition;
+			transform.rotation = lastRotation;
+			transform.localScale = lastScale;
+			OnSyncTransform.Raise();
 		}
 
 		private void CacheTransform()
 		{
+			Transform target = anchor.transform;
+			lastPosition = target.position;
+			lastRotation = target.rotation;
+			lastScale = target.localScale;
 		}
 
 		static UIAnchorFollower()
 		{
+			ActiveFollowers = new List<UIAnchorFollower>();
+			OnUIAnchorsUpdated = new SimpleEvent();
 		}
 	}
 }

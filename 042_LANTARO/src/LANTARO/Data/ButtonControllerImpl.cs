@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace LANTARO.Data
+{
+    /// <summary>
+    /// Base for pieces that act on a button's clicks through OnButtonClicked.
+    /// </summary>
+    public abstract class ButtonControllerImpl<T> : ControllerImplementation<T> where T : class, IViewComponent
+    {
+        [SerializeField]
+        protected Button button;
+
+        protected virtual void OnButtonClicked() { }
+
+        protected override void OnInitialize()
+        {
+            if (button != null)
+            {
+                button.onClick.AddListener(OnButtonClicked);
+            }
+        }
+
+        protected override void OnDispose()
+        {
+            if (button != null)
+            {
+                button.onClick.RemoveListener(OnButtonClicked);
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using TMPro;
+using UnityEngine;
+
+namespace LANTARO.Data
+{
+    /// <summary>
+    /// Base for pieces that show their model in a text label.
+    /// </summary>
+    public abstract class TextControllerImpl<T> : ControllerImplementation<T> where T : class, IViewComponent
+    {
+        [SerializeField]
+        protected TMP_Text label;
+    }
+}

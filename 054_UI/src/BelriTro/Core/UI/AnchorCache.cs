@@ -1,0 +1,9 @@
+namespace BelriTro.Core.UI
+{
+	/// <summary>
+	/// Held by each UIAnchorFollower; nothing reads it yet.
+	/// </summary>
+	public class AnchorCache
+	{
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for UnityEngine.UI.Graphic: a drawable UI element as plain state; nothing is drawn.
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+	public abstract class Graphic : UIBehaviour
+	{
+		public virtual Color color { get; set; } = new Color(1f, 1f, 1f, 1f);
+
+		public virtual bool raycastTarget { get; set; } = true;
+	}
+}

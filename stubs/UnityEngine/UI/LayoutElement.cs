@@ -1,0 +1,25 @@
+// Stand-in for UnityEngine.UI.LayoutElement: a UI element's layout overrides, as plain state; no
+// layout is computed. A negative size means "not set", as in the engine.
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+	public class LayoutElement : UIBehaviour
+	{
+		public virtual bool ignoreLayout { get; set; }
+
+		public virtual float minWidth { get; set; } = -1f;
+
+		public virtual float minHeight { get; set; } = -1f;
+
+		public virtual float preferredWidth { get; set; } = -1f;
+
+		public virtual float preferredHeight { get; set; } = -1f;
+
+		public virtual float flexibleWidth { get; set; } = -1f;
+
+		public virtual float flexibleHeight { get; set; } = -1f;
+
+		public virtual int layoutPriority { get; set; } = 1;
+	}
+}

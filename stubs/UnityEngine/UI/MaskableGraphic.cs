@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.UI.MaskableGraphic: a Graphic that masks may clip; nothing is drawn.
+namespace UnityEngine.UI
+{
+	public abstract class MaskableGraphic : Graphic
+	{
+	}
+}
