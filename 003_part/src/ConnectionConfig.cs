@@ -1,4 +1,4 @@
-public class ConnectionConfig : ModelBase
+public class ConnectionConfig : SessionModelBase
 {
 	/// <summary>
 	/// A short holds ports up to 32767 only; higher port numbers do not fit.

@@ -1,7 +1,7 @@
 /// <summary>
 /// Snapshot model holding the room the state refers to.
 /// </summary>
-public class RoomState : ModelBase
+public class RoomState : SessionModelBase
 {
 	public readonly SessionInfo Room;
 }

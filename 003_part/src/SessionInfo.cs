@@ -1,7 +1,7 @@
 /// <summary>
 /// Model holding only a session identifier string.
 /// </summary>
-public class SessionInfo : ModelBase
+public class SessionInfo : SessionModelBase
 {
 	public readonly string SessionId;
 

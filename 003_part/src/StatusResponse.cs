@@ -1,7 +1,7 @@
 /// <summary>
 /// Status payload pairing a numeric code with a readable message.
 /// </summary>
-public class StatusResponse : ModelBase
+public class StatusResponse : SessionModelBase
 {
     // Fields
     public readonly short StatusCode;

@@ -43,5 +43,10 @@ namespace UnityEngine
 		{
 			return value < min ? min : value > max ? max : value;
 		}
+
+		public static float Abs(float f)
+		{
+			return Math.Abs(f);
+		}
 	}
 }

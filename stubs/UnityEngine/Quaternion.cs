@@ -107,5 +107,31 @@ namespace UnityEngine
 				(xy + wz) * p.x + (1f - (xx + zz)) * p.y + (yz - wx) * p.z,
 				(xz - wy) * p.x + (yz + wx) * p.y + (1f - (xx + yy)) * p.z);
 		}
+
+		public static Quaternion Inverse(Quaternion q)
+		{
+			return new Quaternion(-q.x, -q.y, -q.z, q.w);
+		}
+
+		/// <summary>True when the two rotations are all but equal, as the engine compares them.</summary>
+		public static bool operator ==(Quaternion a, Quaternion b)
+		{
+			return Dot(a, b) > 1f - kEpsilon;
+		}
+
+		public static bool operator !=(Quaternion a, Quaternion b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Quaternion q && x == q.x && y == q.y && z == q.z && w == q.w;
+		}
+
+		public override int GetHashCode()
+		{
+			return HashCode.Combine(x, y, z, w);
+		}
 	}
 }

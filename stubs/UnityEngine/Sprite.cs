@@ -3,5 +3,6 @@ namespace UnityEngine
 {
 	public class Sprite : Object
 	{
+
 	}
 }

@@ -10,5 +10,13 @@ namespace UnityEngine.Assertions
 				Debug.LogError("Assertion failed: " + message);
 			}
 		}
+
+		public static void IsNotNull<T>(T value) where T : class
+		{
+			if (value == null || (value is Object o && !o))
+			{
+				Debug.LogError("Assertion failure. Value was Null");
+			}
+		}
 	}
 }
