@@ -10,6 +10,7 @@ public struct AssetHandle
     /// </summary>
     public AssetHandle(float size) : this()
     {
+        Value = size;
     }
 
     static AssetHandle()

@@ -4,6 +4,6 @@ public static class ImposterComparer
 {
 	public static bool IsMatch(IAssetReference left, IAssetReference right)
 	{
-		return false;
+		return left != null && right != null && left.AssetGuid == right.AssetGuid;
 	}
 }

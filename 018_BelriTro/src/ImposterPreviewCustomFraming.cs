@@ -5,19 +5,25 @@ using BelriTro.Core.DataStructures;
 /// Unity saves both public framing fields by name with the scene, so renaming either loses stored
 /// values.
 /// </summary>
-public class ImposterPreviewCustomFraming : MonoBehaviour, IImposter
+public class ImposterPreviewCustomFraming : MonoBehaviour, IImposterPreparer
 {
     private const float Radius = 0.05f;
 
     [SerializeField] public ReferencePoint ImposterPreviewCamera;
     public float orthographicSize;
 
-    public void PrepareImposter(ImposterData data)
+    /// <summary>
+    /// Frames the imposter from the saved preview camera point instead of the default framing.
+    /// </summary>
+    public void PrepareImposter(ImposterContext data)
     {
+        data.CameraPoint = ImposterPreviewCamera;
+        data.OrthographicSize = orthographicSize;
     }
 
     public void SetReferencePoint(Vector3 position, Quaternion rotation)
     {
+        ImposterPreviewCamera = new ReferencePoint(position, rotation);
     }
 
     void OnDrawGizmosSelected()

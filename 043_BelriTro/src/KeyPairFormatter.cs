@@ -4,5 +4,5 @@ public class KeyPairFormatter
     /// Static, so callers need no KeyPairFormatter instance to use it.
     /// </summary>
     public static string FormatKeyPair(byte[] first, byte[] second) =>
-        null;
+        ByteStringConverter.JoinBytesAsString(first, second);
 }

@@ -8,5 +8,6 @@ public static class LineDefaults
 
 	static LineDefaults()
 	{
+		Config = UnityEngine.Resources.Load<BelriTro.Core.FastLines.FastLineConfig>("FastLineConfig");
 	}
 }

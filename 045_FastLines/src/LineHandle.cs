@@ -1,5 +1,8 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using UnityEngine;
+using LineData = FastLineRenderer.LineInstanceData;
 
 /// <summary>
 /// Owns a span of line instances in a shared manager; Dispose is the point where that span is given
@@ -18,47 +21,90 @@ public class LineHandle : System.IDisposable
 
 	private int count;
 
+	private static int nextHandleId;
+
+	private delegate void Edit(ref LineData data);
+
+	/// <summary>
+	/// A handle with no lines yet in the manager for material and layers; a null material takes the
+	/// configured default.
+	/// </summary>
+	public LineHandle(Material material, LineLayers layers = LineLayers.All)
+	{
+		manager = BelriTro.Core.FastLines.FastLineManager.Get(material != null ? material : LineDefaults.Config?.defaultMaterial, (uint)layers);
+		handleId = Interlocked.Increment(ref nextHandleId);
+		firstIndex = -1;
+	}
+
+	/// <summary>
+	/// A view of one line of owner's span; it owns no capacity of its own.
+	/// </summary>
+	private LineHandle(LineHandle owner, int index)
+	{
+		manager = owner.manager;
+		handleId = owner.handleId;
+		firstIndex = owner.firstIndex + index;
+		count = 1;
+	}
+
 	public int Capacity
 	{
 		get;
+		private set;
 	}
 
-	private FastLineRenderer.LineInstanceData[] LineInstances
-	{
-		get;
-	}
+	private FastLineRenderer.LineInstanceData[] LineInstances => manager.LineBatch.Instances;
 
-	public bool IsVisible
-	{
-		get;
-	}
+	public bool IsVisible => IsValid && count > 0;
 
 	public void Dispose()
 	{
+		RemoveFromRenderer();
+		manager = null;
+	}
+
+	private LineData First => count > 0 ? LineInstances[firstIndex] : default(LineData);
+
+	/// <summary>
+	/// Changes every line of the handle.
+	/// </summary>
+	private LineHandle Apply(Edit edit)
+	{
+		for (int i = 0; i < count; i++)
+		{
+			edit(ref LineInstances[firstIndex + i]);
+		}
+		return this;
 	}
 
 	public Vector3 StartPoint
 	{
-		get;
-		set;
+		get => First.Start;
+		set => Apply((ref LineData d) => d.Start = value);
 	}
 
 	public Vector3 EndPoint
 	{
-		get;
-		set;
+		get => First.End;
+		set => Apply((ref LineData d) => d.End = value);
 	}
 
+	/// <summary>
+	/// The colour of the first gradient stop.
+	/// </summary>
 	public Color StartColor
 	{
-		get;
-		set;
+		get => First.Colors[0];
+		set => Apply((ref LineData d) => d.Colors[0] = value);
 	}
 
+	/// <summary>
+	/// The colour of the last gradient stop (the second while there are fewer than two).
+	/// </summary>
 	public Color EndColor
 	{
-		get;
-		set;
+		get => First.Colors[Math.Max(First.ColorStopCount - 1, 1)];
+		set => Apply((ref LineData d) => d.Colors[Math.Max(d.ColorStopCount - 1, 1)] = value);
 	}
 
 	/// <summary>
@@ -67,12 +113,19 @@ public class LineHandle : System.IDisposable
 	/// </summary>
 	public void SetGradient(Color color, Color shadowColor, int index = 0, float fraction = 1f)
 	{
+		Apply((ref LineData d) =>
+		{
+			d.Colors[index] = color;
+			d.ShadowColors[index] = shadowColor;
+			d.ColorFractions[index] = fraction;
+			d.ColorStopCount = Math.Max(d.ColorStopCount, index + 1);
+		});
 	}
 
 	public int Layer
 	{
-		get;
-		set;
+		get => First.Layer;
+		set => Apply((ref LineData d) => d.Layer = value);
 	}
 
 	/// <summary>
@@ -81,98 +134,156 @@ public class LineHandle : System.IDisposable
 	/// </summary>
 	public void SetWidthRange(float worldSize, float pixelSize, int index = 0, float fraction = 1f)
 	{
+		Apply((ref LineData d) =>
+		{
+			d.Widths[index] = new Vector2(worldSize, pixelSize);
+			d.WidthFractions[index] = fraction;
+			d.WidthStopCount = Math.Max(d.WidthStopCount, index + 1);
+		});
 	}
 
 	public int Depth
 	{
-		get;
-		set;
+		get => First.Depth;
+		set => Apply((ref LineData d) => d.Depth = value);
 	}
 
 	public Vector3 Offset
 	{
-		get;
-		set;
+		get => First.Offset;
+		set => Apply((ref LineData d) => d.Offset = value);
 	}
 
 	public Vector3 Direction
 	{
-		get;
-		set;
+		get => First.Direction;
+		set => Apply((ref LineData d) => d.Direction = value);
 	}
 
 	public float Width
 	{
-		get;
-		set;
+		get => First.Width;
+		set => Apply((ref LineData d) => d.Width = value);
 	}
 
 	public float Radius
 	{
-		get;
-		set;
+		get => First.Radius;
+		set => Apply((ref LineData d) => d.Radius = value);
 	}
 
 	public Vector4 Bounds
 	{
-		get;
-		set;
+		get => First.Bounds;
+		set => Apply((ref LineData d) => d.Bounds = value);
 	}
 
 	public Vector2 Padding
 	{
-		get;
-		set;
+		get => First.Padding;
+		set => Apply((ref LineData d) => d.Padding = value);
 	}
 
 	public Vector2 Scale
 	{
-		get;
-		set;
+		get => First.Scale;
+		set => Apply((ref LineData d) => d.Scale = value);
 	}
 
 	public float Alpha
 	{
-		get;
-		set;
+		get => First.Alpha;
+		set => Apply((ref LineData d) => d.Alpha = value);
 	}
 
 	public int Priority
 	{
-		get;
-		set;
+		get => First.Priority;
+		set => Apply((ref LineData d) => d.Priority = value);
 	}
 
 	public bool IsLooping
 	{
-		get;
-		set;
+		get => First.IsLooping;
+		set => Apply((ref LineData d) => d.IsLooping = value);
 	}
 
+	/// <summary>
+	/// Takes as many lines as other has, each a copy of other's.
+	/// </summary>
 	public void CopyFrom(LineHandle other)
 	{
+		Resize(other.count);
+		for (int i = 0; i < count; i++)
+		{
+			LineData data = other.LineInstances[other.firstIndex + i];
+			data.Handle = handleId;
+			LineInstances[firstIndex + i] = data;
+		}
 	}
 
+	/// <summary>
+	/// force starts the instance afresh as a line of this handle; either way it shows only while
+	/// index is below count.
+	/// </summary>
 	private void RefreshInstance(int index, bool force)
 	{
+		ref LineData data = ref LineInstances[firstIndex + index];
+		if (force)
+		{
+			data = new LineData { Handle = handleId, Alpha = 1f, Scale = new Vector2(1f, 1f) };
+		}
+		data.Visible = index < count;
 	}
 
-	private bool IsValid
-	{
-		get;
-	}
+	private bool IsValid => manager != null && firstIndex >= 0;
 
 	private void RemoveFromRenderer()
 	{
+		if (IsValid && Capacity > 0)
+		{
+			manager.LineBatch.Free(firstIndex, Capacity);
+		}
+		firstIndex = -1;
+		count = 0;
+		Capacity = 0;
 	}
 
+	/// <summary>
+	/// Past Capacity, the lines move to a span twice as large and the old span is given back.
+	/// </summary>
 	private void Resize(int newCount)
 	{
+		if (newCount > Capacity)
+		{
+			int capacity = Math.Max(newCount, Capacity * 2);
+			int first = manager.LineBatch.Allocate(capacity);
+			if (count > 0)
+			{
+				Array.Copy(LineInstances, firstIndex, LineInstances, first, count);
+			}
+			if (Capacity > 0)
+			{
+				manager.LineBatch.Free(firstIndex, Capacity);
+			}
+			firstIndex = first;
+			Capacity = capacity;
+		}
+		int oldCount = count;
+		count = newCount;
+		for (int i = oldCount; i < newCount; i++)
+		{
+			RefreshInstance(i, true);
+		}
+		for (int i = newCount; i < oldCount; i++)
+		{
+			RefreshInstance(i, false);
+		}
 	}
 
 	public LineHandle GetSegment(int index)
 	{
-		return null;
+		return new LineHandle(this, index);
 	}
 
 	/// <summary>
@@ -181,32 +292,53 @@ public class LineHandle : System.IDisposable
 	/// </summary>
 	public LineHandle AddLine(Vector3 start, Vector3 end, Color color, float worldSize = 1f, float pixelSize = 0f)
 	{
-		return null;
+		return AddLine(start, end, color, color, worldSize, pixelSize);
 	}
 
+	/// <summary>
+	/// Adds a line to the handle and returns it as a segment, for further Set* calls.
+	/// </summary>
 	public LineHandle AddLine(Vector3 start, Vector3 end, Color startColor, Color endColor, float worldSize = 1f, float pixelSize = 0f)
 	{
-		return null;
+		Resize(count + 1);
+		LineHandle line = GetSegment(count - 1);
+		line.StartPoint = start;
+		line.EndPoint = end;
+		line.SetColorStops(startColor, endColor);
+		line.SetWidthRange(worldSize, pixelSize);
+		return line;
 	}
 
+	/// <summary>
+	/// Adds a line with an arrow head, in the colours of the handle's first line.
+	/// </summary>
 	public LineHandle AddArrow(Vector3 start, Vector3 end)
 	{
-		return null;
+		return AddLine(start, end, StartColor, EndColor).Apply((ref LineData d) => d.IsArrow = true);
 	}
 
 	public LineHandle AddCurve(Vector3 startDirection, Vector3 endDirection)
 	{
-		return null;
+		return AddCurve(startDirection, endDirection, 1f, 1f);
 	}
 
+	/// <summary>
+	/// Bends the handle's lines: each end leaves along its direction, as far as its strength.
+	/// </summary>
 	public LineHandle AddCurve(Vector3 startDirection, Vector3 endDirection, float startStrength, float endStrength)
 	{
-		return null;
+		return Apply((ref LineData d) =>
+		{
+			d.StartDirection = startDirection;
+			d.EndDirection = endDirection;
+			d.StartStrength = startStrength;
+			d.EndStrength = endStrength;
+		});
 	}
 
 	public LineHandle SetPadding(float worldSize, float pixelSize)
 	{
-		return null;
+		return Apply((ref LineData d) => d.Padding = new Vector2(worldSize, pixelSize));
 	}
 
 	/// <summary>
@@ -215,17 +347,39 @@ public class LineHandle : System.IDisposable
 	/// </summary>
 	public LineHandle SetPadding(float left, float right, float top, float bottom)
 	{
-		return null;
+		return Apply((ref LineData d) => d.SidePadding = new Vector4(left, right, top, bottom));
 	}
 
+	/// <summary>
+	/// A two-stop gradient, from startColor at the start to endColor at the end.
+	/// </summary>
 	public LineHandle SetColorStops(Color startColor, Color endColor)
 	{
-		return null;
+		return SetColorStops(new[] { startColor, endColor });
 	}
 
+	/// <summary>
+	/// A four-stop gradient, its stops evenly spread along the line.
+	/// </summary>
 	public LineHandle SetColorStops(Color colorA, Color colorB, Color colorC, Color colorD)
 	{
-		return null;
+		return SetColorStops(new[] { colorA, colorB, colorC, colorD });
+	}
+
+	/// <summary>
+	/// The gradient's colours, evenly spread from the start to the end; shadow colours stay.
+	/// </summary>
+	private LineHandle SetColorStops(Color[] colors)
+	{
+		return Apply((ref LineData d) =>
+		{
+			for (int i = 0; i < colors.Length; i++)
+			{
+				d.Colors[i] = colors[i];
+				d.ColorFractions[i] = (float)i / (colors.Length - 1);
+			}
+			d.ColorStopCount = colors.Length;
+		});
 	}
 
 	/// <summary>
@@ -233,16 +387,16 @@ public class LineHandle : System.IDisposable
 	/// </summary>
 	public LineHandle SetMargins(float left = 0f, float right = 0f, float top = 0f, float bottom = 0f)
 	{
-		return null;
+		return Apply((ref LineData d) => d.Margins = new Vector4(left, right, top, bottom));
 	}
 
 	public LineHandle SetCorners(float topLeft, float topRight, float bottomLeft, float bottomRight)
 	{
-		return null;
+		return Apply((ref LineData d) => d.Corners = new Vector4(topLeft, topRight, bottomLeft, bottomRight));
 	}
 
 	public LineHandle SetScroll(float x, float y)
 	{
-		return null;
+		return Apply((ref LineData d) => d.Scroll = new Vector2(x, y));
 	}
 }

@@ -377,5 +377,12 @@ namespace UnityEngine
 				return null;
 			}
 		}
+
+		/// <summary>The live GameObject, component or asset with that instance id, or null.</summary>
+		internal static Object FindObject(int instanceId)
+		{
+			IEnumerable<Object> live = gameObjects.SelectMany(go => go.components.Prepend<Object>(go)).Concat(assets);
+			return live.FirstOrDefault(o => o.GetInstanceID() == instanceId && o);
+		}
 	}
 }

@@ -111,6 +111,13 @@ namespace UnityEngine
 			{
 				return null;
 			}
+			foreach (RequireComponent required in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+			{
+				if (GetComponent(required.m_Type0) == null)
+				{
+					AddComponent(required.m_Type0);
+				}
+			}
 			var component = (Component)Activator.CreateInstance(componentType, true);
 			component.gameObject = this;
 			components.Add(component);

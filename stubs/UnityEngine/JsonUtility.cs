@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.JsonUtility: fills an object's serialized fields (public fields and
-// [SerializeField] privates, nested [Serializable] types, arrays and lists) from JSON, then calls
-// OnAfterDeserialize on each ISerializationCallbackReceiver it filled.
+// [SerializeField] privates, nested [Serializable] types, arrays and lists, references to live
+// objects as {"instanceID": id}) from JSON, then calls OnAfterDeserialize on each
+// ISerializationCallbackReceiver it filled.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -99,6 +100,10 @@ namespace UnityEngine
 					list.Add(Read(item, elementType, null));
 				}
 				return list;
+			}
+			if (typeof(Object).IsAssignableFrom(type) && element.TryGetProperty("instanceID", out JsonElement id))
+			{
+				return EngineHost.FindObject(id.GetInt32());
 			}
 			object target = existing ?? Activator.CreateInstance(type, true);
 			Populate(element, target);

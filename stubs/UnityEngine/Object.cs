@@ -99,6 +99,12 @@ namespace UnityEngine
 			{
 				return ScriptableObject.Clone(asset);
 			}
+			if (!(original is GameObject) && !(original is Component))
+			{
+				var clone = (Object)original.MemberwiseCloneForEngine();
+				clone.name = original.name + "(Clone)";
+				return clone;
+			}
 			GameObject source = original is Component c ? c.gameObject : (GameObject)original;
 			var map = new Dictionary<Object, Object>();
 			GameObject copy = CloneHierarchy(source, map);

@@ -60,5 +60,20 @@ namespace UnityEngine
 			float length = MathF.Sqrt(Dot(q, q));
 			return length < kEpsilon ? q : new Quaternion(q.x / length, q.y / length, q.z / length, q.w / length);
 		}
+
+		public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
+
+		/// <summary>Rotates the point (the engine's formula).</summary>
+		public static Vector3 operator *(Quaternion rotation, Vector3 point)
+		{
+			float x = rotation.x * 2f, y = rotation.y * 2f, z = rotation.z * 2f;
+			float xx = rotation.x * x, yy = rotation.y * y, zz = rotation.z * z;
+			float xy = rotation.x * y, xz = rotation.x * z, yz = rotation.y * z;
+			float wx = rotation.w * x, wy = rotation.w * y, wz = rotation.w * z;
+			return new Vector3(
+				(1f - (yy + zz)) * point.x + (xy - wz) * point.y + (xz + wy) * point.z,
+				(xy + wz) * point.x + (1f - (xx + zz)) * point.y + (yz - wx) * point.z,
+				(xz - wy) * point.x + (yz + wx) * point.y + (1f - (xx + yy)) * point.z);
+		}
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Transform: the hierarchy of GameObjects (parent, children, root).
+// Stand-in for UnityEngine.Transform: the hierarchy of GameObjects (parent, children, root) and
+// positions (local position, rotation and scale; world position through the parents).
 using System.Collections;
 using System.Collections.Generic;
 
@@ -63,6 +64,22 @@ namespace UnityEngine
 		public IEnumerator GetEnumerator()
 		{
 			return children.ToArray().GetEnumerator();
+		}
+
+		public Vector3 localPosition { get; set; }
+
+		public Quaternion localRotation { get; set; } = Quaternion.identity;
+
+		public Vector3 localScale { get; set; } = new Vector3(1f, 1f, 1f);
+
+		/// <summary>The world position: the local position carried through each parent's scale, rotation and position.</summary>
+		public Vector3 position => parentValue == null ? localPosition : parentValue.TransformPoint(localPosition);
+
+		public Vector3 TransformPoint(Vector3 point)
+		{
+			Vector3 scaled = new Vector3(point.x * localScale.x, point.y * localScale.y, point.z * localScale.z);
+			Vector3 local = localPosition + localRotation * scaled;
+			return parentValue == null ? local : parentValue.TransformPoint(local);
 		}
 	}
 }

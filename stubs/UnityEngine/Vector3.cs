@@ -35,5 +35,28 @@ namespace UnityEngine
 		{
 			return $"({x:F2}, {y:F2}, {z:F2})";
 		}
+
+		public static Vector3 zero => new Vector3(0f, 0f, 0f);
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static Vector3 operator *(Vector3 a, float d)
+		{
+			return new Vector3(a.x * d, a.y * d, a.z * d);
+		}
+
+		public static float Distance(Vector3 a, Vector3 b)
+		{
+			Vector3 d = a - b;
+			return MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
+		}
 	}
 }

@@ -18,11 +18,33 @@ public class IncreaseTransparentRenderQueueWhenInUI : MonoBehaviour
 
     private bool _renderingUI;
     
+    /// <summary>
+    /// Moves the renderer's transparent materials (as instances, so shared ones stay) after the
+    /// default transparent queue, where UI draws them on top.
+    /// </summary>
     public void SetIsInUI()
     {
+        if (_renderingUI)
+        {
+            return;
+        }
+        _renderingUI = true;
+        foreach (Material material in targetRenderer.materials)
+        {
+            if (material != null && material.renderQueue >= MinTransparentRenderQueue)
+            {
+                material.renderQueue = UITransparentRenderQueue;
+            }
+            _instances.Add(material);
+        }
     }
 
     private void OnDestroy()
     {
+        foreach (Material instance in _instances)
+        {
+            Destroy(instance);
+        }
+        _instances.Clear();
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
@@ -37,25 +38,94 @@ public class DeferredImposterRenderer : SingletonMonoBehaviour<DeferredImposterR
     /// any single component.
     /// </summary>
     private static readonly List<ImposterRenderRequest> _pendingRequests = [];
+    /// <summary>
+    /// Renders the requests that waited for a renderer.
+    /// </summary>
     protected override void Awake()
     {
-        
+        base.Awake();
+        if (Instance != this)
+        {
+            return;
+        }
+        ImposterRenderRequest[] pending = _pendingRequests.ToArray();
+        _pendingRequests.Clear();
+        foreach (ImposterRenderRequest request in pending)
+        {
+            _textureCache.Complete(request, RenderRequestAsync(request, CancellationToken.None));
+        }
     }
 
     protected override void OnDestroy()
     {
-        
+        base.OnDestroy();
     }
     
+    /// <summary>
+    /// Renders the object into output through the cache: the same request again shares the render.
+    /// With no renderer in the scene and deferral allowed, the request waits until one awakes.
+    /// </summary>
     public static Task QueueRenderPreMadeImposterToTexture(GameObject imposterObject, RenderTexture output,
         ImposterRenderConfig config, AssetHandle callback, CancellationToken cancellationToken, bool allowDeferral = true)
     {
-        return null;
+        ImposterRenderRequest request = new ImposterRenderRequest(ImposterSource.PreMade, imposterObject, output, config, callback);
+        Task<RenderTexture> task = _textureCache.GetOrAdd(request, out bool added);
+        if (added)
+        {
+            if (Instance == null && allowDeferral)
+            {
+                _pendingRequests.Add(request);
+            }
+            else
+            {
+                _textureCache.Complete(request, RenderRequestAsync(request, cancellationToken));
+            }
+        }
+        return task;
     }
     
+    /// <summary>
+    /// Renders a copy of the subject, readied by its imposter preparers, with an orthographic camera
+    /// aimed at the output; the copy, the camera and the preparers' temporary materials go after.
+    /// </summary>
     private static Task<RenderTexture> RenderRequestAsync(ImposterRenderRequest request, CancellationToken cancellationToken)
     {
-        return null;
+        if (cancellationToken.IsCancellationRequested)
+        {
+            return Task.FromCanceled<RenderTexture>(cancellationToken);
+        }
+        GameObject subject = Instantiate(request.Subject);
+        GameObject cameraObject = new GameObject("Imposter Camera");
+        try
+        {
+            ImposterContext context = new ImposterContext
+            {
+                CameraPoint = request.Config.CameraPoint,
+                OrthographicSize = request.Config.OrthographicSize
+            };
+            foreach (IImposterPreparer preparer in subject.GetComponentsInChildren<IImposterPreparer>(true))
+            {
+                preparer.PrepareImposter(context);
+            }
+            Camera camera = cameraObject.AddComponent<Camera>();
+            camera.transform.localPosition = context.CameraPoint.Position;
+            camera.transform.localRotation = context.CameraPoint.Rotation;
+            camera.orthographic = true;
+            camera.orthographicSize = context.OrthographicSize;
+            camera.targetTexture = request.Output;
+            camera.Render();
+            return Task.FromResult(request.Output);
+        }
+        catch (Exception exception)
+        {
+            return Task.FromException<RenderTexture>(exception);
+        }
+        finally
+        {
+            DestroyImmediate(cameraObject);
+            DestroyImmediate(subject);
+            ImposterBehaviorMaterialAlpha.CleanUp();
+        }
     }
     
     /// <summary>
@@ -66,5 +136,6 @@ public class DeferredImposterRenderer : SingletonMonoBehaviour<DeferredImposterR
     
     static DeferredImposterRenderer()
     {
+        _textureCache = new ImposterTextureCache<ImposterRenderRequest, RenderTexture>();
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace BelriTro.Core.Platforms
 {
-	public abstract partial class ActivationController : MonoBehaviour, IActivatable
+	public abstract partial class ActivationController : MonoBehaviour, IActivationState
 	{
 		/// <summary>
 		/// Lets the object be saved while it is inactive.
@@ -21,5 +21,10 @@ namespace BelriTro.Core.Platforms
 			EnableIfAllowed,
 			EnableAlways
 		}
+
+		/// <summary>
+		/// The mode SetActivation applies values in.
+		/// </summary>
+		protected virtual ActivationMode DefaultMode => ActivationMode.EnableIfAllowed;
 	}
 }

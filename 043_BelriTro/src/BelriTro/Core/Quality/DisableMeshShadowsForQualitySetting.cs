@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Rendering;
 using BelriTro.Core.Platforms;
 
 namespace BelriTro.Core.Quality
@@ -12,23 +13,67 @@ namespace BelriTro.Core.Quality
         private Renderer[] AffectedRenderers;
         private bool isRegistered = false;
 
-        private void Awake() { }
+        private void Awake()
+        {
+            RefreshShadows();
+        }
 
-        private void RefreshShadows() { }
+        /// <summary>
+        /// Subscribes to quality changes once a provider exists, then applies its shadow setting.
+        /// </summary>
+        private void RefreshShadows()
+        {
+            QualityProvider provider = QualityProvider.Current;
+            if (provider == null)
+            {
+                return;
+            }
+            if (!isRegistered)
+            {
+                provider.QualityChanged += OnQualityLevelChanged;
+                isRegistered = true;
+            }
+            SetActivation(provider.ShadowsEnabled);
+        }
 
         /// <summary>
         /// Update is public, so other code can call it as well as Unity's per-frame loop.
         /// </summary>
-        public void Update() { }
+        public void Update()
+        {
+            if (!isRegistered)
+            {
+                RefreshShadows();
+            }
+        }
 
-        private void OnDestroy() { }
+        private void OnDestroy()
+        {
+            if (isRegistered)
+            {
+                QualityProvider.Current.QualityChanged -= OnQualityLevelChanged;
+                isRegistered = false;
+            }
+        }
 
-        private void OnQualityLevelChanged(QualityLevel level) { }
+        private void OnQualityLevelChanged(QualityLevel level)
+        {
+            RefreshShadows();
+        }
 
-        protected override bool ComputeActivation(bool value) => false;
+        protected override bool ComputeActivation(bool value) => value;
 
-        protected override void ApplyActivation(bool active) { }
+        protected override void ApplyActivation(bool active)
+        {
+            foreach (Renderer renderer in AffectedRenderers)
+            {
+                if (renderer != null)
+                {
+                    renderer.shadowCastingMode = active ? ShadowCastingMode.On : ShadowCastingMode.Off;
+                }
+            }
+        }
 
-        protected override ActivationController.ActivationMode DefaultMode => default;
+        protected override ActivationController.ActivationMode DefaultMode => ActivationController.ActivationMode.EnableIfAllowed;
     }
 }

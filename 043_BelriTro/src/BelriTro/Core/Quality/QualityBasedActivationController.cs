@@ -12,16 +12,32 @@ namespace BelriTro.Core.Quality
     {
         protected abstract T ResolveActivation(IBelriTroQualityConfigProvider provider);
 
-        private void Awake() { }
+        private void Awake()
+        {
+            QualityProvider.Current.QualityChanged += OnQualityLevelChanged;
+            RefreshActivation();
+        }
 
-        private void OnDestroy() { }
+        private void OnDestroy()
+        {
+            QualityProvider.Current.QualityChanged -= OnQualityLevelChanged;
+        }
 
-        private void OnQualityLevelChanged(QualityLevel level) { }
+        private void OnQualityLevelChanged(QualityLevel level)
+        {
+            RefreshActivation();
+        }
 
-        private void RefreshActivation() { }
+        private void RefreshActivation()
+        {
+            SetActivation(ResolveActivation(QualityProvider.Current));
+        }
 
-        protected override void ApplyActivation(bool active) { }
+        protected override void ApplyActivation(bool active)
+        {
+            gameObject.SetActive(active);
+        }
 
-        protected override ActivationController.ActivationMode DefaultMode => default;
+        protected override ActivationController.ActivationMode DefaultMode => ActivationController.ActivationMode.EnableIfAllowed;
     }
 }

@@ -17,12 +17,12 @@ namespace BelriTro.Core.Quality
 
         protected override bool ResolveActivation(IBelriTroQualityConfigProvider provider)
         {
-            return false;
+            return provider.SupportsAlphaClipping;
         }
 
         protected override bool ComputeActivation(bool value)
         {
-            return false;
+            return behavior == AlphaClippingBehavior.EnabledIfAlphaClippingSupported ? value : !value;
         }
 
         private enum AlphaClippingBehavior

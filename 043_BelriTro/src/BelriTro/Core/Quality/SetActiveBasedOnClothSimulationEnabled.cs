@@ -17,12 +17,12 @@ namespace BelriTro.Core.Quality
 
         protected override bool ResolveActivation(IBelriTroQualityConfigProvider provider)
         {
-            return false;
+            return provider.ClothSimulationEnabled;
         }
 
         protected override bool ComputeActivation(bool value)
         {
-            return false;
+            return behavior == ClothSimulationBehavior.EnabledIfClothSimulationEnabled ? value : !value;
         }
 
         private enum ClothSimulationBehavior

@@ -17,12 +17,12 @@ namespace BelriTro.Core.Quality
 
         protected override bool ResolveActivation(IBelriTroQualityConfigProvider provider)
         {
-            return false;
+            return provider.SupportsDepthSampling;
         }
 
         protected override bool ComputeActivation(bool value)
         {
-            return false;
+            return behavior == DepthSamplingBehavior.EnabledIfDepthSamplingSupported ? value : !value;
         }
 
         private enum DepthSamplingBehavior

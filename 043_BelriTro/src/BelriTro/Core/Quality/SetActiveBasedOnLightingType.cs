@@ -9,5 +9,15 @@ namespace BelriTro.Core.Quality
 		/// </summary>
 		[UnityEngine.SerializeField]
 		private LightRenderingMode enabledForLightingType;
+
+		protected override LightRenderingMode ResolveActivation(IBelriTroQualityConfigProvider provider)
+		{
+			return provider.LightingType;
+		}
+
+		protected override bool ComputeActivation(LightRenderingMode mode)
+		{
+			return mode == enabledForLightingType;
+		}
 	}
 }

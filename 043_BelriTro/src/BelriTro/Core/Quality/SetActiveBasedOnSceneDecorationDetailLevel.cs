@@ -12,5 +12,15 @@ namespace BelriTro.Core.Quality
 		/// </summary>
 		[UnityEngine.SerializeField]
 		private bool activeBelowThreshold;
+
+		protected override SceneDecorationDetailLevel ResolveActivation(IBelriTroQualityConfigProvider provider)
+		{
+			return provider.SceneDecorationDetail;
+		}
+
+		protected override bool ComputeActivation(SceneDecorationDetailLevel level)
+		{
+			return activeBelowThreshold ? level < sceneDecorationDetail : level >= sceneDecorationDetail;
+		}
 	}
 }

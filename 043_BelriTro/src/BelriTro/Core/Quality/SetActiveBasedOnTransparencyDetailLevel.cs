@@ -13,5 +13,15 @@ namespace BelriTro.Core.Quality
 		/// </summary>
 		[UnityEngine.SerializeField]
 		private bool activeBelowThreshold;
+
+		protected override TransparencyDetailLevel ResolveActivation(IBelriTroQualityConfigProvider provider)
+		{
+			return provider.TransparencyDetail;
+		}
+
+		protected override bool ComputeActivation(TransparencyDetailLevel level)
+		{
+			return activeBelowThreshold ? level < transparencyDetailThreshold : level >= transparencyDetailThreshold;
+		}
 	}
 }

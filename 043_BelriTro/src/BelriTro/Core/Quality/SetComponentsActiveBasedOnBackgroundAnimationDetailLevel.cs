@@ -13,12 +13,27 @@ namespace BelriTro.Core.Quality
         /// </summary>
         public Behaviour[] components;
 
-        protected override bool ComputeActivation(BackgroundAnimationDetailLevel level) => false;
+        protected override bool ComputeActivation(BackgroundAnimationDetailLevel level) => level >= MinimumSupportedDetail;
 
-        protected override void ApplyActivation(bool enabled) { }
+        protected override void ApplyActivation(bool enabled)
+        {
+            foreach (Behaviour component in components)
+            {
+                if (component != null)
+                {
+                    component.enabled = enabled;
+                }
+            }
+        }
 
-        private void Awake() { }
+        private void Awake()
+        {
+            SetActivation(QualityProvider.Current.BackgroundAnimationDetail);
+        }
 
-        private void OnEnable() { }
+        private void OnEnable()
+        {
+            SetActivation(QualityProvider.Current.BackgroundAnimationDetail);
+        }
     }
 }

@@ -23,37 +23,128 @@ namespace BelriTro.Core.Quality
         /// </summary>
         public Settings[] QualitySettingOverrides;
 
-        private Terrain TerrainComponent => 
-            null;
+        private Terrain TerrainComponent =>
+            cachedTerrain != null ? cachedTerrain : (cachedTerrain = GetComponent<Terrain>());
         
         private Terrain cachedTerrain;
         private TerrainData originalTerrainData;
         private TerrainData overrideTerrainData;
 
-        private void Awake() { }
+        private void Awake()
+        {
+            originalTerrainData = TerrainComponent.terrainData;
+        }
 
-        private void OnEnable() { }
+        private void OnEnable()
+        {
+            QualityProvider.Current.QualityChanged += OnQualityLevelChanged;
+            SetActivation(QualityProvider.Current.TerrainQuality);
+        }
 
-        private void OnDisable() { }
+        private void OnDisable()
+        {
+            QualityProvider.Current.QualityChanged -= OnQualityLevelChanged;
+            lastActivation = null;
+            RestoreDefaults();
+        }
 
-        private void OnDestroy() { }
+        private void OnDestroy()
+        {
+            if (overrideTerrainData != null)
+            {
+                Destroy(overrideTerrainData);
+            }
+        }
 
-        private void OnQualityLevelChanged(QualityLevel level) { }
+        private void OnQualityLevelChanged(QualityLevel level)
+        {
+            SetActivation(QualityProvider.Current.TerrainQuality);
+        }
 
-        public override void SetActivation(TerrainQualityLevel level) { }
+        /// <summary>
+        /// Two levels may both have overrides, so each level is applied even when the activation
+        /// stays the same.
+        /// </summary>
+        public override void SetActivation(TerrainQualityLevel level)
+        {
+            lastActivation = null;
+            base.SetActivation(level);
+        }
 
-        protected override bool ComputeActivation(TerrainQualityLevel level) => false;
+        /// <summary>
+        /// Active when an override exists for the level; otherwise the defaults apply.
+        /// </summary>
+        protected override bool ComputeActivation(TerrainQualityLevel level) => GetCurrentSettings() != null;
 
-        protected override void ApplyActivation(bool active) { }
+        protected override void ApplyActivation(bool active)
+        {
+            if (active)
+            {
+                ApplySettings(GetCurrentSettings());
+            }
+            else
+            {
+                RestoreDefaults();
+            }
+        }
 
-        private void ApplySettings(Settings settings) { }
+        private void ApplySettings(Settings settings)
+        {
+            TerrainComponent.heightmapPixelError = settings.PixelError;
+            TerrainComponent.detailObjectDistance = settings.DetailDistance;
+            TerrainComponent.detailObjectDensity = settings.DetailDensity;
+            ApplyTreePrefabOverrides(settings.TreePrefabOverrides);
+        }
 
-        private void ApplyTreePrefabOverrides(TreePrefabOverride[] overrides) { }
+        /// <summary>
+        /// Swaps tree prefabs on a copy of the terrain data, so the shared asset stays as it is.
+        /// </summary>
+        private void ApplyTreePrefabOverrides(TreePrefabOverride[] overrides)
+        {
+            if (overrides == null || overrides.Length == 0 || originalTerrainData == null)
+            {
+                TerrainComponent.terrainData = originalTerrainData;
+                return;
+            }
+            if (overrideTerrainData == null)
+            {
+                overrideTerrainData = Instantiate(originalTerrainData);
+            }
+            TreePrototype[] prototypes = originalTerrainData.treePrototypes;
+            foreach (TreePrototype prototype in prototypes)
+            {
+                foreach (TreePrefabOverride prefabOverride in overrides)
+                {
+                    if (prototype.prefab == prefabOverride.DefaultTree)
+                    {
+                        prototype.prefab = prefabOverride.OverrideTree;
+                        break;
+                    }
+                }
+            }
+            overrideTerrainData.treePrototypes = prototypes;
+            TerrainComponent.terrainData = overrideTerrainData;
+        }
 
-        private void RestoreDefaults() { }
+        private void RestoreDefaults()
+        {
+            TerrainComponent.heightmapPixelError = DefaultPixelError;
+            TerrainComponent.detailObjectDistance = DefaultDetailDistance;
+            TerrainComponent.detailObjectDensity = DefaultDetailDensity;
+            TerrainComponent.terrainData = originalTerrainData;
+        }
 
-        private Settings GetCurrentSettings() => 
-            null;
+        private Settings GetCurrentSettings()
+        {
+            foreach (Settings settings in QualitySettingOverrides ?? new Settings[0])
+            {
+                if (settings.TerrainQualitySetting == lastValue)
+                {
+                    return settings;
+                }
+            }
+            return null;
+        }
 
         [System.Serializable]
         public class Settings

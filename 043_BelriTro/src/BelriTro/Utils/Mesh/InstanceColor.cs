@@ -20,6 +20,27 @@ namespace BelriTro.Utils.Mesh
 		/// <summary>
 		/// Shared property ID, so renderers avoid a string lookup for each tint.
 		/// </summary>
-		private static readonly int colorPropertyId;
+		private static readonly int colorPropertyId = Shader.PropertyToID("_BaseColor");
+
+		/// <summary>
+		/// Puts the tint on the renderers' property blocks, so the imposter shows it.
+		/// </summary>
+		public void PrepareImposter(ImposterContext context)
+		{
+			if (ignorePrepareImposterBehavior)
+			{
+				return;
+			}
+			MaterialPropertyBlock block = new MaterialPropertyBlock();
+			foreach (Renderer renderer in renderers)
+			{
+				if (renderer != null)
+				{
+					renderer.GetPropertyBlock(block);
+					block.SetColor(colorPropertyId, color);
+					renderer.SetPropertyBlock(block);
+				}
+			}
+		}
 	}
 }

@@ -1,0 +1,26 @@
+namespace UnityEngine.Rendering.Universal
+{
+	/// <summary>
+	/// The render features and detail levels the current quality tier allows.
+	/// </summary>
+	public interface IBelriTroQualityConfigProvider
+	{
+		bool SupportsAlphaClipping { get; }
+
+		bool ClothSimulationEnabled { get; }
+
+		bool SupportsDepthSampling { get; }
+
+		bool ShadowsEnabled { get; }
+
+		TransparencyDetailLevel TransparencyDetail { get; }
+
+		SceneDecorationDetailLevel SceneDecorationDetail { get; }
+
+		LightRenderingMode LightingType { get; }
+
+		BackgroundAnimationDetailLevel BackgroundAnimationDetail { get; }
+
+		TerrainQualityLevel TerrainQuality { get; }
+	}
+}

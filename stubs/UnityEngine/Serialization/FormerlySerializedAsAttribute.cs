@@ -1,0 +1,16 @@
+// Stand-in for UnityEngine.Serialization.FormerlySerializedAsAttribute: a field's old saved name.
+using System;
+
+namespace UnityEngine.Serialization
+{
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+	public sealed class FormerlySerializedAsAttribute : Attribute
+	{
+		public FormerlySerializedAsAttribute(string oldName)
+		{
+			this.oldName = oldName;
+		}
+
+		public string oldName { get; }
+	}
+}
