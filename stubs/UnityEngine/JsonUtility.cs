@@ -77,7 +77,18 @@ namespace UnityEngine
 			}
 			if (typeof(Object).IsAssignableFrom(type) && element.ValueKind == JsonValueKind.Object)
 			{
-				return element.TryGetProperty("instanceID", out JsonElement id) ? EngineHost.FindObject(id.GetInt32()) : null;
+				if (element.TryGetProperty("instanceID", out JsonElement id))
+				{
+					return EngineHost.FindObject(id.GetInt32());
+				}
+				if (!typeof(ScriptableObject).IsAssignableFrom(type))
+				{
+					return null;
+				}
+				// An asset written in place of a reference (a data file's sub-asset) is made and filled here.
+				var asset = existing as ScriptableObject ?? ScriptableObject.CreateInstance(type);
+				Populate(element, asset);
+				return asset;
 			}
 			if (type == typeof(bool))
 			{

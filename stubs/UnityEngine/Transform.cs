@@ -104,5 +104,12 @@ namespace UnityEngine
 			get => parentValue == null ? localRotation : parentValue.rotation * localRotation;
 			set => localRotation = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value;
 		}
+
+		/// <summary>A point in this transform's space, carried through its scale, rotation and position and each parent's.</summary>
+		public Vector3 TransformPoint(Vector3 point)
+		{
+			Vector3 local = localPosition + localRotation * Vector3.Scale(localScale, point);
+			return parentValue == null ? local : parentValue.TransformPoint(local);
+		}
 	}
 }

@@ -89,5 +89,11 @@ namespace UnityEngine
 		{
 			return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
 		}
+
+		public static float Distance(Vector3 a, Vector3 b)
+		{
+			Vector3 d = a - b;
+			return MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
+		}
 	}
 }

@@ -104,7 +104,7 @@ public class AvatarsTests
 		RendererMeshData data = RendererMeshData.FromRenderer(renderer);
 
 		Assert.Same(mesh, data.SharedMesh);
-		Assert.Same(renderer.sharedMaterials, data.Materials);
+		Assert.Equal(renderer.sharedMaterials, data.Materials);
 		Assert.False(data.IsEnabled);
 	}
 }

@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
+using BelriTro.Datastructures.Singletons.Runtime;
 using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
 
 namespace BelriTro
 {
