@@ -5,10 +5,10 @@ public class FlagHintAttribute : HintAttributeBase
 {
     private readonly bool flag;
     /// <summary>
-    /// The hint text is the opposite of the flag: true gives "False".
+    /// The hint text is the flag's value: true gives "True".
     /// </summary>
     public FlagHintAttribute(bool value)
-        : base((!value) ? "True" : "False", true)
+        : base(value ? "True" : "False", true)
     {
         flag = value;
     }

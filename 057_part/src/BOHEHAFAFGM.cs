@@ -344,10 +344,18 @@ public interface ISelectionTarget
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x89000", Offset = "0x88400")]
 public class ExclusionRule<TData> : FlagBase<ICondition<TData>>
 {
+    private readonly ValueFlag<TData> flag;
+
+    public ExclusionRule(ICondition<TData> receiver, ValueFlag<TData> flag)
+        : base(receiver)
+    {
+        this.flag = flag;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000006")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Accepts(in flag);
     }
 }
 
@@ -356,10 +364,18 @@ public class ExclusionRule<TData> : FlagBase<ICondition<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x873B0", Offset = "0x867B0")]
 public class ContainerRule<TData> : FlagBase<ISelectionStore<TData>>
 {
+    private readonly FlaggedSequence<TData> sequence;
+
+    public ContainerRule(ISelectionStore<TData> receiver, FlaggedSequence<TData> sequence)
+        : base(receiver)
+    {
+        this.sequence = sequence;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600000F")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Contains(in sequence);
     }
 }
 
@@ -368,10 +384,18 @@ public class ContainerRule<TData> : FlagBase<ISelectionStore<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87560", Offset = "0x86960")]
 public class GateRule<TData> : FlagBase<IDataGate<TData>>
 {
+    private readonly EnabledSequence<TData> sequence;
+
+    public GateRule(IDataGate<TData> receiver, EnabledSequence<TData> sequence)
+        : base(receiver)
+    {
+        this.sequence = sequence;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000020")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.AcceptsGate(in sequence);
     }
 }
 
@@ -380,10 +404,18 @@ public class GateRule<TData> : FlagBase<IDataGate<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x876B0", Offset = "0x86AB0")]
 public class ContainerStoreRule<TData> : FlagBase<ISelectionStore<TData>>
 {
+    private readonly FlaggedSequence<TData> sequence;
+
+    public ContainerStoreRule(ISelectionStore<TData> receiver, FlaggedSequence<TData> sequence)
+        : base(receiver)
+    {
+        this.sequence = sequence;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000028")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Contains(in sequence);
     }
 }
 
@@ -392,10 +424,18 @@ public class ContainerStoreRule<TData> : FlagBase<ISelectionStore<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87720", Offset = "0x86B20")]
 public class FilterRule<TData> : FlagBase<IDataEvaluator<TData>>
 {
+    private readonly AnchoredBatch<TData> batch;
+
+    public FilterRule(IDataEvaluator<TData> receiver, AnchoredBatch<TData> batch)
+        : base(receiver)
+    {
+        this.batch = batch;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600002F")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Evaluate(in batch);
     }
 }
 
@@ -404,10 +444,18 @@ public class FilterRule<TData> : FlagBase<IDataEvaluator<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x877F0", Offset = "0x86BF0")]
 public class OccupancyRule<TData> : FlagBase<ICondition<TData>>
 {
+    private readonly SpawnPoint spawnPoint;
+
+    public OccupancyRule(ICondition<TData> receiver, SpawnPoint spawnPoint)
+        : base(receiver)
+    {
+        this.spawnPoint = spawnPoint;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000031")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Allows(in spawnPoint);
     }
 }
 
@@ -416,10 +464,18 @@ public class OccupancyRule<TData> : FlagBase<ICondition<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87860", Offset = "0x86C60")]
 public class ProbeRule<TData> : FlagBase<IDataProbe<TData>>
 {
+    private readonly PositionedSequence<TData> sequence;
+
+    public ProbeRule(IDataProbe<TData> receiver, PositionedSequence<TData> sequence)
+        : base(receiver)
+    {
+        this.sequence = sequence;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000033")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Probe(in sequence);
     }
 }
 
@@ -428,10 +484,18 @@ public class ProbeRule<TData> : FlagBase<IDataProbe<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x879A0", Offset = "0x86DA0")]
 public class SelectionCheckRule<TData> : FlagBase<ISelectionStore<TData>>
 {
+    private readonly TData item;
+
+    public SelectionCheckRule(ISelectionStore<TData> receiver, TData item)
+        : base(receiver)
+    {
+        this.item = item;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000037")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Exists(in item);
     }
 }
 
@@ -440,10 +504,18 @@ public class SelectionCheckRule<TData> : FlagBase<ISelectionStore<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87AF0", Offset = "0x86EF0")]
 public class NodeRule<TNode> : FlagBase<INodeCondition<TNode>>
 {
+    private readonly NodeHolder<TNode> holder;
+
+    public NodeRule(INodeCondition<TNode> receiver, NodeHolder<TNode> holder)
+        : base(receiver)
+    {
+        this.holder = holder;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600003C")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.AcceptsNode(in holder);
     }
 }
 
@@ -452,10 +524,18 @@ public class NodeRule<TNode> : FlagBase<INodeCondition<TNode>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87C10", Offset = "0x87010")]
 public class MatchRule<TData> : FlagBase<IMatchRule<TData>>
 {
+    private readonly ActiveSequence<TData> sequence;
+
+    public MatchRule(IMatchRule<TData> receiver, ActiveSequence<TData> sequence)
+        : base(receiver)
+    {
+        this.sequence = sequence;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000048")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Accepts(in sequence);
     }
 }
 
@@ -464,10 +544,18 @@ public class MatchRule<TData> : FlagBase<IMatchRule<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87C80", Offset = "0x87080")]
 public class StoreEntryRule<TData> : FlagBase<ISelectionStore<TData>>
 {
+    private readonly TData item;
+
+    public StoreEntryRule(ISelectionStore<TData> receiver, TData item)
+        : base(receiver)
+    {
+        this.item = item;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600004A")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Exists(in item);
     }
 }
 
@@ -476,10 +564,18 @@ public class StoreEntryRule<TData> : FlagBase<ISelectionStore<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87D90", Offset = "0x87190")]
 public class HoldRule<TData> : FlagBase<ISelectionStore<TData>>
 {
+    private readonly TData item;
+
+    public HoldRule(ISelectionStore<TData> receiver, TData item)
+        : base(receiver)
+    {
+        this.item = item;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600004D")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Exists(in item);
     }
 }
 
@@ -488,10 +584,21 @@ public class HoldRule<TData> : FlagBase<ISelectionStore<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87E60", Offset = "0x87260")]
 public class AsyncLoadCommand<TData> : AsyncCommandBase<IAsyncLoader<TData>, LoadResult>
 {
+    private readonly SequenceView<TData> view;
+
+    private readonly CancellationToken cancellationToken;
+
+    public AsyncLoadCommand(IAsyncLoader<TData> receiver, SequenceView<TData> view, CancellationToken cancellationToken)
+        : base(receiver)
+    {
+        this.view = view;
+        this.cancellationToken = cancellationToken;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000053")]
     public override Task<LoadResult> Execute()
     {
-        return default;
+        return Receiver.LoadAsync(in view, cancellationToken);
     }
 }
 
@@ -500,10 +607,18 @@ public class AsyncLoadCommand<TData> : AsyncCommandBase<IAsyncLoader<TData>, Loa
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x87F30", Offset = "0x87330")]
 public class ClampRule<TData> : FlagBase<ICondition<TData>>
 {
+    private readonly Waypoint waypoint;
+
+    public ClampRule(ICondition<TData> receiver, Waypoint waypoint)
+        : base(receiver)
+    {
+        this.waypoint = waypoint;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000055")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.Allows(in waypoint);
     }
 }
 
@@ -512,10 +627,18 @@ public class ClampRule<TData> : FlagBase<ICondition<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x88000", Offset = "0x87400")]
 public class StateRule<TData> : FlagBase<IMatchRule<TData>>
 {
+    private readonly ScaledOffset offset;
+
+    public StateRule(IMatchRule<TData> receiver, ScaledOffset offset)
+        : base(receiver)
+    {
+        this.offset = offset;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000059")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.AllowsMatch(in offset);
     }
 }
 
@@ -524,10 +647,18 @@ public class StateRule<TData> : FlagBase<IMatchRule<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x88070", Offset = "0x87470")]
 public class StateCheckRule<TData> : FlagBase<IStateCheck<TData>>
 {
+    private readonly VisibleSequence<TData> sequence;
+
+    public StateCheckRule(IStateCheck<TData> receiver, VisibleSequence<TData> sequence)
+        : base(receiver)
+    {
+        this.sequence = sequence;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600005B")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.AcceptsState(in sequence);
     }
 }
 
@@ -536,10 +667,18 @@ public class StateCheckRule<TData> : FlagBase<IStateCheck<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x880E0", Offset = "0x874E0")]
 public class StateLimitRule<TData> : FlagBase<IStateCheck<TData>>
 {
+    private readonly RotationTarget target;
+
+    public StateLimitRule(IStateCheck<TData> receiver, RotationTarget target)
+        : base(receiver)
+    {
+        this.target = target;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600005D")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.AllowsState(in target);
     }
 }
 
@@ -548,9 +687,17 @@ public class StateLimitRule<TData> : FlagBase<IStateCheck<TData>>
 [Il2CppDummyDll.AttributeAttribute(Name = "NullableAttribute", RVA = "0x881B0", Offset = "0x875B0")]
 public class NodeLimitRule<TNode> : FlagBase<INodeCondition<TNode>>
 {
+    private readonly NodeEntry<TNode> entry;
+
+    public NodeLimitRule(INodeCondition<TNode> receiver, NodeEntry<TNode> entry)
+        : base(receiver)
+    {
+        this.entry = entry;
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600005F")]
     public override bool Evaluate()
     {
-        return default;
+        return Receiver.IsNodeSatisfied(in entry);
     }
 }

@@ -1,4 +1,3 @@
-using BelriTro.Core.Disposables;
 using BelriTro.Metrics.Pipeline;
 using BelriTro.Profiling.Configs;
 using BelriTro.Profiling.Core;
@@ -17,9 +16,9 @@ public class ConfigurablePipelineGraphDriver : SingleMetricGraphDriver, IMetrics
 {
 	private MetricIdLookup metricIdLookup;
 
-	private IRawMetricsPipeline metricsPipeline;
+	private IRawMetricsPipeline metricsPipeline = ProfilingServices.MetricsPipeline;
 
-	private IMetricCollectionRegistry collectionRegistry;
+	private IMetricCollectionRegistry collectionRegistry = ProfilingServices.MetricsPipeline;
 
 	private MetricId metricId;
 
@@ -90,9 +89,12 @@ public class ConfigurablePipelineGraphDriver : SingleMetricGraphDriver, IMetrics
 		// A disabled config keeps the previous metric id and description.
 		if (config.Enabled)
 		{
-			this.metricDescription = new MetricInfo.MetricDescription(config.CategoryString, config.MetricString);
+			this.metricDescription = new MetricInfo.MetricDescription(config.MetricSourceName, config.MetricName);
 			this.metricId = this.metricsPipeline.LookupMetricId(this.metricDescription);
 		}
+		this.maxSamples = config.FramesToAccumulate;
+		this.accumulateMode = config.MetricAccumulateMode;
+		this.collectionToken = new MetricCollectionToken(this.metricId);
 		config.UseMetricAlias = false;
 		base.Initialize(config);
 		// Unity does not call OnEnable on an already active object, so registration is started by
@@ -105,7 +107,7 @@ public class ConfigurablePipelineGraphDriver : SingleMetricGraphDriver, IMetrics
 
 	protected override bool ShouldDisplayValue(string format = "0.00", string text = null)
 	{
-		return false;
+		return base.ShouldDisplayValue(format, text);
 	}
 
 	public void HandleMetric(in RawMetric metric)

@@ -1,6 +1,5 @@
 using PerformanceVisualization;
 using Profiling.Metrics;
-using BelriTro.Core.Disposables;
 using BelriTro.Profiling.Configs;
 using BelriTro.Profiling.Core;
 using BelriTro.Profiling.DynamicStatistics;
@@ -50,10 +49,10 @@ public class FPSMetricGraphDriver : SingleMetricGraphDriver
 	}
 
 	/// <summary>
-	/// Always returns false, so no value text is shown for this graph.
+	/// Shows frames per second, worked out from the frame time the series holds, in DisplayFormat.
 	/// </summary>
 	protected override bool ShouldDisplayValue(string format = "0.00", string text = null)
 	{
-		return default(bool);
+		return base.ShouldDisplayValue(this.DisplayFormat, text ?? (1000.0 / base.Series.Value).ToString(this.DisplayFormat));
 	}
 }

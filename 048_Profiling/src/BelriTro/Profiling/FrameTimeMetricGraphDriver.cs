@@ -1,6 +1,5 @@
 using PerformanceVisualization;
 using Profiling.Metrics;
-using BelriTro.Core.Disposables;
 using BelriTro.Profiling.Configs;
 using BelriTro.Profiling.Core;
 using BelriTro.Profiling.DynamicStatistics;
@@ -45,10 +44,10 @@ public class FrameTimeMetricGraphDriver : SingleMetricGraphDriver
 	}
 
 	/// <summary>
-	/// Always returns false, so no value text is shown for this graph.
+	/// Shows the frame time the series holds, in milliseconds.
 	/// </summary>
 	protected override bool ShouldDisplayValue(string format = "0.00", string text = null)
 	{
-		return default(bool);
+		return base.ShouldDisplayValue(format, text);
 	}
 }

@@ -4,7 +4,6 @@ using BelriTro.Metrics.Pipeline;
 using BelriTro.Profiling;
 using BelriTro.Profiling.Configs;
 using BelriTro.Profiling.Services;
-using BelriTro.Services;
 using TMPro;
 using UnityEngine;
 
@@ -24,7 +23,10 @@ public class MetricDashboard : MonoBehaviour
 		// remaining metrics are skipped without error.
 		foreach (GraphConfigAsset graphConfigAsset in this.startingMetrics)
 		{
-			this.metricGraphDriverBases.FirstOrDefault((ConfigurablePipelineGraphDriver g) => !g.gameObject.activeSelf)?.Initialize(graphConfigAsset.Config);
+			ConfigurablePipelineGraphDriver driver = this.metricGraphDriverBases.FirstOrDefault((ConfigurablePipelineGraphDriver g) => !g.gameObject.activeSelf);
+			driver?.Initialize(graphConfigAsset.Config);
+			// Activating the driver subscribes it and takes it out of the free slots.
+			driver?.gameObject.SetActive(true);
 		}
 	}
 }

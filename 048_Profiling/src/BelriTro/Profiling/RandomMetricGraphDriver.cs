@@ -1,7 +1,6 @@
 using System;
 using PerformanceVisualization;
 using Profiling.Metrics;
-using BelriTro.Core.Disposables;
 using BelriTro.Profiling.Configs;
 using BelriTro.Profiling.Core;
 using BelriTro.Profiling.DynamicStatistics;

@@ -10,6 +10,6 @@ namespace BelriTro.Core.Studio
     public class BelriTroAudioClipEntry
     {
         public AudioClip Clip;
-        public SerializedGuid UniqueId;
+        public BelriTro.Components.SerializableGuid UniqueId;
     }
 }

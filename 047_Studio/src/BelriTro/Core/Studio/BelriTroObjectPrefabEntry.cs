@@ -9,6 +9,6 @@ namespace BelriTro.Core.Studio
     public class BelriTroObjectPrefabEntry
     {
         public BelriTroObject Prefab;
-        public SerializedGuid UniqueId;
+        public BelriTro.Components.SerializableGuid UniqueId;
     }
 }

@@ -18,7 +18,7 @@ namespace BelriTro.Core.Studio
             /// <summary>
             /// Hidden in the inspector but still serialized, so it persists across edits.
             /// </summary>
-            [SerializeField, HideInInspector] private SerializedGuid guid;
+            [SerializeField, HideInInspector] private BelriTro.Components.SerializableGuid guid;
             [SerializeField] public string ClassName;
             [SerializeField] public string FriendlyName;
             [SerializeField] public string Description;

@@ -15,6 +15,23 @@ namespace BelriTro.Core.Studio;
 public abstract class OneParamNamedUnityEvent<TUnityEvent> : NamedUnityEventBase<TUnityEvent>
     where TUnityEvent : UnityEventBase, new()
 {
+    /// <summary>
+    /// Fires the event with the value; an event that was never assigned fires nothing.
+    /// </summary>
+    protected void Invoke<T>(T value)
+    {
+        (Event as UnityEvent<T>)?.Invoke(value);
+    }
+
+    /// <summary>
+    /// Fires the event with the value and returns true, because the value type was accepted.
+    /// </summary>
+    protected static bool TryInvokeInternal<T>(UnityEvent<T> unityEvent, T value)
+    {
+        unityEvent?.Invoke(value);
+        return true;
+    }
+
     [Serializable]
     private enum BoardConfig
     {

@@ -12,4 +12,8 @@ public abstract class NamedUnityEventBase<TUnityEvent> : NamedUnityEventBase
     /// </summary>
     [SerializeField] private TUnityEvent unityEvent;
     public TUnityEvent Event => unityEvent;
+
+    protected TUnityEvent GetUnityEvent() => unityEvent;
+
+    protected string GetEventName() => EventName;
 }

@@ -26,11 +26,11 @@ namespace BelriTro.Core.Studio
         }
 
         /// <summary>
-        /// Passes the event name along with the value, unlike the two-parameter events below.
+        /// Passes only the value; the two-parameter events below pass the event name first.
         /// </summary>
         public override bool TryInvokeEvent(string value)
         {
-            return TryInvokeInternal(GetUnityEvent(), GetEventName(), value);
+            return TryInvokeInternal(GetUnityEvent(), value);
         }
     }
 
@@ -56,7 +56,7 @@ namespace BelriTro.Core.Studio
 
         public override bool TryInvokeEvent(bool value)
         {
-            return TryInvokeInternal(GetUnityEvent(), value);
+            return TryInvokeInternal(GetUnityEvent(), GetEventName(), value);
         }
     }
 
@@ -78,7 +78,7 @@ namespace BelriTro.Core.Studio
 
         public override bool TryInvokeEvent(float value)
         {
-            return TryInvokeInternal(GetUnityEvent(), value);
+            return TryInvokeInternal(GetUnityEvent(), GetEventName(), value);
         }
     }
 
@@ -99,7 +99,7 @@ namespace BelriTro.Core.Studio
 
         public override bool TryInvokeEvent(int value)
         {
-            return TryInvokeInternal(GetUnityEvent(), value);
+            return TryInvokeInternal(GetUnityEvent(), GetEventName(), value);
         }
     }
 
@@ -120,7 +120,7 @@ namespace BelriTro.Core.Studio
 
         public override bool TryInvokeEvent(string value)
         {
-            return TryInvokeInternal(GetUnityEvent(), value);
+            return TryInvokeInternal(GetUnityEvent(), GetEventName(), value);
         }
     }
 
@@ -140,10 +140,15 @@ namespace BelriTro.Core.Studio
         private MethodInfo cachedTargetMethod;
 
         /// <summary>
-        /// Returns only the cached value; nothing shown assigns it, so the result can be null.
+        /// Finds the named method on the stored type once and keeps it; null when the type or the
+        /// method is not found.
         /// </summary>
         public MethodInfo ResolveTargetMethod()
         {
+            if (cachedTargetMethod == null)
+            {
+                cachedTargetMethod = Type.GetType(targetAssemblyTypeName)?.GetMethod(propertyMethodName, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public);
+            }
             return cachedTargetMethod;
         }
 

@@ -15,5 +15,7 @@ namespace BelriTro.Profiling.Configs
         public int FramesToAccumulate;
         public int BufferSize;
         public MetricAccumulateMode MetricAccumulateMode;
+        public bool Enabled;
+        public bool UseMetricAlias;
     }
 }

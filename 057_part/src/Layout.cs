@@ -1,0 +1,6 @@
+/// <summary>
+/// Where a node entry is laid out.
+/// </summary>
+public struct Layout
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// What kind of node a connectable is.
+/// </summary>
+public enum ConnectableKind
+{
+}
