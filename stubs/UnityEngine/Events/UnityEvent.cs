@@ -1,35 +1,26 @@
-// Stand-in for UnityEngine.Events.UnityEvent: a parameterless event with real listeners.
+// Stand-in for UnityEngine.Events.UnityEvent: an event with no argument.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
 	[Serializable]
-	public class UnityEvent
+	public class UnityEvent : UnityEventBase
 	{
-		private readonly List<Action> listeners = new List<Action>();
-
-		public void AddListener(Action call)
+		public void AddListener(UnityAction call)
 		{
-			listeners.Add(call);
+			AddCall(call);
 		}
 
-		public void RemoveListener(Action call)
+		public void RemoveListener(UnityAction call)
 		{
-			listeners.Remove(call);
+			RemoveCall(call);
 		}
 
-		public void RemoveAllListeners()
-		{
-			listeners.Clear();
-		}
-
-		/// <summary>Calls the listeners in the order they were added; a listener added during the call waits for the next.</summary>
 		public void Invoke()
 		{
-			foreach (Action listener in listeners.ToArray())
+			foreach (Delegate call in Calls)
 			{
-				listener();
+				((UnityAction)call)();
 			}
 		}
 	}
