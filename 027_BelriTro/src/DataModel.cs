@@ -182,7 +182,7 @@ public struct DirectionData : IComponentData
 
 public interface IEntityBufferElement
 {
-    Entity Owner { get; set; }
+    Entity Entity { get; set; }
 }
 
 public enum ShortRange : short
@@ -207,4 +207,6 @@ public struct PendingEntry
     public Entity Entity;
     public int CellX;
     public int CellY;
+    public int StartIndex;
+    public int Count;
 }

@@ -12,7 +12,7 @@ public struct EntityBufferElement : ISystemStateBufferElementData, IBufferElemen
     /// <summary>
     /// Explicit interface member, so generic code can reach Target through IEntityBufferElement.
     /// </summary>
-    Entity IEntityBufferElement.Value
+    Entity IEntityBufferElement.Entity
     {
         get
         {

@@ -7,5 +7,5 @@ public struct IntValueData : IComponentData
 	/// </summary>
 	public int Value; // 0x0
     // RVA: 0xCB2D60 Offset: 0xCB1B60 VA: 0x180CB2D60
-    public static IntValueData FromInt(int value) { return default(IntValueData); }
+    public static IntValueData FromInt(int value) { return new IntValueData { Value = value }; }
 }

@@ -10,8 +10,8 @@ public struct ParentEntityState : ISystemStateComponentData, IComponentData, IEn
     Entity IEntityBufferElement.Entity
     {
 		// RVA: 0x91A1D0 Offset: 0x918FD0 VA: 0x18091A1D0 Slot: 4
-        get { return default(Entity); }
+        get { return Parent; }
 		// RVA: 0x861600 Offset: 0x860400 VA: 0x180861600 Slot: 5
-        set {  }
+        set { Parent = value; }
     }
 }

@@ -52,6 +52,7 @@ public struct PendingEntityBatch : IDisposable
     {
         int num = 0;
         NativeSlice<Entity> item = default(NativeSlice<Entity>);
+        Entity entity = Entity.Null;
         for (int i = 0; i < entries.Length; i++)
         {
             int count = entries[i].Count;
@@ -60,15 +61,16 @@ public struct PendingEntityBatch : IDisposable
             if (num + count > index)
             {
                 item = new NativeSlice<Entity>(entities, entries[i].StartIndex, count).Slice(index - num, count - index + num);
+                entity = entries[i].Entity;
                 break;
             }
 
             num += count;
         }
 
-        // The returned entity is always Entity.Null; only the slice holds data. If index is past
-        // the end, the slice is default.
-        return (entity: Entity.Null, slice: item);
+        // The returned entity is the entry's. If index is past the end, it is Entity.Null and the
+        // slice is default.
+        return (entity: entity, slice: item);
     }
 
     /// <summary>

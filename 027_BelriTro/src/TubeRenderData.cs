@@ -16,8 +16,8 @@ public struct TubeRenderData : ISerializableData
         writer.WriteFixedPointReduced(tubeHeightScale, 11, 20, 2);
         // Ring points are written within the range 2 to 6.
         writer.WriteInt(tubeRingPoints, 2, 6);
-        // Flags fit in 0 to 3, matching MIN and MAX below.
-        writer.WriteInt((int)flags, 0, 3);
+        // Flags are written within MIN to MAX below.
+        writer.WriteInt((int)flags, (int)Flags.MIN, (int)Flags.MAX);
     }
 
     /// <summary>
@@ -27,7 +27,7 @@ public struct TubeRenderData : ISerializableData
     {
         tubeHeightScale = reader.ReadFixedPointReduced(11, 20, 2);
         tubeRingPoints = reader.ReadInt(2, 6);
-        flags = (Flags)reader.ReadInt(0, 3);
+        flags = (Flags)reader.ReadInt((int)Flags.MIN, (int)Flags.MAX);
     }
 
     public bool HasRoundedEnds

@@ -17,37 +17,20 @@ namespace Unity.Entities
         {
             get
             {
-                int count = this.types.Types.Count(x => x.IsValid);
-                count += componentTypes.Count;
-                return count;
+                return this.types.Length + componentTypes.Count;
             }
         }
 
         /// <summary>
-        /// Indices below 32 skip empty slots in the inline set; from 32 upward they go into the
-        /// overflow list after subtracting 32.
+        /// Indices below the inline count read the inline set; the rest read the overflow list.
         /// </summary>
         public int GetTypeIndex(int index)
         {
-            if (index < 32)
-            {
-                foreach (var type in types.Types)
-                {
-                    if (type == default)
-                        continue;
-                    if (index == 0)
-                        return type.TypeIndex;
-                    --index;
-                }
-            } 
-            else
-            {
-                index -= 32;
-            }
+            if (index < types.Length)
+                return types.GetTypeIndex(index);
 
-            // An index below 32 that runs past the valid inline types falls through here with its
-            // remaining count.
-            return componentTypes[index];
+            // Past the inline types, the rest of the index counts into the overflow list.
+            return componentTypes[index - types.Length];
         }
 
         public Type GetType(int index)
@@ -113,25 +96,21 @@ namespace Unity.Entities
         {
             get
             {
-                for (int i = 0; i < this.types.Length; ++i) yield return this.types.GetTypeUnsafe(i);
+                for (int i = 0; i < this.types.Length; ++i) yield return this.types.GetComponentType(i);
                 for (int i = 0; i < componentTypes.Count; ++i) yield return new ComponentType(TypeManager.GetType(componentTypes[i]));
             }
         }
 
         public void AddUnsorted(ComponentType componentType)
         {
-            // The length is increased first so that a free slot is visible, and the new type fills
-            // the first invalid slot.
-            ++types.Length;
-            var index = types.Types.Select((x, i) => (x, i)).First(x => ! x.x.IsValid).i;
-            types.SetTypeUnsafe(index, componentType);
+            types.AddUnsorted(componentType);
         }
 
         public void Sort()
         {
             // The sort covers only the inline types, leaving the overflow list in the order it was
             // added.
-            Array.Sort(types.Types, (a, b) => a.TypeIndex - b.TypeIndex);
+            types.SortAndComputeMasks();
         }
 
         public static ComponentTypeList Add(in ComponentTypeList a, in ComponentTypeList b)

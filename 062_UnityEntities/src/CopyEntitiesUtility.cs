@@ -46,7 +46,7 @@ namespace Unity.Entities
 
                 // dstEntityIndex keeps its order only because chunks and entities are walked in
                 // the same source order used by ToEntityArray.
-                using (var dstChunks = CopyEntitiesInternal(srcChunks, srcEntityManager.m_EntityDataAccess, copyFlags))
+                using (var dstChunks = CopyEntitiesInternal(srcChunks, dstEntityManager.m_EntityDataAccess, copyFlags))
                 {
                     int dstEntityIndex = 0;
                     for (int i = 0; i < srcChunks.Length; ++i)
@@ -60,16 +60,11 @@ namespace Unity.Entities
                         for (int typeIndexInArchetype = startIndex; typeIndexInArchetype < endIndex; ++typeIndexInArchetype)
                         {
                             var typeIndex = archetype->Types[typeIndexInArchetype].TypeIndex;
-                            // Only the Entity column is copied here; finding it ends the type scan
-                            // for this chunk.
+                            // Only the Entity column is read here: the new entities, in the order
+                            // of their sources. Finding it ends the type scan for this chunk.
                             if (typeIndex == TypeManager.EntityTypeIndex)
                             {
-                                // Each column starts at type index times chunk capacity, so source
-                                // and destination use their own capacities.
-                                var dstEntityData = (Entity*)dstChunks[i].m_Chunk->Buffer + typeIndexInArchetype * dstChunks[i].Capacity;
-                                var srcEntityData = (Entity*)chunk->Buffer + typeIndexInArchetype * chunk->Capacity;
-
-                                UnsafeUtility.MemCpy(dstEntityData, srcEntityData, entityCount * sizeof(Entity));
+                                var dstEntityData = (Entity*)dstChunks[i].m_Chunk->GetColumn(typeIndexInArchetype);
 
                                 for (int entityIndex = 0; entityIndex < entityCount; ++entityIndex)
                                 {
@@ -87,7 +82,7 @@ namespace Unity.Entities
                     // chunks have been copied.
                     if (HasFlag(copyFlags, CopyFlags.RemapEntityRefs))
                     {
-                        RemapEntityRefs(dstChunks, srcEntities, dstEntities, entityInChunkRemapping, srcEntityManager.m_EntityDataAccess, copyFlags);
+                        RemapEntityRefs(dstChunks, srcEntities, dstEntities, entityInChunkRemapping, dstEntityManager.m_EntityDataAccess, copyFlags);
                     }
                 }
 
@@ -103,20 +98,20 @@ namespace Unity.Entities
             return chunks;
         }
 
-        unsafe private static NativeArray<ArchetypeChunk> CopyEntitiesInternal(NativeArray<ArchetypeChunk> srcChunks, EntityDataAccess* srcAccess, CopyFlags copyFlags)
+        unsafe private static NativeArray<ArchetypeChunk> CopyEntitiesInternal(NativeArray<ArchetypeChunk> srcChunks, EntityDataAccess* dstAccess, CopyFlags copyFlags)
         {
             bool cloneManagedComponents = HasFlag(copyFlags, CopyFlags.CopyManagedComponents);
             bool cloneBufferComponents = HasFlag(copyFlags, CopyFlags.CopyBufferComponents);
             bool cloneNativeArrayComponents = HasFlag(copyFlags, CopyFlags.CopyNativeArrayComponents);
 
-            var dstChunks = srcAccess->EntityComponentStore->AllocateChunks(srcChunks);
+            var dstChunks = dstAccess->EntityComponentStore->AllocateChunks(srcChunks);
 
             // Shared component values and counts must be set before names or per-component clones
             // that read the destination chunks.
-            CreateChunks(srcChunks, dstChunks, srcAccess->EntityComponentStore);
+            CreateChunks(srcChunks, dstChunks, dstAccess->EntityComponentStore);
 
             if (cloneManagedComponents || cloneBufferComponents || cloneNativeArrayComponents)
-                CopyNames(srcChunks, dstChunks, srcAccess->EntityComponentStore);
+                CopyNames(srcChunks, dstChunks, dstAccess->EntityComponentStore);
 
             if (cloneNativeArrayComponents)
                 CloneNativeComponents(srcChunks, dstChunks);
@@ -130,7 +125,7 @@ namespace Unity.Entities
             return dstChunks;
         }
 
-        unsafe private static void RemapEntityRefs(NativeArray<ArchetypeChunk> chunks, NativeArray<Entity> srcEntities, NativeArray<Entity> dstEntities, NativeArray<EntityRemapUtility.EntityRemapInfo> entityRemapping, EntityDataAccess* srcAccess, CopyFlags copyFlags)
+        unsafe private static void RemapEntityRefs(NativeArray<ArchetypeChunk> chunks, NativeArray<Entity> srcEntities, NativeArray<Entity> dstEntities, NativeArray<EntityRemapUtility.EntityRemapInfo> entityRemapping, EntityDataAccess* dstAccess, CopyFlags copyFlags)
         {
             if (chunks.Length == 0)
                 return;
@@ -143,7 +138,7 @@ namespace Unity.Entities
             };
 
             // Exclusive transaction for the whole job chain, ended only after Complete returns.
-            var dstEntityComponentStore = srcAccess->EntityComponentStore->BeginExclusiveEntityTransaction();
+            var dstEntityComponentStore = dstAccess->EntityComponentStore->BeginExclusiveEntityTransaction();
 
             // The parallel chunk remap depends on this job, so the lookup table is filled before
             // any chunk reads it.
@@ -168,7 +163,7 @@ namespace Unity.Entities
             return (copyFlags & testFlag) == testFlag;
         }
 
-        unsafe private static void CreateChunks(NativeArray<ArchetypeChunk> srcChunks, NativeArray<ArchetypeChunk> dstChunks, EntityComponentStore* srcECS)
+        unsafe private static void CreateChunks(NativeArray<ArchetypeChunk> srcChunks, NativeArray<ArchetypeChunk> dstChunks, EntityComponentStore* dstECS)
         {
             for (int i = 0; i < srcChunks.Length; ++i)
             {
@@ -184,27 +179,24 @@ namespace Unity.Entities
 
                 for (int sharedComponentIndex = startIndex; sharedComponentIndex < endIndex; ++sharedComponentIndex)
                 {
-                    // Offsets index is shifted by one, matching the Entity slot skipped at the
-                    // front.
-                    var sharedComponentValue = archetype->Offsets[sharedComponentIndex + 1];
+                    var sharedComponentValue = srcChunk->SharedComponentValueArray[sharedComponentIndex];
 
-                    var utilityChunk = Chunk.GetChunk(srcChunk->SharedComponentValueArray[sharedComponentIndex]);
-                    var dstSharedComponentValue = srcECS->InstantiateSharedComponentDataNonDefault(sharedComponentValue, utilityChunk);
-                    srcECS->SetSharedComponentDataValueNonDefaultNoChecks(dstChunks[i], sharedComponentIndex, dstSharedComponentValue);
+                    var dstSharedComponentValue = dstECS->InstantiateSharedComponentDataNonDefault(sharedComponentValue, srcChunk);
+                    dstECS->SetSharedComponentDataValueNonDefaultNoChecks(dstChunks[i], sharedComponentIndex, dstSharedComponentValue);
                 }
             }
         }
 
-        unsafe private static void CopyNames(NativeArray<ArchetypeChunk> srcChunks, NativeArray<ArchetypeChunk> dstChunks, EntityComponentStore* srcECS)
+        unsafe private static void CopyNames(NativeArray<ArchetypeChunk> srcChunks, NativeArray<ArchetypeChunk> dstChunks, EntityComponentStore* dstECS)
         {
             for (int i = 0; i < srcChunks.Length; ++i)
             {
-                var nameLength = srcECS->GetNameLength(srcChunks[i]);
+                var nameLength = dstECS->GetNameLength(srcChunks[i]);
                 // Chunks with no name skip allocation and copying.
                 if (nameLength > 0)
                 {
-                    srcECS->AllocateName(dstChunks[i], nameLength);
-                    srcECS->CopyName(srcChunks[i], dstChunks[i]);
+                    dstECS->AllocateName(dstChunks[i], nameLength);
+                    dstECS->CopyName(srcChunks[i], dstChunks[i]);
                 }
             }
         }
@@ -230,8 +222,17 @@ namespace Unity.Entities
             }
         }
 
-        private static void ClearBufferComponents(ArchetypeChunk srcChunk, ArchetypeChunk dstChunk)
+        unsafe private static void ClearBufferComponents(ArchetypeChunk srcChunk, ArchetypeChunk dstChunk)
         {
+            var archetype = dstChunk.m_Chunk->Archetype;
+            for (int t = 0; t < archetype->TypesCount; ++t)
+            {
+                if (!archetype->Types[t].IsBuffer)
+                    continue;
+                var headers = (BufferHeader*)dstChunk.m_Chunk->GetColumn(t);
+                for (int e = 0; e < dstChunk.Count; ++e)
+                    headers[e].Length = 0;
+            }
         }
 
         unsafe private static void CloneBufferComponents(NativeArray<ArchetypeChunk> srcChunks, NativeArray<ArchetypeChunk> dstChunks)
@@ -243,21 +244,73 @@ namespace Unity.Entities
             }
         }
 
-        private static void CloneBufferComponents(ArchetypeChunk srcChunk, ArchetypeChunk dstChunk)
+        unsafe private static void CloneBufferComponents(ArchetypeChunk srcChunk, ArchetypeChunk dstChunk)
         {
+            var archetype = srcChunk.m_Chunk->Archetype;
+            for (int t = 0; t < archetype->TypesCount; ++t)
+            {
+                if (!archetype->Types[t].IsBuffer)
+                    continue;
+                var elementSize = TypeManager.GetTypeInfo(archetype->Types[t].TypeIndex).ElementSize;
+                var srcHeaders = (BufferHeader*)srcChunk.m_Chunk->GetColumn(t);
+                var dstHeaders = (BufferHeader*)dstChunk.m_Chunk->GetColumn(t);
+                for (int e = 0; e < srcChunk.Count; ++e)
+                {
+                    BufferHeader.EnsureCapacity(dstHeaders + e, srcHeaders[e].Length, elementSize);
+                    UnsafeUtility.MemCpy(dstHeaders[e].Pointer, srcHeaders[e].Pointer, (long)srcHeaders[e].Length * elementSize);
+                    dstHeaders[e].Length = srcHeaders[e].Length;
+                }
+            }
         }
 
-        private static void ClearManagedComponents(NativeArray<ArchetypeChunk> chunks, uint globalSystemVersion)
+        unsafe private static void ClearManagedComponents(NativeArray<ArchetypeChunk> chunks, uint globalSystemVersion)
         {
+            for (int i = 0; i < chunks.Length; ++i)
+            {
+                var chunk = chunks[i].m_Chunk;
+                for (int t = 0; t < chunk->Archetype->TypesCount; ++t)
+                {
+                    if (!chunk->Archetype->Types[t].IsManagedComponent)
+                        continue;
+                    for (int e = 0; e < chunk->Count; ++e)
+                        chunk->Archetype->Store->SetManagedObject(chunk, t, e, null);
+                    chunk->ChangeVersions[t] = globalSystemVersion;
+                }
+            }
         }
 
-        private static void CloneManagedComponents(NativeArray<ArchetypeChunk> srcChunks, NativeArray<ArchetypeChunk> dstChunks)
+        /// <summary>
+        /// Each copy gets its own clone of a managed component that can clone itself; others are shared.
+        /// </summary>
+        unsafe private static void CloneManagedComponents(NativeArray<ArchetypeChunk> srcChunks, NativeArray<ArchetypeChunk> dstChunks)
         {
+            for (int i = 0; i < srcChunks.Length; ++i)
+            {
+                var srcChunk = srcChunks[i].m_Chunk;
+                var dstChunk = dstChunks[i].m_Chunk;
+                for (int t = 0; t < srcChunk->Archetype->TypesCount; ++t)
+                {
+                    if (!srcChunk->Archetype->Types[t].IsManagedComponent)
+                        continue;
+                    for (int e = 0; e < srcChunk->Count; ++e)
+                    {
+                        var component = srcChunk->Archetype->Store->GetManagedObject(srcChunk, t, e);
+                        dstChunk->Archetype->Store->SetManagedObject(dstChunk, t, e, component is ICloneable cloneable ? cloneable.Clone() : component);
+                    }
+                }
+            }
         }
 
-        private static NativeArray<Entity> CreateEntityArray(NativeArray<ArchetypeChunk> chunks, Allocator allocator, int entityCount)
+        unsafe private static NativeArray<Entity> CreateEntityArray(NativeArray<ArchetypeChunk> chunks, Allocator allocator, int entityCount)
         {
-            return default;
+            var entities = new NativeArray<Entity>(entityCount, allocator);
+            int entityIndex = 0;
+            for (int i = 0; i < chunks.Length; ++i)
+            {
+                UnsafeUtility.MemCpy((Entity*)entities.GetUnsafePtr() + entityIndex, chunks[i].m_Chunk->GetColumn(0), chunks[i].Count * sizeof(Entity));
+                entityIndex += chunks[i].Count;
+            }
+            return entities;
         }
 
         [BurstCompile]
@@ -291,8 +344,39 @@ namespace Unity.Entities
             public EntityComponentStore* dstEntityComponentStore;
             public int chunkHeaderType;
 
+            /// <summary>
+            /// Points every Entity field of the chunk's components and buffer elements at the copy
+            /// of the entity it named; entities that were not copied become Entity.Null.
+            /// </summary>
             public void Execute(int index)
             {
+                var chunk = chunks[index].m_Chunk;
+                var archetype = chunk->Archetype;
+                var remapping = entityRemapping;
+                for (int t = 1; t < archetype->TypesCount; ++t)
+                {
+                    var typeInfo = TypeManager.GetTypeInfo(archetype->Types[t].TypeIndex);
+                    if (typeInfo.EntityOffsets.Length == 0 || typeInfo.SizeInChunk == 0)
+                        continue;
+                    var column = chunk->GetColumn(t);
+                    for (int e = 0; e < chunk->Count; ++e)
+                    {
+                        if (typeInfo.Category == TypeManager.TypeCategory.BufferData)
+                        {
+                            var header = (BufferHeader*)column + e;
+                            for (int b = 0; b < header->Length; ++b)
+                                RemapFields(header->Pointer + b * typeInfo.ElementSize, typeInfo.EntityOffsets, ref remapping);
+                        }
+                        else if (typeInfo.Category == TypeManager.TypeCategory.ComponentData)
+                            RemapFields(column + e * typeInfo.SizeInChunk, typeInfo.EntityOffsets, ref remapping);
+                    }
+                }
+            }
+
+            static void RemapFields(byte* value, int[] entityOffsets, ref NativeArray<EntityRemapUtility.EntityRemapInfo> remapping)
+            {
+                foreach (var offset in entityOffsets)
+                    *(Entity*)(value + offset) = EntityRemapUtility.RemapEntity(ref remapping, *(Entity*)(value + offset));
             }
         }
     }

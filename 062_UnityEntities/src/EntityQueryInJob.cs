@@ -106,26 +106,22 @@ namespace Unity.Entities
         static void _GatherEntities<T>(Entity* entities, ref EntityTypeHandle entityTypeHandle, in UnsafeCachedChunkList cache, uint requiredChangeVersion, T chunkChangeFilter) where T : struct, IChunkChangeFilter
         {
             int count = cache.Length;
+            int written = 0;
             for (int i = 0; i < count; ++i)
             {
                 var chunk = cache.Ptr[i].Chunk;
                 var result = chunkChangeFilter.DidChange(new ArchetypeChunk(chunk, entityTypeHandle.m_Safety), requiredChangeVersion);
                 if (result)
                 {
-                    // CachedCount is this chunk's starting entity index across the whole cache, so
-                    // each chunk copies to its own range of the output.
-                    var cachedCount = cache.Ptr[i].CachedCount;
+                    // The chunks the filter passes are copied one after another.
+                    var cachedCount = written;
                     var entityCountInChunk = chunk->Count;
-                    // Offsets are indexed by type index, so this lookup assumes the type is
-                    // present in every matching archetype.
-                    int* archetypeIndexArray = chunk->Archetype->Offsets.Ptr + 1; // First is the 'Entity' ComponentType, which is exceptional. Skip both the offset and the data.
                     var components = chunk->Buffer;
-                    var indexInArchetype = archetypeIndexArray[entityTypeHandle.m_TypeIndex];
-                    // Column start = per-entity offset times chunk count. Example: offset 8 with
-                    // 10 entities places the column 80 bytes into the buffer.
-                    var src = components + (indexInArchetype * entityCountInChunk);
+                    var indexInArchetype = chunk->Archetype->IndexOf(entityTypeHandle.m_TypeIndex);
+                    var src = components + chunk->Archetype->Offsets[indexInArchetype];
 
                     UnsafeUtility.MemCpy(entities + cachedCount, src, entityCountInChunk * TypeManager.GetTypeInfo<Entity>().TypeSize);
+                    written += entityCountInChunk;
                 }
             }
         }
@@ -140,6 +136,7 @@ namespace Unity.Entities
             var matchingArchetypes = matchingArchetypePtrList.Ptr;
 
             int count = cache.Length;
+            int written = 0;
             for (int i = 0; i < count; ++i)
             {
                 var match = cache.Ptr[i].Archetype;
@@ -147,14 +144,14 @@ namespace Unity.Entities
                 var result = chunkChangeFilter.DidChange(new ArchetypeChunk(chunk, entityTypeHandle.m_Safety), filter.RequiredChangeVersion);
                 if (result && EntityQueryManager.IsMatchingArchetype(match, filter, matchingArchetypes))
                 {
-                    var chunkIndex = cache.Ptr[i].CachedCount;
+                    var chunkIndex = written;
                     var entityCountInChunk = chunk->Count;
-                    int* archetypeIndexArray = chunk->Archetype->Offsets.Ptr + 1; // First is the 'Entity' ComponentType, which is exceptional. Skip both the offset and the data.
                     var components = chunk->Buffer;
-                    var indexInArchetype = archetypeIndexArray[entityTypeHandle.m_TypeIndex];
-                    var src = components + (indexInArchetype * entityCountInChunk);
+                    var indexInArchetype = chunk->Archetype->IndexOf(entityTypeHandle.m_TypeIndex);
+                    var src = components + chunk->Archetype->Offsets[indexInArchetype];
 
                     UnsafeUtility.MemCpy(entities + chunkIndex, src, entityCountInChunk * TypeManager.GetTypeInfo<Entity>().TypeSize);
+                    written += entityCountInChunk;
                 }
             }
         }
@@ -162,6 +159,7 @@ namespace Unity.Entities
         static void _GatherComponentData<T>(byte* componentData, int typeIndex, in UnsafeCachedChunkList cache, uint requiredChangeVersion, T chunkChangeFilter) where T : struct, IChunkChangeFilter
         {
             int count = cache.Length;
+            int written = 0;
             for (int i = 0; i < count; ++i)
             {
                 var chunk = cache.Ptr[i].Chunk;
@@ -170,18 +168,17 @@ namespace Unity.Entities
                 var result = chunkChangeFilter.DidChange(new ArchetypeChunk(chunk, default(AtomicSafetyHandle)), requiredChangeVersion);
                 if (result)
                 {
-                    var chunkIndex = cache.Ptr[i].CachedCount;
+                    var chunkIndex = written;
                     var entityCountInChunk = chunk->Count;
-                    int* archetypeIndexArray = chunk->Archetype->Offsets.Ptr + 1; // First is the 'Entity' ComponentType, which is exceptional. Skip both the offset and the data.
                     var components = chunk->Buffer;
-                    var indexInArchetype = archetypeIndexArray[typeIndex];
+                    var indexInArchetype = chunk->Archetype->IndexOf(typeIndex);
                     var componentTypeInArchetype = chunk->Archetype->Types[indexInArchetype];
-                    // SizeInChunk is the stride for both source and destination. Example: chunk
-                    // start 20 with 12-byte components writes from byte 240.
+                    // SizeInChunk is the stride for both source and destination.
                     var byteSizeOfComponent = componentTypeInArchetype.SizeInChunk;
-                    var src = components + (indexInArchetype * entityCountInChunk);
+                    var src = components + chunk->Archetype->Offsets[indexInArchetype];
 
                     UnsafeUtility.MemCpy(componentData + (chunkIndex * byteSizeOfComponent), src, entityCountInChunk * byteSizeOfComponent);
+                    written += entityCountInChunk;
                 }
             }
         }
@@ -196,6 +193,7 @@ namespace Unity.Entities
             var matchingArchetypes = matchingArchetypePtrList.Ptr;
 
             int count = cache.Length;
+            int written = 0;
             for (int i = 0; i < count; ++i)
             {
                 var match = cache.Ptr[i].Archetype;
@@ -203,16 +201,16 @@ namespace Unity.Entities
                 var result = chunkChangeFilter.DidChange(new ArchetypeChunk(chunk, default(AtomicSafetyHandle)), filter.RequiredChangeVersion);
                 if (result && EntityQueryManager.IsMatchingArchetype(match, filter, matchingArchetypes))
                 {
-                    var chunkIndex = cache.Ptr[i].CachedCount;
+                    var chunkIndex = written;
                     var entityCountInChunk = chunk->Count;
-                    int* archetypeIndexArray = chunk->Archetype->Offsets.Ptr + 1; // First is the 'Entity' ComponentType, which is exceptional. Skip both the offset and the data.
                     var components = chunk->Buffer;
-                    var indexInArchetype = archetypeIndexArray[typeIndex];
-                    var componentTypeInArchetype = match->Types[indexInArchetype];
+                    var indexInArchetype = chunk->Archetype->IndexOf(typeIndex);
+                    var componentTypeInArchetype = chunk->Archetype->Types[indexInArchetype];
                     var byteSizeOfComponent = componentTypeInArchetype.SizeInChunk;
-                    var src = components + (indexInArchetype * entityCountInChunk);
+                    var src = components + chunk->Archetype->Offsets[indexInArchetype];
 
                     UnsafeUtility.MemCpy(componentData + (chunkIndex * byteSizeOfComponent), src, entityCountInChunk * byteSizeOfComponent);
+                    written += entityCountInChunk;
                 }
 
             }

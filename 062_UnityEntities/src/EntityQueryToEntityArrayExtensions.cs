@@ -17,7 +17,7 @@ namespace Unity.Entities
         {
             // The array is filled synchronously here and the handle is default, so there is
             // nothing to wait for. The count is taken in a separate query call.
-            return new NativeArrayAsync<Entity>(query.ToEntityArray(allocator), query.CalculateEntityCount(), default);
+            return new NativeArrayAsync<Entity>(query.ToEntityArray(allocator), default);
         }
     }
 }

@@ -14,6 +14,12 @@ namespace Unity.Entities
 		readonly NativeArray<T> array;
 		readonly JobHandle handle;
 
+		public NativeResultAsync(NativeArray<T> array, JobHandle handle)
+		{
+			this.array = array;
+			this.handle = handle;
+		}
+
 		/// <summary>
 		/// Waits for the job before freeing, because freeing memory a running job still uses would
 		/// corrupt it.

@@ -115,17 +115,16 @@ namespace Unity.Entities
     }
 
     /// <summary>
-    /// Values combine by bitwise OR. All equals ManagedComponents | BufferComponents, and
-    /// NativeComponents is zero, so it adds no bit.
+    /// Values combine by bitwise OR, one bit each; All sets every bit.
     /// </summary>
     [Flags]
 	public enum CopyFlags
 	{
-	    NativeComponents = 0,
-		ManagedComponents = 1,
-		BufferComponents = 2,
-		RemapEntityRefs = 3,
-		All = 3,
+	    CopyNativeArrayComponents = 1,
+		CopyManagedComponents = 2,
+		CopyBufferComponents = 4,
+		RemapEntityRefs = 8,
+		All = 15,
 	}
 
 	public interface IChunkChangeFilter

@@ -31,7 +31,7 @@ namespace BelriTro.Components
 	    public bool DynamicUVProjection
 	    {
 			// RVA: 0x6B86800 Offset: 0x6B85600 VA: 0x186B86800
-	        get { bool result = default(bool); return result; }
+	        get { return (flags & Flags.DynamicUVProjection) != 0; }
 	    }
 	    /// <summary>
 	    /// Tests the NewBendLogic bit of flags.
@@ -39,7 +39,7 @@ namespace BelriTro.Components
 	    public bool NewBendLogic
 	    {
 			// RVA: 0x6B86880 Offset: 0x6B85680 VA: 0x186B86880
-	        get { bool result = default(bool); return result; }
+	        get { return (flags & Flags.NewBendLogic) != 0; }
 	    }
 	    // RVA: 0x6B867B0 Offset: 0x6B855B0 VA: 0x186B867B0
 	    static ShapeConfigData() { }

@@ -12,6 +12,6 @@ namespace BelriTro.Components
 		/// </summary>
 		[KOCHDIKDLDL] public PointOrder order; // 0x0
 	    // RVA: 0xA1BE90 Offset: 0xA1AC90 VA: 0x180A1BE90
-	    public static implicit operator SplinePointOrderData(PointOrder value) { return default(SplinePointOrderData); }
+	    public static implicit operator SplinePointOrderData(PointOrder value) { return new SplinePointOrderData { order = value }; }
 	}
 }

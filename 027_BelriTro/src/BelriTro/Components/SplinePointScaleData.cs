@@ -14,7 +14,7 @@ namespace BelriTro.Components
 		[KOCHDIKDLDL] public float3 localScale; // 0x0
 		public static readonly ComponentDefault<SplinePointScaleData> Default; // 0x0
 	    // RVA: 0x2644480 Offset: 0x2643280 VA: 0x182644480
-	    public static implicit operator SplinePointScaleData(float3 value)  { return default(SplinePointScaleData); }
+	    public static implicit operator SplinePointScaleData(float3 value)  { return new SplinePointScaleData { localScale = value }; }
 	    // RVA: 0x6B86A00 Offset: 0x6B85800 VA: 0x186B86A00
 	    static SplinePointScaleData() { }
 	}

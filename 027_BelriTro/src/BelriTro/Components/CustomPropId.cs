@@ -1,0 +1,9 @@
+namespace BelriTro.Components
+{
+	/// <summary>
+	/// The id of a custom prop.
+	/// </summary>
+	public struct CustomPropId
+	{
+	}
+}

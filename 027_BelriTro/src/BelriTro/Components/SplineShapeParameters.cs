@@ -1,0 +1,9 @@
+namespace BelriTro.Components
+{
+	/// <summary>
+	/// The parameters of a spline shape.
+	/// </summary>
+	public struct SplineShapeParameters
+	{
+	}
+}

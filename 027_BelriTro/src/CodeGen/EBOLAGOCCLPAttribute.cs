@@ -1,0 +1,7 @@
+/// <summary>
+/// The SerializedMember attribute under its obfuscated name.
+/// </summary>
+[System.AttributeUsage(System.AttributeTargets.Field)]
+public sealed class EBOLAGOCCLPAttribute : SerializedMemberAttribute
+{
+}

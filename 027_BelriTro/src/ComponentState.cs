@@ -1,0 +1,6 @@
+/// <summary>
+/// The state of a component.
+/// </summary>
+public enum ComponentState
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The kind of object a reference connects.
+/// </summary>
+public enum ObjectKind
+{
+}

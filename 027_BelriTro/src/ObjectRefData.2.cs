@@ -1,0 +1,10 @@
+/// <summary>
+/// The generated half of ObjectRefData: a clone is a shallow copy.
+/// </summary>
+public partial class ObjectRefData
+{
+	public object Clone()
+	{
+		return MemberwiseClone();
+	}
+}

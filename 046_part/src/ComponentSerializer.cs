@@ -1,0 +1,6 @@
+/// <summary>
+/// Serializes the components of validated types.
+/// </summary>
+internal sealed class ComponentSerializer
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The key of an entity's phase.
+/// </summary>
+public struct EntityKey
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A component an accessor can read.
+/// </summary>
+public interface IComponent
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Reads components of one type for entities.
+/// </summary>
+public interface IComponentAccessor
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// What a system runs within.
+/// </summary>
+public abstract class SystemContext
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A buffer of registered types derived from BaseClass.
+/// </summary>
+internal sealed class TypeRegistry3<BaseClass>
+{
+}

@@ -1,0 +1,33 @@
+// Stand-in for the attributes of Unity.Entities: DisableAutoCreation and UpdateInGroup steer the
+// default world; InternalBufferCapacity has no behaviour (buffers live on the heap).
+using System;
+
+namespace Unity.Entities
+{
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Assembly, Inherited = false)]
+	public sealed class DisableAutoCreationAttribute : Attribute
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class UpdateInGroupAttribute : Attribute
+	{
+		public UpdateInGroupAttribute(Type groupType)
+		{
+			GroupType = groupType;
+		}
+
+		public Type GroupType { get; }
+	}
+
+	[AttributeUsage(AttributeTargets.Struct)]
+	public sealed class InternalBufferCapacityAttribute : Attribute
+	{
+		public readonly int Capacity;
+
+		public InternalBufferCapacityAttribute(int capacity)
+		{
+			Capacity = capacity;
+		}
+	}
+}

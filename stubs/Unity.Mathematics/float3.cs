@@ -1,0 +1,40 @@
+// Stand-in for Unity.Mathematics.float3.
+namespace Unity.Mathematics
+{
+	[System.Serializable]
+	public struct float3 : System.IEquatable<float3>
+	{
+		public float x;
+		public float y;
+		public float z;
+
+		public static readonly float3 zero = default;
+
+		public float3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public float3(float v) : this(v, v, v)
+		{
+		}
+
+		public static float3 operator +(float3 a, float3 b) => new float3(a.x + b.x, a.y + b.y, a.z + b.z);
+
+		public static float3 operator -(float3 a, float3 b) => new float3(a.x - b.x, a.y - b.y, a.z - b.z);
+
+		public static float3 operator *(float3 a, float b) => new float3(a.x * b, a.y * b, a.z * b);
+
+		public static float3 operator *(float a, float3 b) => b * a;
+
+		public bool Equals(float3 other) => x == other.x && y == other.y && z == other.z;
+
+		public override bool Equals(object o) => o is float3 other && Equals(other);
+
+		public override int GetHashCode() => System.HashCode.Combine(x, y, z);
+
+		public override string ToString() => $"float3({x}f, {y}f, {z}f)";
+	}
+}
