@@ -9,5 +9,5 @@ public struct Matrix3Data : IComponentData
 	public float3x3 Matrix; // 0x0
 	public static readonly ComponentDefault<Matrix3Data> Default; // 0x0
     // RVA: 0x6B83B20 Offset: 0x6B82920 VA: 0x186B83B20
-    static Matrix3Data() { }
+    static Matrix3Data() { Default = new ComponentDefault<Matrix3Data> { value = new Matrix3Data { Matrix = float3x3.identity } }; }
 }

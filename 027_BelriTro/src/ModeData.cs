@@ -9,5 +9,5 @@ public struct ModeData : IComponentData
 	public ObjectKind Kind; // 0x0
 	public static readonly ComponentDefault<ModeData> Default; // 0x0
     // RVA: 0x6B83670 Offset: 0x6B82470 VA: 0x186B83670
-    static ModeData() { }
+    static ModeData() { Default = new ComponentDefault<ModeData>(); }
 }

@@ -8,5 +8,5 @@ public struct RadiusData : IComponentData
 	public float Radius; // 0x0
 	public static readonly ComponentDefault<RadiusData> Default; // 0x0
     // RVA: 0x6B814C0 Offset: 0x6B802C0 VA: 0x186B814C0
-    static RadiusData() { }
+    static RadiusData() { Default = new ComponentDefault<RadiusData>(); }
 }

@@ -8,5 +8,5 @@ public struct ScalarValueData : IComponentData
 	public float Value; // 0x0
 	public static readonly ComponentDefault<ScalarValueData> Default; // 0x0
     // RVA: 0x6B811F0 Offset: 0x6B7FFF0 VA: 0x186B811F0
-    static ScalarValueData() { }
+    static ScalarValueData() { Default = new ComponentDefault<ScalarValueData>(); }
 }

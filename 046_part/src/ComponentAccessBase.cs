@@ -14,20 +14,21 @@ public abstract class ComponentAccessBase : IComponentAccessor
     public void Initialize(EntityManager entityManager)
     {
         EntityManager = entityManager;
+        componentTypeHandle = entityManager.GetDynamicComponentTypeHandle(new ComponentType(TargetType, ComponentType.AccessMode.ReadOnly));
     }
 
-    protected IComponentAccessor CreateAccessor() => null;
+    protected IComponentAccessor CreateAccessor() => this;
 
-    private TypeRequirement[] RequiredTypes => null;
+    private TypeRequirement[] RequiredTypes => new[] { new TypeRequirement(TargetType) };
 
-    protected internal virtual TypeRequirement[] OptionalTypes => null;
+    protected internal virtual TypeRequirement[] OptionalTypes => System.Array.Empty<TypeRequirement>();
 
     /// <summary>
-    /// Returns (0, 0) for every entity, so TryMatch compares SafetyVersion against zero.
+    /// The entity's version and the change version of TargetType in the entity's chunk.
     /// </summary>
     public (uint, uint) GetChunkIndex(Entity entity)
     {
-        return default;
+        return ((uint)entity.Version, EntityManager.GetChunk(entity).GetChangeVersion(componentTypeHandle));
     }
 
     /// <summary>

@@ -11,6 +11,15 @@ public abstract class GroupSystemBase : ComponentSystemGroup
     /// Determines if this is a valid system for updating currently.
     /// </summary>
     public virtual bool ShouldUpdate => true;
+
+    /// <summary>
+    /// Updates the group's systems only while ShouldUpdate holds.
+    /// </summary>
+    protected override void OnUpdate()
+    {
+        if (ShouldUpdate)
+            base.OnUpdate();
+    }
 }
 
 /// <summary>

@@ -7,14 +7,10 @@ using Unity.Collections;
 public static class ParallelQueryExtensions
 {
     /// <summary>
-    /// Currently returns a default builder, so the list is not captured and later stages see an
-    /// empty source.
+    /// A query over the list's elements as they are now.
     /// </summary>
-    public static QueryBuilder<T> AsQuery<T>(this NativeList<T> list) where T : unmanaged { return default; }
-    /// <summary>
-    /// Same as the list overload: the array argument is not stored in the returned builder.
-    /// </summary>
-    public static QueryBuilder<T> AsQuery<T>(this NativeArray<T> source) where T : unmanaged { return default; }
+    public static QueryBuilder<T> AsQuery<T>(this NativeList<T> list) where T : unmanaged { return new QueryBuilder<T>(list); }
+    public static QueryBuilder<T> AsQuery<T>(this NativeArray<T> source) where T : unmanaged { return new QueryBuilder<T>(source); }
 
     /// <summary>
     /// Base struct used to select a value projector
@@ -25,10 +21,7 @@ public static class ParallelQueryExtensions
 
         public QueryBuilder(NativeArray<TSrc> source) { this.source = source; }
         
-        /// <summary>
-        /// Returns a default query, so the source held by this builder is not forwarded.
-        /// </summary>
-        public ValueQuery<TSrc, TValue> WithValue<TValue>() where TValue : unmanaged, IEquatable<TValue> { return default; }
+        public ValueQuery<TSrc, TValue> WithValue<TValue>() where TValue : unmanaged, IEquatable<TValue> { return new ValueQuery<TSrc, TValue>(source); }
     }
 
     public readonly struct ValueQuery<TSrc, TValue> where TSrc : unmanaged where TValue : unmanaged, IEquatable<TValue>
@@ -38,10 +31,9 @@ public static class ParallelQueryExtensions
         public ValueQuery(NativeArray<TSrc> source) { this.source = source; }
 
         /// <summary>
-        /// TSelector must convert TSrc into TValue; the returned query is default and holds no
-        /// source.
+        /// TSelector must convert TSrc into TValue.
         /// </summary>
-        public SelectorQuery<TSrc, TValue, TSelector> WithSelector<TSelector>() where TSelector : unmanaged, IConverter<TSrc, TValue> { return default; }
+        public SelectorQuery<TSrc, TValue, TSelector> WithSelector<TSelector>() where TSelector : unmanaged, IConverter<TSrc, TValue> { return new SelectorQuery<TSrc, TValue, TSelector>(source); }
     }
 
     public readonly struct SelectorQuery<TSrc, TValue, TSelector> where TSrc : unmanaged where TValue : unmanaged, IEquatable<TValue> where TSelector : unmanaged, IConverter<TSrc, TValue>
@@ -50,10 +42,7 @@ public static class ParallelQueryExtensions
 
         public SelectorQuery(NativeArray<TSrc> source) { this.source = source; }
 
-        /// <summary>
-        /// Produces a default iterator, so MoveNext on the result returns false immediately.
-        /// </summary>
-        public JobIterator<TSrc, TValue, TSelector> CreateIterator() { return default; }
+        public JobIterator<TSrc, TValue, TSelector> CreateIterator() { return new JobIterator<TSrc, TValue, TSelector>(source); }
     }
 
     /// <summary>
@@ -71,16 +60,22 @@ public static class ParallelQueryExtensions
         /// </summary>
         public ElementIterator(NativeArray<TSrc> source) { this.source = source; selector = default; index = 0; }
 
-        public TValue Current => default;
-
         /// <summary>
-        /// Always returns false, so enumeration yields no elements.
+        /// The selector's conversion of the element MoveNext moved to.
         /// </summary>
-        public bool MoveNext() { return default; }
+        public TValue Current => selector.Convert(source[index - 1]);
 
-        public int Index => default;
+        public bool MoveNext()
+        {
+            if (index >= Count)
+                return false;
+            index++;
+            return true;
+        }
 
-        public int Count => default;
+        public int Index => index - 1;
+
+        public int Count => source.IsCreated ? source.Length : 0;
     }
 
     public struct JobIterator<TSrc, TValue, TSelector> where TSrc : unmanaged where TValue : unmanaged, IEquatable<TValue> where TSelector : unmanaged, IConverter<TSrc, TValue>
@@ -96,16 +91,23 @@ public static class ParallelQueryExtensions
         public JobIterator(NativeArray<TSrc> source) { iterator = new ElementIterator<TSrc, TValue, TSelector>(source); currentValue = default; sourceIndex = 0; }
 
         /// <summary>
-        /// Returns a default iterator rather than advancing this one.
+        /// A copy of this iterator moved one element on; this one stays where it is.
         /// </summary>
-        public JobIterator<TSrc, TValue, TSelector> Advance() { return default; }
+        public JobIterator<TSrc, TValue, TSelector> Advance() { var next = this; next.MoveNext(); return next; }
 
-        public IndexPair Source { get { return default; } }
+        public IndexPair Source { get { return new IndexPair(sourceIndex, iterator.Count); } }
 
-        public TValue Value => default;
+        public TValue Value => currentValue;
 
-        public (TValue Value, IndexPair Source) ValueWithSource => default;
+        public (TValue Value, IndexPair Source) ValueWithSource => (currentValue, Source);
 
-        public bool MoveNext() { return default; }
+        public bool MoveNext()
+        {
+            if (!iterator.MoveNext())
+                return false;
+            currentValue = iterator.Current;
+            sourceIndex = iterator.Index;
+            return true;
+        }
     }
 }

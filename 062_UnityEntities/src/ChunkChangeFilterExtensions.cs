@@ -5,27 +5,37 @@ using Unity.Jobs.LowLevel.Unsafe;
 namespace Unity.Entities
 {
     /// <summary>
-    /// The ChunkFilterAnyChanged overloads pick a filter struct by arity only. T1..T5 are not used,
-    /// so the component types are not passed into the returned value.
+    /// The ChunkFilterAnyChanged overloads build a filter that passes chunks where any of T1..Tn
+    /// changed.
     /// </summary>
     unsafe public static class ChunkChangeFilterExtensions
     {
         public static ChunkFilterAnyOf2ComponentsChanged
             ChunkFilterAnyChanged<T1, T2>(this EntityManager entityManager)
         {
-            return default(ChunkFilterAnyOf2ComponentsChanged);
+            return new ChunkFilterAnyOf2ComponentsChanged(
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T1>()),
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T2>()));
         }
 
         public static ChunkFilterAnyOf3ComponentsChanged
             ChunkFilterAnyChanged<T1, T2, T3>(this EntityManager entityManager)
         {
-            return default(ChunkFilterAnyOf3ComponentsChanged);
+            return new ChunkFilterAnyOf3ComponentsChanged(
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T1>()),
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T2>()),
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T3>()));
         }
 
         public static ChunkFilterAnyOf5ComponentsChanged
             ChunkFilterAnyChanged<T1, T2, T3, T4, T5>(this EntityManager entityManager)
         {
-            return default(ChunkFilterAnyOf5ComponentsChanged);
+            return new ChunkFilterAnyOf5ComponentsChanged(
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T1>()),
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T2>()),
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T3>()),
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T4>()),
+                entityManager.GetDynamicComponentTypeHandle(ComponentType.ReadOnly<T5>()));
         }
 
         /// <summary>

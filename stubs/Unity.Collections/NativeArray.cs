@@ -80,6 +80,16 @@ namespace Unity.Collections
 			};
 		}
 
+		/// <summary>A view of part of the array; it owns no memory.</summary>
+		public NativeArray<T> GetSubArray(int start, int length)
+		{
+			if (start < 0 || length < 0 || start + length > m_Length)
+			{
+				throw new ArgumentOutOfRangeException(nameof(start), $"Sub-array [{start}, {start + length}) is outside the array of Length {m_Length}.");
+			}
+			return new NativeArray<T> { m_Buffer = (byte*)m_Buffer + (long)start * UnsafeUtility.SizeOf<T>(), m_Length = length, m_AllocatorLabel = Allocator.None };
+		}
+
 		public IEnumerator<T> GetEnumerator()
 		{
 			for (int i = 0; i < m_Length; i++)

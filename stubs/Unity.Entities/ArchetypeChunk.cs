@@ -16,6 +16,13 @@ namespace Unity.Entities
 
 		public int Capacity => m_Chunk->Capacity;
 
+		/// <summary>The version at which the type's column was last written.</summary>
+		public uint GetChangeVersion(DynamicComponentTypeHandle chunkComponentType)
+		{
+			int column = m_Chunk->Archetype->IndexOf(chunkComponentType.m_TypeIndex);
+			return column < 0 ? 0 : m_Chunk->ChangeVersions[column];
+		}
+
 		/// <summary>True if the type's column was written after the given version (always, for version 0).</summary>
 		public bool DidChange(DynamicComponentTypeHandle chunkComponentType, uint version)
 		{

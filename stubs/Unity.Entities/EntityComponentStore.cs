@@ -356,15 +356,6 @@ namespace Unity.Entities
 			return entity;
 		}
 
-		internal void DestroyEntity(Entity entity)
-		{
-			Chunk* chunk = GetChunk(entity, out int index);
-			RemoveFromChunk(chunk, index, true);
-			m_Versions[entity.Index]++;
-			m_EntityInChunk[entity.Index] = new EntityInChunk { IndexInChunk = m_NextFreeEntity };
-			m_NextFreeEntity = entity.Index;
-		}
-
 		/// <summary>
 		/// Moves an entity to another archetype (and, by column, shared values): the columns both
 		/// archetypes hold come along, the others start zero; what is dropped is released.

@@ -33,12 +33,9 @@ namespace Unity.Entities
 			return Store->CreateEntity(Store->GetOrCreateArchetype(types.Select(t => t.TypeIndex)));
 		}
 
-		public void DestroyEntity(Entity entity)
-		{
-			Store->DestroyEntity(entity);
-		}
-
 		public bool Exists(Entity entity) => Store->Exists(entity);
+
+		public ArchetypeChunk GetChunk(Entity entity) => new ArchetypeChunk(Store->GetChunk(entity, out _), default);
 
 		public bool HasComponent(Entity entity, ComponentType type) => Store->HasComponent(entity, type.TypeIndex);
 
@@ -76,16 +73,6 @@ namespace Unity.Entities
 			{
 				AddComponent(entity, componentType);
 			}
-		}
-
-		public bool RemoveComponent(Entity entity, ComponentType componentType)
-		{
-			if (!HasComponent(entity, componentType))
-			{
-				return false;
-			}
-			ChangeTypes(entity, componentType.TypeIndex, false);
-			return true;
 		}
 
 		public void AddComponentData<T>(Entity entity, T componentData) where T : struct, IComponentData

@@ -8,27 +8,32 @@ namespace Unity.Entities.Scene
     public static class EntityQuerySceneExtensions
 	{
 		/// <summary>
-		/// Returns a default struct, so callers get no entities whatever the scene or allocator,
-		/// and nothing is allocated.
+		/// The entities of the query that belong to the scene.
 		/// </summary>
 		public static NativeArrayAsync<Entity> ToEntityArrayAsync(this EntityQuery query, SceneTag scene, Allocator allocator = Allocator.TempJob)
-        => default(NativeArrayAsync<Entity>);
+        => new NativeArrayAsync<Entity>(query.ToEntityArray(scene, allocator), default);
 
 		public static NativeArray<Entity> ToEntityArray(this EntityQuery query, SceneTag scene, Allocator allocator = Allocator.TempJob)
-        => default(NativeArray<Entity>);
+        {
+            using (query.FilterToScene(scene))
+                return query.ToEntityArray(allocator);
+        }
 
 		/// <summary>
-		/// The returned scope only stores the query and its Dispose does nothing, so no filter is
-		/// set or reset.
+		/// Filters the query to the scene's entities until the returned scope is disposed, which
+		/// resets the query's filter.
 		/// </summary>
 		public static EntityQuerySceneExtensions.QueryResetFilterScope FilterToScene(this EntityQuery query, SceneTag scene)
-        => default(EntityQuerySceneExtensions.QueryResetFilterScope);
+        {
+            query.SetSharedComponentFilter(scene);
+            return new EntityQuerySceneExtensions.QueryResetFilterScope(query);
+        }
 
-		/// <summary>
-		/// Always 0, in line with the empty arrays the other queries return.
-		/// </summary>
 		public static int CalculateEntityCount(this EntityQuery query, SceneTag scene)
-        => default(int);
+        {
+            using (query.FilterToScene(scene))
+                return query.CalculateEntityCount();
+        }
 
         public struct QueryResetFilterScope : IDisposable
 		{
@@ -38,7 +43,9 @@ namespace Unity.Entities.Scene
             }
 
 			public void Dispose()
-            {}
+            {
+                query.ResetFilter();
+            }
 
 			private EntityQuery query;
 
@@ -54,37 +61,56 @@ namespace Unity.Entities.LinkedEntityGroupExtensions
     public static class EntityManagerLinkedEntityGroupExtensions
     {
         /// <summary>
-        /// Always reports false with a default array, so callers always take the not-found branch.
+        /// The children are the parent's LinkedEntityGroup minus its first element (the parent
+        /// itself); false, with a default array, when the parent has no group.
         /// </summary>
         public static bool TryGetChildEntitySubArrayRO(this in EntityManager entityManager, Entity parentEntity, out NativeArray<Entity> childEntitySubArray)
         {
+            if (entityManager.HasComponent<LinkedEntityGroup>(parentEntity))
+                return entityManager.GetBuffer<LinkedEntityGroup>(parentEntity).TryGetChildEntitySubArray(out childEntitySubArray);
             childEntitySubArray = default(NativeArray<Entity>);
-            return default(bool);
+            return false;
         }
 
         public static bool TryGetChildEntitySubArray(this in BufferFromEntity<LinkedEntityGroup> bufferFromEntity, Entity parentEntity, out NativeArray<Entity> childEntitySubArray)
 	    {
+		    if (bufferFromEntity.HasComponent(parentEntity))
+			    return bufferFromEntity[parentEntity].TryGetChildEntitySubArray(out childEntitySubArray);
 		    childEntitySubArray = default(NativeArray<Entity>);
-		    return default(bool);
+		    return false;
 	    }
 
 	    public static bool TryGetChildEntitySubArray(this in DynamicBuffer<LinkedEntityGroup> buffer, out NativeArray<Entity> childEntitySubArray)
 	    {
-		    childEntitySubArray = default(NativeArray<Entity>);
-		    return default(bool);
+		    if (!buffer.IsCreated || buffer.Length == 0)
+		    {
+			    childEntitySubArray = default(NativeArray<Entity>);
+			    return false;
+		    }
+		    childEntitySubArray = buffer.AsNativeArray().GetSubArray(1, buffer.Length - 1).Reinterpret<Entity>();
+		    return true;
 	    }
 
 	    /// <summary>
-	    /// Returns a default array, so callers see no child entities.
+	    /// A default array when the parent has no group.
 	    /// </summary>
 	    public static NativeArray<Entity> GetChildEntitySubArray(this EntityManager entityManager, Entity parentEntity)
-        => default(NativeArray<Entity>);
+        {
+            entityManager.TryGetChildEntitySubArrayRO(parentEntity, out var children);
+            return children;
+        }
 
 	    public static NativeArray<Entity> GetChildEntitySubArray(this BufferFromEntity<LinkedEntityGroup> bufferFromEntity, Entity parentEntity)
-        => default(NativeArray<Entity>);
+        {
+            bufferFromEntity.TryGetChildEntitySubArray(parentEntity, out var children);
+            return children;
+        }
 
         public static NativeArray<Entity> GetChildEntitySubArray(this DynamicBuffer<LinkedEntityGroup> buffer)
-        => default(NativeArray<Entity>);
+        {
+            buffer.TryGetChildEntitySubArray(out var children);
+            return children;
+        }
 	}
 }
 namespace Unity.Entities

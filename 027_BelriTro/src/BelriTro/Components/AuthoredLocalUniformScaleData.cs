@@ -12,6 +12,6 @@ namespace BelriTro.Components
 		[KOCHDIKDLDL] public float localUniformScale; // 0x0
 		public static readonly ComponentDefault<AuthoredLocalUniformScaleData> Default; // 0x0
 	    // RVA: 0x6B81180 Offset: 0x6B7FF80 VA: 0x186B81180
-	    static AuthoredLocalUniformScaleData() { }
+	    static AuthoredLocalUniformScaleData() { Default = new ComponentDefault<AuthoredLocalUniformScaleData> { value = new AuthoredLocalUniformScaleData { localUniformScale = 1f } }; }
 	}
 }

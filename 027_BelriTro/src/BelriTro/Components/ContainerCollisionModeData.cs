@@ -11,6 +11,6 @@ namespace BelriTro.Components
 		[KOCHDIKDLDL, LHIFMDOIFFA] public CollisionMode collisionMode; // 0x0
 		public static readonly ComponentDefault<ContainerCollisionModeData> Default; // 0x0
 	    // RVA: 0x6B81750 Offset: 0x6B80550 VA: 0x186B81750
-	    static ContainerCollisionModeData() { }
+	    static ContainerCollisionModeData() { Default = new ComponentDefault<ContainerCollisionModeData>(); }
 	}
 }

@@ -42,6 +42,6 @@ namespace BelriTro.Components
 	        get { return (flags & Flags.NewBendLogic) != 0; }
 	    }
 	    // RVA: 0x6B867B0 Offset: 0x6B855B0 VA: 0x186B867B0
-	    static ShapeConfigData() { }
+	    static ShapeConfigData() { Default = new ComponentDefault<ShapeConfigData>(); }
 	}
 }

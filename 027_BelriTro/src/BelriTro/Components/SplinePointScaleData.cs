@@ -16,6 +16,6 @@ namespace BelriTro.Components
 	    // RVA: 0x2644480 Offset: 0x2643280 VA: 0x182644480
 	    public static implicit operator SplinePointScaleData(float3 value)  { return new SplinePointScaleData { localScale = value }; }
 	    // RVA: 0x6B86A00 Offset: 0x6B85800 VA: 0x186B86A00
-	    static SplinePointScaleData() { }
+	    static SplinePointScaleData() { Default = new ComponentDefault<SplinePointScaleData> { value = new SplinePointScaleData { localScale = new float3(1f) } }; }
 	}
 }
