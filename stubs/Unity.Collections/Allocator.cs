@@ -3,10 +3,10 @@ namespace Unity.Collections
 {
 	public enum Allocator
 	{
-		Invalid,
-		None,
-		Temp,
-		TempJob,
-		Persistent
+		Invalid = 0,
+		None = 1,
+		Temp = 2,
+		TempJob = 3,
+		Persistent = 4
 	}
 }

@@ -1,7 +1,9 @@
-// Stand-in for Unity.Collections.FixedString64Bytes: the type only (61 bytes of text held inline in the engine).
+// Stand-in for Unity.Collections.FixedString64Bytes: UTF-8 text inside 64 bytes (the game only stores it).
 namespace Unity.Collections
 {
-	public struct FixedString64Bytes
+	public unsafe struct FixedString64Bytes
 	{
+		internal ushort utf8LengthInBytes;
+		private fixed byte bytes[62];
 	}
 }

@@ -3,7 +3,7 @@ namespace Unity.Collections
 {
 	public enum NativeArrayOptions
 	{
-		UninitializedMemory,
-		ClearMemory
+		UninitializedMemory = 0,
+		ClearMemory = 1
 	}
 }

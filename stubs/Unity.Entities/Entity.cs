@@ -1,28 +1,28 @@
-// Stand-in for Unity.Entities.Entity: an entity's index and version, compared by both.
+// Stand-in for Unity.Entities.Entity: an index into the world's entity table and its version.
 using System;
 
 namespace Unity.Entities
 {
+	[Serializable]
 	public struct Entity : IEquatable<Entity>, IComparable<Entity>
 	{
 		public int Index;
-
 		public int Version;
 
-		public static Entity Null => default(Entity);
+		public static Entity Null => default;
 
-		public bool Equals(Entity other) => Index == other.Index && Version == other.Version;
+		public static bool operator ==(Entity lhs, Entity rhs) => lhs.Index == rhs.Index && lhs.Version == rhs.Version;
 
-		public override bool Equals(object obj) => obj is Entity other && Equals(other);
+		public static bool operator !=(Entity lhs, Entity rhs) => !(lhs == rhs);
 
-		public override int GetHashCode() => Index * 397 ^ Version;
+		public bool Equals(Entity other) => this == other;
 
-		public int CompareTo(Entity other) => Index != other.Index ? Index.CompareTo(other.Index) : Version.CompareTo(other.Version);
+		public override bool Equals(object obj) => obj is Entity other && this == other;
 
-		public static bool operator ==(Entity left, Entity right) => left.Equals(right);
+		public override int GetHashCode() => Index;
 
-		public static bool operator !=(Entity left, Entity right) => !left.Equals(right);
+		public int CompareTo(Entity other) => Index - other.Index;
 
-		public override string ToString() => "Entity(" + Index + ":" + Version + ")";
+		public override string ToString() => Equals(Null) ? "Entity.Null" : $"Entity({Index}:{Version})";
 	}
 }
