@@ -1,6 +1,6 @@
 /// <summary>
 /// Base of the component stores the scheduler holds; a store has no step of its own to run.
 /// </summary>
-internal abstract class ComponentStore : IComponent
+public abstract class ComponentStore : IComponent
 {
 }

@@ -11,7 +11,7 @@ public struct TransformData
 
 	public float4 Offset;
 
-	public static readonly TransformData Identity;
+	public static readonly TransformData Identity = new TransformData { Matrix = float4x4.identity };
 
 	public static readonly TransformData Empty;
 }

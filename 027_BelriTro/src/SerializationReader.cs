@@ -45,4 +45,9 @@ public struct SerializationReader
 	{
 		return (float)(ReadBits(bitCount) / Math.Pow(10, decimalPlaces));
 	}
+
+	public uint ReadUInt()
+	{
+		return (uint)ReadBits(32);
+	}
 }

@@ -76,4 +76,9 @@ public struct SerializationWriter
 		double scale = Math.Pow(10, decimalPlaces);
 		WriteBits((ulong)Math.Round(Math.Clamp(value, 0f, maxValue) * scale), bitCount);
 	}
+
+	public void WriteUInt(uint value)
+	{
+		WriteBits(value, 32);
+	}
 }

@@ -110,16 +110,16 @@ public interface IEntityTransforms
 public interface IObjectLookup : IEntityQuery
 {
     [Il2CppDummyDll.TokenAttribute(Token = "0x600040F")]
-    ObjectHandle GetObjectHandle(Unity.Entities.Entity entity);
+    PackedHandle GetObjectHandle(Unity.Entities.Entity entity);
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000410")]
-    void FillRecords(Unity.Collections.NativeArray<ObjectHandle> handles, Unity.Collections.NativeArray<BoundsComponent> bounds);
+    void FillRecords(Unity.Collections.NativeArray<PackedHandle> handles, Unity.Collections.NativeArray<BoundsComponent> bounds);
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000411")]
-    void Unregister(ObjectHandle handle);
+    void Unregister(PackedHandle handle);
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000412")]
-    bool TryGetCollider(ObjectHandle handle, out UnityEngine.Collider collider);
+    bool TryGetCollider(PackedHandle handle, out UnityEngine.Collider collider);
 }
 
 /// <summary>
@@ -216,6 +216,17 @@ public interface IObjectRegistry : IDisposable
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x60003E3")]
     bool IsActive(EntityHandle2 id);
+
+    BelriTro.ObjectModel.LocalId GetLocalId(Unity.Entities.Entity entity);
+
+    BelriTro.ObjectModel.LocalId GetLocalId(EntityHandle2 id);
+
+    EntityHandle2 GetHandle(BelriTro.ObjectModel.LocalId id);
+
+    /// <summary>
+    /// The entities under the ids, in a new Temp array the caller disposes.
+    /// </summary>
+    Unity.Collections.NativeArray<Unity.Entities.Entity> GetEntities(Unity.Collections.NativeArray<BelriTro.ObjectModel.LocalId> ids);
 }
 
 /// <summary>
@@ -305,7 +316,7 @@ public interface IItemCollection : System.Collections.Generic.IEnumerable<Collec
     Priority GetItemKey(ArchetypeKey archetype);
 }
 
-public interface IEmbodiable : IActivatable
+public interface IEmbodiable : IActivatableObject
 {
     /// <summary>
     /// The event passes the instance whose embodiment changed. This lets one handler serve several

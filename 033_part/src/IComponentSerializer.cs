@@ -8,8 +8,8 @@ public interface IComponentSerializer
 	Type ComponentType { get; }
 
 	// Token: 0x06000448 RID: 1096
-	void Serialize(ref NetReader reader, Span<byte> destination);
+	void Serialize(ref SerializationWriter writer, ReadOnlySpan<byte> source);
 
 	// Token: 0x06000449 RID: 1097
-	void Deserialize(ref NetWriter writer, ReadOnlySpan<byte> source);
+	void Deserialize(ref SerializationReader reader, Span<byte> destination);
 }

@@ -76,12 +76,12 @@ public struct PackedHandle : System.IComparable<PackedHandle>, System.IEquatable
 
     #region Serialization
 
-    public void Write(ref NetWriter Writer)
+    public void Write(ref SerializationWriter Writer)
     {
         Writer.WriteUInt(RawBits);
     }
 
-    public void Read(ref NetReader Reader)
+    public void Read(ref SerializationReader Reader)
     {
         this = new PackedHandle(Reader.ReadUInt());
     }

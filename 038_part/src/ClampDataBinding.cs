@@ -18,6 +18,13 @@ public class ClampDataBinding : ComponentConverterBase<EntityBoundComponent, Bel
 
     private readonly ChildBufferElement[] _cachedProperties;
 
+    public ClampDataBinding()
+    {
+        EntityHandle = new ComponentField<Entity>(ClampDataBindingKeys.EntityHandleKey);
+        IsEnabled = new ComponentField<bool>(ClampDataBindingKeys.IsEnabledKey);
+        _cachedProperties = new ChildBufferElement[] { EntityHandle, IsEnabled };
+    }
+
     /// <summary>
     /// The base class reads its dependency list from this cached array instead of building a new
     /// one on each access.
@@ -46,6 +53,8 @@ public class ClampDataBinding : ComponentConverterBase<EntityBoundComponent, Bel
 
         static ClampDataBindingKeys()
         {
+            EntityHandleKey = new FieldDescriptor<Entity>(nameof(BelriTro.Components.ClampData.target));
+            IsEnabledKey = new FieldDescriptor<bool>(nameof(BelriTro.Components.ClampData.isClamped));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Google.Protobuf;
 using BelriTro.CodeGen.Attributes;
 
 /// <summary>
@@ -9,22 +10,64 @@ public class ClampDataProtobufConverter : ComponentSerializerBase<BelriTro.Compo
 {
     public override BelriTro.Components.ClampData DefaultValue => default(BelriTro.Components.ClampData);
 
-    protected override int TypeId => 0;
+    protected override int TypeId => 1;
 
     /// <summary>
-    /// Always reports failure and leaves bytes empty, whatever the span length or context.
+    /// Writes each value as protobuf fields: target index (1) and version (2), isClamped (3).
     /// </summary>
-    protected override bool TryDeserialize(ReadOnlySpan<BelriTro.Components.ClampData> values, SerializationContext context, out ReadOnlySpan<byte> bytes)
+    protected override bool TrySerialize(ReadOnlySpan<BelriTro.Components.ClampData> values, SerializationContext context, out ReadOnlySpan<byte> bytes)
     {
-        bytes = default(ReadOnlySpan<byte>);
-        return false;
+        byte[] buffer = context.GetBuffer(values.Length * 32);
+        var output = new CodedOutputStream(buffer);
+        foreach (var value in values)
+        {
+            output.WriteTag(1, WireFormat.WireType.Varint);
+            output.WriteInt32(value.target.Index);
+            output.WriteTag(2, WireFormat.WireType.Varint);
+            output.WriteInt32(value.target.Version);
+            output.WriteTag(3, WireFormat.WireType.Varint);
+            output.WriteBool(value.isClamped);
+        }
+        output.Flush();
+        bytes = new ReadOnlySpan<byte>(buffer, 0, (int)output.Position);
+        return true;
     }
 
     /// <summary>
-    /// Always returns false and writes nothing into values at index.
+    /// Reads the fields TrySerialize writes into values at index; false when the bytes hold no such
+    /// message.
     /// </summary>
-    protected override bool TrySerialize(int index, Span<BelriTro.Components.ClampData> values, in ReadOnlySpan<byte> bytes)
+    protected override bool TryDeserialize(int index, Span<BelriTro.Components.ClampData> values, in ReadOnlySpan<byte> bytes)
     {
-        return false;
+        var value = DefaultValue;
+        try
+        {
+            var input = new CodedInputStream(bytes.ToArray());
+            uint tag;
+            while ((tag = input.ReadTag()) != 0)
+            {
+                switch (WireFormat.GetTagFieldNumber(tag))
+                {
+                    case 1:
+                        value.target.Index = input.ReadInt32();
+                        break;
+                    case 2:
+                        value.target.Version = input.ReadInt32();
+                        break;
+                    case 3:
+                        value.isClamped = input.ReadBool();
+                        break;
+                    default:
+                        input.SkipLastField();
+                        break;
+                }
+            }
+        }
+        catch (InvalidProtocolBufferException)
+        {
+            return false;
+        }
+        values[index] = value;
+        return true;
     }
 }

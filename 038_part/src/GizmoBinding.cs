@@ -16,6 +16,12 @@ public class GizmoBinding : ComponentConverterBase<GizmoLinkComponent, BelriTro.
 
     private readonly ChildBufferElement[] _cachedProperties;
 
+    public GizmoBinding()
+    {
+        TypeHandle = new ComponentField<BelriTro.Components.GizmoType>(GizmoBindingKeys.TypeHandleKey);
+        _cachedProperties = new ChildBufferElement[] { TypeHandle };
+    }
+
     /// <summary>
     /// The base class reads its dependencies from this cached array, so the same array is returned
     /// on every access.
@@ -42,6 +48,7 @@ public class GizmoBinding : ComponentConverterBase<GizmoLinkComponent, BelriTro.
 
         static GizmoBindingKeys()
         {
+            TypeHandleKey = new FieldDescriptor<BelriTro.Components.GizmoType>(nameof(BelriTro.Components.GizmoData.gizmoType));
         }
     }
 }

@@ -17,6 +17,12 @@ public class LocalUniformScaleBinding : ComponentConverterBase<LocalScaleLinkCom
 
     private readonly ChildBufferElement[] _cachedProperties;
 
+    public LocalUniformScaleBinding()
+    {
+        Scale = new ComponentField<float>(LocalUniformScaleBindingKeys.ScaleKey);
+        _cachedProperties = new ChildBufferElement[] { Scale };
+    }
+
     /// <summary>
     /// The base class reads dependencies from this cached array rather than from a fresh one per
     /// access.
@@ -43,6 +49,7 @@ public class LocalUniformScaleBinding : ComponentConverterBase<LocalScaleLinkCom
 
         static LocalUniformScaleBindingKeys()
         {
+            ScaleKey = new FieldDescriptor<float>(nameof(BelriTro.Components.LocalUniformScaleData.localUniformScale));
         }
     }
 }

@@ -19,6 +19,14 @@ public class LookAtBinding : ComponentConverterBase<LookAtLinkComponent, BelriTr
 
     private readonly ChildBufferElement[] _cachedProperties;
 
+    public LookAtBinding()
+    {
+        TargetHandle = new ComponentField<Entity>(LookAtBindingKeys.TargetHandleKey);
+        IsEnabled = new ComponentField<bool>(LookAtBindingKeys.IsEnabledKey);
+        Weight = new ComponentField<float>(LookAtBindingKeys.WeightKey);
+        _cachedProperties = new ChildBufferElement[] { TargetHandle, IsEnabled, Weight };
+    }
+
     /// <summary>
     /// The base class reads dependencies from this cached array, so repeated access returns the
     /// same instance.
@@ -47,6 +55,9 @@ public class LookAtBinding : ComponentConverterBase<LookAtLinkComponent, BelriTr
 
         static LookAtBindingKeys()
         {
+            TargetHandleKey = new FieldDescriptor<Entity>(nameof(BelriTro.Components.LookAtData.target));
+            IsEnabledKey = new FieldDescriptor<bool>(nameof(BelriTro.Components.LookAtData.isRunning));
+            WeightKey = new FieldDescriptor<float>(nameof(BelriTro.Components.LookAtData.speed));
         }
     }
 }

@@ -102,5 +102,43 @@ namespace Unity.Collections
 		{
 			return GetEnumerator();
 		}
+
+		/// <summary>A copy of the array in new memory of its own.</summary>
+		public NativeArray(NativeArray<T> array, Allocator allocator) : this(array.m_Length, allocator, NativeArrayOptions.UninitializedMemory)
+		{
+			UnsafeUtility.MemCpy(m_Buffer, array.m_Buffer, (long)m_Length * UnsafeUtility.SizeOf<T>());
+		}
+
+		/// <summary>Walks the live array: it reads the memory as it is at each step.</summary>
+		public struct Enumerator : IEnumerator<T>
+		{
+			private NativeArray<T> m_Array;
+			private int m_Index;
+
+			public Enumerator(ref NativeArray<T> array)
+			{
+				m_Array = array;
+				m_Index = -1;
+			}
+
+			public T Current => m_Array[m_Index];
+
+			object IEnumerator.Current => Current;
+
+			public bool MoveNext()
+			{
+				m_Index++;
+				return m_Index < m_Array.Length;
+			}
+
+			public void Reset()
+			{
+				m_Index = -1;
+			}
+
+			public void Dispose()
+			{
+			}
+		}
 	}
 }

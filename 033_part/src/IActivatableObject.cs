@@ -1,5 +1,5 @@
 // Token: 0x02000051 RID: 81
-public interface IActivatable
+public interface IActivatableObject
 {
 	// Token: 0x170000C7 RID: 199
 	// (get) Token: 0x060002C1 RID: 705

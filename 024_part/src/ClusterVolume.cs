@@ -1,0 +1,6 @@
+/// <summary>
+/// The transforms of a batch of clusters, as a batch provider gives them.
+/// </summary>
+public class ClusterVolume
+{
+}

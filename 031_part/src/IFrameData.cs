@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks the values a frame channel reads and writes.
+/// </summary>
+public interface IFrameData
+{
+}

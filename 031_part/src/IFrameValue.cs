@@ -1,0 +1,6 @@
+/// <summary>
+/// A versioned handle of a snapshot frame (index and version) of type T.
+/// </summary>
+public interface IFrameValue<T> where T : struct
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The material of a surface.
+/// </summary>
+public class Skeleton
+{
+}

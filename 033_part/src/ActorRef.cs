@@ -1,0 +1,6 @@
+/// <summary>
+/// A reference to an actor, whose pose the actor simulation reads.
+/// </summary>
+public struct ActorRef
+{
+}

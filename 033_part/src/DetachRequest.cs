@@ -1,0 +1,6 @@
+/// <summary>
+/// A request to detach objects from a transform; a state holder keeps the last one.
+/// </summary>
+public struct DetachRequest
+{
+}

@@ -1,0 +1,4 @@
+[PPDINNBPCDB]
+public interface MKDNGEDKNED
+{
+}

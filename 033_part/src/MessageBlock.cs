@@ -1,0 +1,6 @@
+/// <summary>
+/// The key of one payload block of a message.
+/// </summary>
+public struct MessageBlock
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// One entry of a keyed lookup of the registry.
+/// </summary>
+public struct ObjectEntry
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A query over the objects of the registry.
+/// </summary>
+public class ObjectQuery
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// One object to spawn from, as the room manager and the world loader take it.
+/// </summary>
+public struct ObjectSource
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The player slots of a room.
+/// </summary>
+public class PlayerSlots
+{
+}

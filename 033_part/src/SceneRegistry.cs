@@ -1,0 +1,6 @@
+/// <summary>
+/// The scene objects a room manager keeps.
+/// </summary>
+public class SceneRegistry
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A primitive mesh the registry hands out for a PrimitiveShapeType.
+/// </summary>
+public struct ShapeHandle
+{
+}
