@@ -3,5 +3,13 @@ namespace UnityEngine
 {
 	public sealed class RectTransform : Transform
 	{
+		/// <summary>The rect's size beyond its anchors; with anchors together, its size.</summary>
+		public Vector2 sizeDelta { get; set; }
+
+		public enum Axis
+		{
+			Horizontal,
+			Vertical
+		}
 	}
 }

@@ -18,7 +18,7 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(Color);
+				return CachedColor;
 			}
 		}
 	}

@@ -35,7 +35,11 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return null;
+				if (targetGraphic == null && target != null)
+				{
+					targetGraphic = target.GetComponent<Graphic>();
+				}
+				return targetGraphic;
 			}
 		}
 
@@ -43,29 +47,44 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(Color);
+				return TargetGraphic.color;
 			}
 		}
 
 		protected override void Initialize()
 		{
+			base.Initialize();
+			fallbackTransition?.InitializeWith(MonoBehaviour);
 		}
 
 		protected override void Dispose()
 		{
+			fallbackTransition?.Stop(false);
+			targetGraphic = null;
 		}
 
 		public override void Reset()
 		{
+			base.Reset();
+			fallbackTransition?.Reset();
 		}
 
 		public void Accept(GameObject gameObject)
 		{
+			target = gameObject;
+			targetGraphic = null;
 		}
 
+		/// <summary>
+		/// Plays the fallback instead when it is set and the target is missing or inactive.
+		/// </summary>
 		protected override AnimationRoutine Execute()
 		{
-			return null;
+			if (useFallback && (target == null || !target.activeInHierarchy))
+			{
+				return fallbackTransition?.Run();
+			}
+			return base.Execute();
 		}
 	}
 }

@@ -22,17 +22,20 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(float);
+				return isInstant ? 0f : duration;
 			}
 		}
 
+		/// <summary>
+		/// A wait changes nothing, so there is nothing to put back.
+		/// </summary>
 		public override void Reset()
 		{
 		}
 
 		protected override AnimationRoutine Execute()
 		{
-			return null;
+			return new AnimationRoutine(Duration, t => { });
 		}
 	}
 }

@@ -46,6 +46,9 @@ namespace LANTARO.Animation
 
         protected override void Initialize()
         {
+            // The object's active state, as 0 or 1; any value above 0 keeps it active.
+            getter = () => GameObject.activeSelf ? 1f : 0f;
+            setter = value => GameObject.SetActive(value > 0f);
             t = getter();
             u = getter();
         }
@@ -53,7 +56,7 @@ namespace LANTARO.Animation
         protected override AnimationRoutine Execute()
         {
             // Always tweens from the Initialize value toward 0, not from the current value.
-            return TweenUtil.DOModify(t, 0, setter, duration);
+            return TweenUtil.DOModify(t, 0, setter, Duration);
         }
 
         public override void Reset()

@@ -17,7 +17,7 @@ namespace LANTARO.Animation
 
 		protected override AnimationRoutine Execute()
 		{
-			return null;
+			return TweenUtil.DOModify(CurrentOpacity, opacity, Setter, Duration);
 		}
 	}
 }

@@ -35,6 +35,13 @@ namespace LANTARO.Animation
 
         protected override void Initialize()
         {
+            canvasGroup = GameObject.GetComponent<CanvasGroup>();
+            if (canvasGroup == null)
+            {
+                canvasGroup = GameObject.AddComponent<CanvasGroup>();
+            }
+            getter = () => canvasGroup.alpha;
+            setter = value => canvasGroup.alpha = value;
             cachedOpacity = getter();
         }
 

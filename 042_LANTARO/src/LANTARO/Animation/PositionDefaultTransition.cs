@@ -13,7 +13,7 @@ namespace LANTARO.Animation
 	{
 		protected override AnimationRoutine Execute()
 		{
-			return null;
+			return transform.DOLocalMove(CachedPosition, Duration);
 		}
 	}
 }

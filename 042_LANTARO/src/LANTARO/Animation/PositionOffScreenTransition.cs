@@ -23,21 +23,40 @@ namespace LANTARO.Animation
 		[NonSerialized]
 		private Canvas canvas;
 
+		/// <summary>
+		/// The move that takes the element, from its cached position, just past the canvas edge of
+		/// its side (both centred in the canvas's space).
+		/// </summary>
 		public Vector3 Offset
 		{
 			get
 			{
-				return default(Vector3);
+				Vector2 canvasSize = canvas.GetComponent<RectTransform>().sizeDelta;
+				Vector2 size = RectTransform.sizeDelta;
+				Vector3 position = CachedPosition;
+				switch (side)
+				{
+					case ScreenSide.Top:
+						return new Vector3(0f, canvasSize.y / 2f + size.y / 2f - position.y, 0f);
+					case ScreenSide.Right:
+						return new Vector3(canvasSize.x / 2f + size.x / 2f - position.x, 0f, 0f);
+					case ScreenSide.Bottom:
+						return new Vector3(0f, -canvasSize.y / 2f - size.y / 2f - position.y, 0f);
+					default:
+						return new Vector3(-canvasSize.x / 2f - size.x / 2f - position.x, 0f, 0f);
+				}
 			}
 		}
 
 		protected override void Initialize()
 		{
+			base.Initialize();
+			canvas = GameObject.GetComponentInParent<Canvas>();
 		}
 
 		protected override AnimationRoutine Execute()
 		{
-			return null;
+			return transform.DOLocalMove(CachedPosition + Offset, Duration);
 		}
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace LANTARO.Animation
         {
             // Targets the cached local position plus offset, so replaying never stacks offsets:
             // cached (0,0,0) and offset (0,10,0) always end at (0,10,0).
-            return transform.DOLocalMove(CachedPosition + offset, duration);
+            return transform.DOLocalMove(CachedPosition + offset, Duration);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(Vector2);
+				return sizeDelta;
 			}
 		}
 
@@ -39,7 +39,7 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(Vector3);
+				return position;
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(Quaternion);
+				return Quaternion.Euler(rotation.x, rotation.y, rotation.z);
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(Vector3);
+				return scale;
 			}
 		}
 	}

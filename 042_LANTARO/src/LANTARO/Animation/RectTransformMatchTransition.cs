@@ -31,7 +31,7 @@ namespace LANTARO.Animation
         {
             get
             {
-                return default;
+                return target.GetComponent<RectTransform>();
             }
         }
 
@@ -39,7 +39,7 @@ namespace LANTARO.Animation
         {
             get
             {
-                return default(UnityEngine.Vector2);
+                return TargetRectTransform.sizeDelta;
             }
         }
 
@@ -47,7 +47,7 @@ namespace LANTARO.Animation
         {
             get
             {
-                return default(UnityEngine.Vector3);
+                return TargetRectTransform.localPosition;
             }
         }
 
@@ -55,7 +55,7 @@ namespace LANTARO.Animation
         {
             get
             {
-                return default(UnityEngine.Quaternion);
+                return TargetRectTransform.localRotation;
             }
         }
 
@@ -63,20 +63,25 @@ namespace LANTARO.Animation
         {
             get
             {
-                return default(UnityEngine.Vector3);
+                return TargetRectTransform.localScale;
             }
         }
 
         protected override void Initialize()
         {
+            base.Initialize();
+            fallbackTransition?.InitializeWith(MonoBehaviour);
         }
 
         protected override void Dispose()
         {
+            fallbackTransition?.Stop(false);
         }
 
         public override void Reset()
         {
+            base.Reset();
+            fallbackTransition?.Reset();
         }
 
         /// <summary>
@@ -85,11 +90,16 @@ namespace LANTARO.Animation
         /// </summary>
         public void Accept(GameObject receivedObject)
         {
+            target = receivedObject;
         }
 
         protected override AnimationRoutine Execute()
         {
-            return null;
+            if (useFallback && (target == null || !target.activeInHierarchy))
+            {
+                return fallbackTransition?.Run();
+            }
+            return base.Execute();
         }
     }
 }

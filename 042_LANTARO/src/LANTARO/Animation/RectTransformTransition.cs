@@ -43,15 +43,36 @@ namespace LANTARO.Animation
 
         protected override void Initialize()
         {
+            UnityEngine.RectTransform rect = RectTransform;
+            cachedSizeDelta = rect.sizeDelta;
+            cachedPosition = rect.localPosition;
+            cachedRotation = rect.localRotation;
+            cachedScale = rect.localScale;
         }
 
+        /// <summary>
+        /// Tweens the four values together, in the rect's local space.
+        /// </summary>
         protected override AnimationRoutine Execute()
         {
-            return default;
+            UnityEngine.RectTransform rect = RectTransform;
+            UnityEngine.Vector2 size = TargetSizeDelta;
+            return new AnimationRoutine(new[]
+            {
+                TransformUtil.DOSizeDelta(rect, new UnityEngine.Vector3(size.x, size.y, 0f), Duration),
+                rect.DOLocalMove(TargetPosition, Duration),
+                TweenUtil.Play(new QuaternionInterpolator { Getter = () => rect.localRotation, Setter = value => rect.localRotation = value, EndValue = TargetRotation, Duration = Duration }),
+                TweenUtil.Play(new Vector3Interpolator { Getter = () => rect.localScale, Setter = value => rect.localScale = value, EndValue = TargetScale, Duration = Duration })
+            });
         }
 
         public override void Reset()
         {
+            UnityEngine.RectTransform rect = RectTransform;
+            rect.sizeDelta = cachedSizeDelta;
+            rect.localPosition = cachedPosition;
+            rect.localRotation = cachedRotation;
+            rect.localScale = cachedScale;
         }
     }
 }

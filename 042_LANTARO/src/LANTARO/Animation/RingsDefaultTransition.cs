@@ -19,7 +19,7 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return null;
+				return CachedRingLayers;
 			}
 		}
 	}

@@ -23,7 +23,7 @@ namespace LANTARO.Animation
         protected override AnimationRoutine Execute()
         {
             // Tweens world rotation toward Target over duration seconds.
-            return transform.DORotateQuaternion(Target, duration);
+            return transform.DORotateQuaternion(Target, Duration);
         }
 
         public override void Reset()

@@ -14,7 +14,7 @@ namespace LANTARO.Animation
         {
             // Tweens the rect size toward a fixed target along the configured axis, independent of
             // the cached size.
-            return TransformUtil.DOSizeDelta(rectTransform, axis.ToVector3(target), duration);
+            return TransformUtil.DOSizeDelta(rectTransform, axis.ToVector3(target), Duration);
         }
     }
 }

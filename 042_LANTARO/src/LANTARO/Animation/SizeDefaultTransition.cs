@@ -11,7 +11,7 @@ namespace LANTARO.Animation
     {
         protected override AnimationRoutine Execute()
         {
-            return default;
+            return TransformUtil.DOSizeDelta(rectTransform, CachedSize, Duration);
         }
     }
 }

@@ -46,13 +46,13 @@ namespace LANTARO.Animation
         /// CachedSize holds the starting size kept by the base class; CurrentSize is the live
         /// value.
         /// </summary>
-        protected System.Single CachedSize
+        /// <remarks>The rect's size with the cached size on the step's axis.</remarks>
+        protected Vector3 CachedSize
         {
             get
             {
-                System.Single b;
-                b = default;
-                return b;
+                Vector2 size = rectTransform.sizeDelta;
+                return dimension == Dimension.Width ? new Vector3(cachedSize, size.y, 0f) : new Vector3(size.x, cachedSize, 0f);
             }
         }
 
@@ -60,9 +60,7 @@ namespace LANTARO.Animation
         {
             get
             {
-                System.Single b;
-                b = default;
-                return b;
+                return getter();
             }
         }
 
@@ -70,7 +68,7 @@ namespace LANTARO.Animation
         {
             get
             {
-                return default;
+                return getter;
             }
         }
 
@@ -78,16 +76,51 @@ namespace LANTARO.Animation
         {
             get
             {
-                return default;
+                return setter;
             }
         }
 
+        /// <summary>
+        /// The rect axis of the step's dimension.
+        /// </summary>
+        protected RectTransform.Axis axis => dimension == Dimension.Width ? RectTransform.Axis.Horizontal : RectTransform.Axis.Vertical;
+
+        /// <summary>
+        /// Reads and writes the LayoutElement's preferred size when one drives the layout, else the
+        /// rect's size delta.
+        /// </summary>
         protected override void Initialize()
         {
+            layoutElement = GameObject.GetComponent<LayoutElement>();
+            isLayoutElementDriven = layoutElement != null && !layoutElement.ignoreLayout;
+            RectTransform rect = rectTransform;
+            bool width = dimension == Dimension.Width;
+            if (isLayoutElementDriven)
+            {
+                getter = () => width ? layoutElement.preferredWidth : layoutElement.preferredHeight;
+                setter = value =>
+                {
+                    if (width)
+                    {
+                        layoutElement.preferredWidth = value;
+                    }
+                    else
+                    {
+                        layoutElement.preferredHeight = value;
+                    }
+                };
+            }
+            else
+            {
+                getter = () => width ? rect.sizeDelta.x : rect.sizeDelta.y;
+                setter = value => rect.sizeDelta = width ? new Vector2(value, rect.sizeDelta.y) : new Vector2(rect.sizeDelta.x, value);
+            }
+            cachedSize = getter();
         }
 
         public override void Reset()
         {
+            setter(cachedSize);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace LANTARO.Animation
     public class TransitionButtonListener : MonoBehaviour
     {
         [SerializeField]
-        [RRRequired]
+        [RequiredReference]
         private Button button;
 
         [SerializeField]

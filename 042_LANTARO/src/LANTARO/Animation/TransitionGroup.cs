@@ -18,25 +18,47 @@ namespace LANTARO.Animation
         [SerializeField]
         private List<Transition> transitions;
 
+        /// <summary>
+        /// Hands the object on to the steps that receive one.
+        /// </summary>
         public void Accept(GameObject receivedObject)
         {
+            foreach (Transition transition in transitions)
+            {
+                (transition.Implementation as IObjectReceiver)?.Accept(receivedObject);
+            }
         }
 
         protected override void Initialize()
         {
+            foreach (Transition transition in transitions)
+            {
+                transition.InitializeWith(MonoBehaviour);
+            }
         }
 
         protected override void Dispose()
         {
+            foreach (Transition transition in transitions)
+            {
+                transition.Stop(false);
+            }
         }
 
+        /// <summary>
+        /// Starts every step at once; the group ends when the last of them ends.
+        /// </summary>
         protected override AnimationRoutine Execute()
         {
-            return default;
+            return new AnimationRoutine(transitions.ConvertAll(transition => transition.Run()));
         }
 
         public override void Reset()
         {
+            foreach (Transition transition in transitions)
+            {
+                transition.Reset();
+            }
         }
     }
 }

@@ -37,11 +37,16 @@ namespace LANTARO.Animation
 
 		protected MonoBehaviour MonoBehaviour { get; private set; }
 
+		/// <summary>
+		/// True while Reset runs (through ResetImplementation).
+		/// </summary>
+		protected bool isBeingReset { get; private set; }
+
 		protected GameObject GameObject
 		{
 			get
 			{
-				return null;
+				return overrideGameObject ? gameObjectOverride : MonoBehaviour.gameObject;
 			}
 		}
 
@@ -49,16 +54,45 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return null;
+				return GameObject.GetComponent<RectTransform>();
 			}
 		}
 
+		protected Transform transform => GameObject.transform;
+
+		protected RectTransform rectTransform => RectTransform;
+
 		public void InitializeImplementation(MonoBehaviour monoBehaviour)
 		{
+			MonoBehaviour = monoBehaviour;
+			TransitionsConfig config = TransitionsConfig.Instance;
+			cachedAudioConfig = config != null ? config.GetPoolConfig(transitionAudioClip) : null;
+			audioManager = AudioManager.Instance;
+			Initialize();
 		}
 
 		public void DisposeImplementation()
 		{
+			Cancel();
+			Dispose();
+			MonoBehaviour = null;
+		}
+
+		/// <summary>
+		/// Stops the running routine and puts back the state cached at Initialize.
+		/// </summary>
+		public void ResetImplementation()
+		{
+			Cancel();
+			isBeingReset = true;
+			try
+			{
+				Reset();
+			}
+			finally
+			{
+				isBeingReset = false;
+			}
 		}
 
 		/// <summary>
@@ -67,11 +101,22 @@ namespace LANTARO.Animation
 		/// </summary>
 		public AnimationRoutine TryExecute()
 		{
-			return null;
+			if (MonoBehaviour == null)
+			{
+				return null;
+			}
+			Cancel();
+			PlayAudioClip();
+			currentAnimation = Execute();
+			return currentAnimation;
 		}
 
 		private void PlayAudioClip()
 		{
+			if (cachedAudioConfig != null && audioManager != null)
+			{
+				audioManager.Play(cachedAudioConfig);
+			}
 		}
 
 		protected virtual void Initialize()
@@ -84,6 +129,8 @@ namespace LANTARO.Animation
 
 		protected void Cancel()
 		{
+			currentAnimation?.Cancel();
+			currentAnimation = null;
 		}
 
 		/// <summary>

@@ -26,22 +26,28 @@ namespace LANTARO.Animation
 
         private void Awake()
         {
+            button.onClick.AddListener(HandleClick);
         }
 
         private void OnDestroy()
         {
+            button.onClick.RemoveListener(HandleClick);
         }
 
         private void OnEnable()
         {
+            ApplyState(defaultIsActive, true);
         }
 
         private void OnDisable()
         {
+            onActivateTransition?.Stop(false);
+            onDeactivateTransition?.Stop(false);
         }
 
         private void HandleClick()
         {
+            ApplyState(!toggleTheme.IsEditorActive, false);
         }
 
         /// <summary>
@@ -49,6 +55,24 @@ namespace LANTARO.Animation
         /// </summary>
         private void ApplyState(System.Boolean isActive, System.Boolean immediate)
         {
+            toggleTheme.Toggle(isActive, !immediate);
+            Transition transition = isActive ? onActivateTransition : onDeactivateTransition;
+            if (!transition)
+            {
+                return;
+            }
+            // An immediate change plays a tween step as instant, then gives it back its setting.
+            TweenTransition tween = transition.Implementation as TweenTransition;
+            System.Boolean wasInstant = tween != null && tween.IsInstant;
+            if (tween != null)
+            {
+                tween.IsInstant = wasInstant || immediate;
+            }
+            transition.Play(this);
+            if (tween != null)
+            {
+                tween.IsInstant = wasInstant;
+            }
         }
     }
 }

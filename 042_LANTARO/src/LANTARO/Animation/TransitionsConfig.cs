@@ -26,16 +26,30 @@ namespace LANTARO.Animation
         [SerializeField]
         private List<AudioClipEntry> audioClips;
 
+        /// <summary>
+        /// The asset shipped as Resources/TransitionsConfig, loaded when first asked for; null when
+        /// none ships.
+        /// </summary>
         public static TransitionsConfig Instance
         {
             get
             {
-                return null;
+                if (_instance == null)
+                {
+                    _instance = Resources.Load<TransitionsConfig>(nameof(TransitionsConfig));
+                }
+                return _instance;
             }
         }
 
         private void Initialize()
         {
+            prefabsByTransitionAudioClips = new Dictionary<TransitionKind, BelriTroAudioClipPoolConfig>();
+            foreach (AudioClipEntry entry in AudioClips)
+            {
+                prefabsByTransitionAudioClips[entry.TransitionAudioClip] = entry.AudioClipPoolConfig;
+            }
+            isInitialized = true;
         }
 
         /// <summary>
@@ -43,7 +57,12 @@ namespace LANTARO.Animation
         /// </summary>
         public BelriTroAudioClipPoolConfig GetPoolConfig(TransitionKind transitionKind)
         {
-            return default;
+            if (!isInitialized)
+            {
+                Initialize();
+            }
+            prefabsByTransitionAudioClips.TryGetValue(transitionKind, out BelriTroAudioClipPoolConfig config);
+            return config;
         }
 
         /// <summary>
@@ -61,9 +80,7 @@ namespace LANTARO.Animation
             {
                 get
                 {
-                    TransitionKind b;
-                    b = default;
-                    return b;
+                    return transitionAudioClip;
                 }
             }
 
@@ -71,7 +88,7 @@ namespace LANTARO.Animation
             {
                 get
                 {
-                    return default;
+                    return audioClipPoolConfig;
                 }
             }
         }
@@ -83,7 +100,7 @@ namespace LANTARO.Animation
         {
             get
             {
-                return default;
+                return audioClips ?? new List<AudioClipEntry>();
             }
         }
     }

@@ -25,18 +25,22 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(bool);
+				return isInstant;
 			}
 			set
 			{
+				isInstant = value;
 			}
 		}
 
+		/// <summary>
+		/// The serialized duration, or 0 when the step is instant.
+		/// </summary>
 		protected float Duration
 		{
 			get
 			{
-				return default(float);
+				return isInstant ? 0f : duration;
 			}
 		}
 
@@ -44,7 +48,7 @@ namespace LANTARO.Animation
 		{
 			get
 			{
-				return default(EaseType);
+				return easeFunction;
 			}
 		}
 
