@@ -23,5 +23,7 @@ public class CellBuffer : IDisposable
 	/// </summary>
 	public void Dispose()
 	{
+		this.CellList.Dispose();
+		this.Payload?.Dispose();
 	}
 }

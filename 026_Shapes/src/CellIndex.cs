@@ -23,5 +23,9 @@ public struct CellIndex
 
 	public CellIndex(int column, int row, int layer, int slot) : this()
 	{
+		Column = column;
+		Row = row;
+		Layer = layer;
+		Slot = slot;
 	}
 }

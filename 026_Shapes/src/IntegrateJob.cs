@@ -77,22 +77,87 @@ public struct IntegrateJob : IJob
 	/// </summary>
 	public IntegrateJob(ShapeCollider collider, MeshBuffers source, float cellSize, int layer, int slot, int column, int row, NativeList<ShapeCollider> colliders, ScratchBuffers scratch) : this()
 	{
+		this.colliders = colliders;
+		this.vertices = source.Positions;
+		this.indices = source.Indices;
+		this.layer = layer;
+		this.slot = slot;
+		this.column = column;
+		this.row = row;
+		this.cellSize = cellSize;
+		this.threshold = Margin;
+		this.shape = collider.shape;
+		this.inside = scratch.Inside;
+		this.visited = scratch.Visited;
+		this.distances = scratch.Distances;
+		if (this.vertices.Length > 0)
+		{
+			this.boundsMin = this.vertices[0];
+			this.boundsMax = this.vertices[0];
+		}
+		for (int i = 1; i < this.vertices.Length; i++)
+		{
+			float3 v = this.vertices[i];
+			this.boundsMin = new float3(math.min(this.boundsMin.x, v.x), math.min(this.boundsMin.y, v.y), math.min(this.boundsMin.z, v.z));
+			this.boundsMax = new float3(math.max(this.boundsMax.x, v.x), math.max(this.boundsMax.y, v.y), math.max(this.boundsMax.z, v.z));
+		}
 	}
 
 	/// <summary>
 	/// Runs once on a single worker thread, because this is an IJob.
+	/// Lays a grid of cellSize over the source mesh's bounds (cell x + nx * (y + ny * z) of the
+	/// scratch arrays) and marks the cells inside a collider of the job's shape that overlaps them,
+	/// with each visited cell's distance to the nearest such collider.
 	/// </summary>
 	public void Execute()
 	{
+		int nx = math.max(1, (int)math.ceil((this.boundsMax.x - this.boundsMin.x) / this.cellSize));
+		int ny = math.max(1, (int)math.ceil((this.boundsMax.y - this.boundsMin.y) / this.cellSize));
+		int nz = math.max(1, (int)math.ceil((this.boundsMax.z - this.boundsMin.z) / this.cellSize));
+		for (int c = 0; c < this.colliders.Length; c++)
+		{
+			ShapeCollider collider = this.colliders[c];
+			if (collider.shape != this.shape || !this.Overlaps(collider))
+			{
+				continue;
+			}
+			for (int z = 0; z < nz; z++)
+			{
+				for (int y = 0; y < ny; y++)
+				{
+					for (int x = 0; x < nx; x++)
+					{
+						int cell = x + nx * (y + ny * z);
+						if (cell >= this.inside.Length)
+						{
+							continue;
+						}
+						float distance = collider.DistanceTo(this.boundsMin + new float3(x + 0.5f, y + 0.5f, z + 0.5f) * this.cellSize, 0f);
+						this.distances[cell] = this.visited[cell] ? math.min(this.distances[cell], distance) : distance;
+						this.visited[cell] = true;
+						this.inside[cell] |= this.ContainsCell(collider, x, y, z);
+					}
+				}
+			}
+		}
 	}
 
+	/// <summary>
+	/// Whether the collider reaches the source mesh's bounds, within the margin.
+	/// </summary>
 	private bool Overlaps(ShapeCollider collider)
 	{
-		return false;
+		float3 half = (this.boundsMax - this.boundsMin) * 0.5f;
+		float3 middle = this.boundsMin + half;
+		return collider.DistanceTo(middle, math.length(half) + this.threshold) <= MinDistance;
 	}
 
+	/// <summary>
+	/// Whether the cell's centre lies inside the collider, within the margin.
+	/// </summary>
 	private bool ContainsCell(ShapeCollider collider, int x, int y, int z)
 	{
-		return false;
+		float3 cellCenter = this.boundsMin + new float3(x + 0.5f, y + 0.5f, z + 0.5f) * this.cellSize;
+		return collider.DistanceTo(cellCenter, this.threshold) <= MinDistance;
 	}
 }

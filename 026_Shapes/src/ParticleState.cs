@@ -32,5 +32,12 @@ public struct ParticleState
 	/// </summary>
 	public ParticleState(float4 rotation, ShapeKind group, float3 position, float mass, float radius, float3 velocity, bool isStatic) : this()
 	{
+		Rotation = rotation;
+		Group = group;
+		Position = position;
+		Mass = mass;
+		Radius = radius;
+		Velocity = velocity;
+		IsStatic = isStatic;
 	}
 }

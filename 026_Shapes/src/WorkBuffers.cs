@@ -28,9 +28,19 @@ public struct WorkBuffers : IDisposable
 	/// </summary>
 	public WorkBuffers(NativeArray<OutputItem> samples, int capacity = 1, Allocator allocator = Allocator.TempJob) : this()
 	{
+		this.Samples = samples;
+		this.EmitterList = new NativeList<ObjectPose>(capacity, allocator);
+		this.Cells = new NativeArray<CellIndex>(capacity, allocator);
+		this.Links = new NativeArray<GridCell>(capacity, allocator);
 	}
 
+	/// <summary>
+	/// Frees what the constructor made; the samples belong to the caller.
+	/// </summary>
 	public void Dispose()
 	{
+		this.EmitterList.Dispose();
+		this.Cells.Dispose();
+		this.Links.Dispose();
 	}
 }

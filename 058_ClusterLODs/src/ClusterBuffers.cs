@@ -9,6 +9,19 @@ public class ClusterBuffers : IDisposable
 {
 	public bool IsBuilt { get; private set; }
 
+	/// <summary>
+	/// Takes the cells and each cell's bounding sphere (centre and radius, by cell index) and owns
+	/// them from then on; Dispose frees them.
+	/// </summary>
+	public ClusterBuffers(NativeList<ClusterCell> cells, NativeArray<float3> centers, NativeArray<float> radii)
+	{
+		this.Cells = cells;
+		this.Centers = centers;
+		this.Radii = radii;
+		this.ScratchIndices = new NativeList<int>(Allocator.Persistent);
+		this.IsBuilt = true;
+	}
+
 	public void BuildCells(CellSource source, NativeList<ClusterCell> cells, float distance)
 	{
 		if (!this.IsBuilt)
@@ -21,7 +34,8 @@ public class ClusterBuffers : IDisposable
 		JobHandle jobHandle = this.BatchHandle;
 		// Complete blocks until the job finishes, so ScratchIndices is filled before
 		// ApplyVisibility reads it.
-		new ClusterJob(this, source.Camera.Position, true, Mathf.Min(value, 140f), source.Camera.FieldOfView, source.Camera.Position.z).Schedule(jobHandle).Complete();
+		this.ScratchIndices.Clear();
+		new ClusterJob(this, source.Camera.Position, true, Mathf.Min(value, 140f), source.Camera.FieldOfView, 50f).Schedule(jobHandle).Complete();
 		source.ApplyVisibility(this.ScratchIndices);
 	}
 

@@ -102,5 +102,11 @@ namespace Unity.Collections
 		{
 			return GetEnumerator();
 		}
+
+		/// <summary>A new array holding a copy of the given one.</summary>
+		public NativeArray(NativeArray<T> array, Allocator allocator) : this(array.m_Length, allocator, NativeArrayOptions.UninitializedMemory)
+		{
+			UnsafeUtility.MemCpy(m_Buffer, array.m_Buffer, (long)m_Length * UnsafeUtility.SizeOf<T>());
+		}
 	}
 }

@@ -111,5 +111,25 @@ namespace Unity.Collections
 			Dispose();
 			return inputDeps;
 		}
+
+		/// <summary>Sets the length, growing the storage as needed; new elements are zeroed unless told otherwise.</summary>
+		public void Resize(int length, NativeArrayOptions options)
+		{
+			if (length > m_ListData->Capacity)
+			{
+				SetCapacity(length);
+			}
+			if (options == NativeArrayOptions.ClearMemory && length > m_ListData->Length)
+			{
+				int size = UnsafeUtility.SizeOf<T>();
+				UnsafeUtility.MemClear((byte*)m_ListData->Ptr + (long)m_ListData->Length * size, (long)(length - m_ListData->Length) * size);
+			}
+			m_ListData->Length = length;
+		}
+
+		public void Clear()
+		{
+			m_ListData->Length = 0;
+		}
 	}
 }

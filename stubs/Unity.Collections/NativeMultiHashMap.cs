@@ -1,31 +1,28 @@
-// Stand-in for Unity.Collections.NativeMultiHashMap<TKey, TValue>: its storage on unmanaged memory;
-// only creation and disposal, which is what the game calls.
+// Stand-in for Unity.Collections.NativeMultiHashMap<TKey, TValue>: several values per key, kept on
+// unmanaged memory as two parallel lists (copies, such as those a job holds, share them). Lookups
+// scan the entries in the order they were added.
 using System;
-using Unity.Collections.LowLevel.Unsafe;
 using Unity.Jobs;
 
 namespace Unity.Collections
 {
-	public unsafe struct NativeMultiHashMap<TKey, TValue> : IDisposable where TKey : struct, IEquatable<TKey> where TValue : struct
+	public struct NativeMultiHashMap<TKey, TValue> : IDisposable where TKey : struct, IEquatable<TKey> where TValue : struct
 	{
-		private void* m_Buffer;
-		private Allocator m_Allocator;
+		private NativeList<TKey> m_Keys;
+		private NativeList<TValue> m_Values;
 
 		public NativeMultiHashMap(int capacity, Allocator allocator)
 		{
-			m_Allocator = allocator;
-			m_Buffer = UnsafeUtility.Malloc((long)Math.Max(capacity, 1) * (UnsafeUtility.SizeOf<TKey>() + UnsafeUtility.SizeOf<TValue>() + sizeof(int)), 16, allocator);
+			m_Keys = new NativeList<TKey>(capacity, allocator);
+			m_Values = new NativeList<TValue>(capacity, allocator);
 		}
 
-		public bool IsCreated => m_Buffer != null;
+		public bool IsCreated => m_Keys.IsCreated;
 
 		public void Dispose()
 		{
-			if (m_Buffer != null)
-			{
-				UnsafeUtility.Free(m_Buffer, m_Allocator);
-			}
-			m_Buffer = null;
+			m_Keys.Dispose();
+			m_Values.Dispose();
 		}
 
 		/// <summary>Frees the map once the given job is done; the stand-in's jobs are done when scheduled.</summary>
@@ -34,6 +31,34 @@ namespace Unity.Collections
 			inputDeps.Complete();
 			Dispose();
 			return inputDeps;
+		}
+
+		public void Add(TKey key, TValue item)
+		{
+			m_Keys.Add(key);
+			m_Values.Add(item);
+		}
+
+		public bool TryGetFirstValue(TKey key, out TValue item, out NativeMultiHashMapIterator<TKey> it)
+		{
+			it = new NativeMultiHashMapIterator<TKey> { key = key, nextEntryIndex = 0 };
+			return TryGetNextValue(out item, ref it);
+		}
+
+		public bool TryGetNextValue(out TValue item, ref NativeMultiHashMapIterator<TKey> it)
+		{
+			for (int i = it.nextEntryIndex; i < m_Keys.Length; i++)
+			{
+				if (m_Keys[i].Equals(it.key))
+				{
+					item = m_Values[i];
+					it.nextEntryIndex = i + 1;
+					return true;
+				}
+			}
+			item = default;
+			it.nextEntryIndex = m_Keys.Length;
+			return false;
 		}
 	}
 }

@@ -36,5 +36,12 @@ namespace Unity.Mathematics
 		public override int GetHashCode() => System.HashCode.Combine(x, y, z);
 
 		public override string ToString() => $"float3({x}f, {y}f, {z}f)";
+
+		/// <summary>Multiplies component by component.</summary>
+		public static float3 operator *(float3 a, float3 b) => new float3(a.x * b.x, a.y * b.y, a.z * b.z);
+
+		public static implicit operator float3(UnityEngine.Vector3 v) => new float3(v.x, v.y, v.z);
+
+		public static implicit operator UnityEngine.Vector3(float3 v) => new UnityEngine.Vector3(v.x, v.y, v.z);
 	}
 }

@@ -20,5 +20,9 @@ namespace Unity.Mathematics
 		public override int GetHashCode() => value.GetHashCode();
 
 		public override string ToString() => $"quaternion({value.x}f, {value.y}f, {value.z}f, {value.w}f)";
+
+		public static implicit operator quaternion(UnityEngine.Quaternion q) => new quaternion(q.x, q.y, q.z, q.w);
+
+		public static implicit operator UnityEngine.Quaternion(quaternion q) => new UnityEngine.Quaternion(q.value.x, q.value.y, q.value.z, q.value.w);
 	}
 }

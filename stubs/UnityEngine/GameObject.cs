@@ -224,5 +224,7 @@ namespace UnityEngine
 			}
 			return default(T);
 		}
+
+		public int layer { get; set; }
 	}
 }

@@ -48,5 +48,20 @@ namespace UnityEngine
 		{
 			return Math.Abs(f);
 		}
+
+		public static float Min(float a, float b)
+		{
+			return a < b ? a : b;
+		}
+
+		public static float Max(float a, float b)
+		{
+			return a > b ? a : b;
+		}
+
+		public static int FloorToInt(float f)
+		{
+			return (int)Math.Floor(f);
+		}
 	}
 }

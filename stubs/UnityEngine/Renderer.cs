@@ -67,5 +67,7 @@ namespace UnityEngine
 		{
 			dest.CopyFrom(block);
 		}
+
+		public bool receiveShadows { get; set; } = true;
 	}
 }

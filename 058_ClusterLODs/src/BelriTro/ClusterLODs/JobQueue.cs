@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using BelriTro.Datastructures.Singletons.Runtime;
 using Unity.Jobs;
 
 namespace BelriTro.ClusterLODs
@@ -18,21 +19,26 @@ namespace BelriTro.ClusterLODs
 		{
 			JobQueue.QueuedJob job = new JobQueue.QueuedJob(this, scheduleJob);
 			this.activeJobs.Add(job);
+			this.pendingJobs.Enqueue(job);
+			this.ScheduleQueuedJobs();
 			// Only the first job in the list runs at once; later ones wait until the head is
 			// removed.
 			if (this.activeJobs.Count == 1)
 			{
 				job.Run();
 			}
-			this.pendingJobs.Enqueue(job);
 			return job;
 		}
 
 		public void Remove(IJobChain jobHandle)
 		{
 			jobHandle.Complete();
-			// Removing a job that is not at the head completes it but leaves it in the list.
-			if (this.activeJobs.FindIndex((JobQueue.QueuedJob a) => a == jobHandle) == 0)
+			int index = this.activeJobs.FindIndex((JobQueue.QueuedJob a) => a == jobHandle);
+			if (index > 0)
+			{
+				this.activeJobs.RemoveAt(index);
+			}
+			if (index == 0)
 			{
 				this.activeJobs.RemoveAt(0);
 				if (this.activeJobs.Count > 0)
@@ -123,7 +129,9 @@ namespace BelriTro.ClusterLODs
 
 			public void Run()
 			{
-				this.scheduleJob();
+				this.handle = this.scheduleJob();
+				this.started = true;
+				this.queue.ActiveScheduler?.Add(this.handle).OnComplete(this.Complete);
 			}
 		}
 	}

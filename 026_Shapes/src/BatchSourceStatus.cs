@@ -1,0 +1,8 @@
+/// <summary>
+/// Whether a batch source's items can be read yet.
+/// </summary>
+public enum BatchSourceStatus
+{
+	Loading,
+	Ready
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The group a cluster item belongs to.
+/// </summary>
+public class ClusterGroup
+{
+}
