@@ -5,5 +5,9 @@ public enum ItemSize
 	/// </summary>
 	Small = 0,
 	Medium = 1,
-	Large = 2
+	Large = 2,
+	/// <summary>
+	/// The size a new picker dialog starts with.
+	/// </summary>
+	Default = Medium
 }

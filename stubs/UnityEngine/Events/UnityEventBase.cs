@@ -22,5 +22,11 @@ namespace UnityEngine.Events
 
 		/// <summary>A copy, so a listener may add or remove listeners while the event runs.</summary>
 		private protected Delegate[] Calls => calls.ToArray();
+
+		/// <summary>Removes every runtime listener.</summary>
+		public void RemoveAllListeners()
+		{
+			calls.Clear();
+		}
 	}
 }

@@ -66,6 +66,8 @@ namespace LANTARO.Data
 
         private int refreshCounter;
 
+        private IReadOnlyList<TItem> loadedItems;
+
         /// <summary>
         /// Extract the id from a model.
         /// </summary>
@@ -81,14 +83,27 @@ namespace LANTARO.Data
         /// </summary>
         protected abstract AssetLoadHandle<IReadOnlyList<TItem>> LoadItemsAsync();
 
+        /// <summary>
+        /// The words an item is found by; its text unless a subclass says otherwise.
+        /// </summary>
+        protected virtual string[] GetKeywords(TItem item)
+        {
+            return new[] { item?.ToString() };
+        }
+
+        /// <summary>
+        /// Items shown per page; 0 shows all results at once.
+        /// </summary>
         public int PageSize
         {
             get
             {
-                return default(int);
+                return infiniteScrollPageSize;
             }
             set
             {
+                infiniteScrollPageSize = value;
+                RefreshResults();
             }
         }
 
@@ -98,7 +113,7 @@ namespace LANTARO.Data
         {
             get
             {
-                return null;
+                return activeSearchText;
             }
         }
 
@@ -112,7 +127,7 @@ namespace LANTARO.Data
         {
             get
             {
-                return default(int);
+                return VisibleItems != null ? VisibleItems.Count : 0;
             }
         }
 
@@ -120,7 +135,7 @@ namespace LANTARO.Data
         {
             get
             {
-                return default(bool);
+                return CanShowMore();
             }
         }
 
@@ -128,7 +143,7 @@ namespace LANTARO.Data
         {
             get
             {
-                return default(bool);
+                return HasPendingRefresh || IsFiltering || IsLoadingPage;
             }
         }
 
@@ -136,15 +151,18 @@ namespace LANTARO.Data
         {
             get
             {
-                return null;
+                return idPredicates;
             }
         }
 
+        /// <summary>
+        /// True while a search runs.
+        /// </summary>
         protected override bool IsAnimating
         {
             get
             {
-                return default(bool);
+                return IsFiltering;
             }
         }
 
@@ -154,6 +172,8 @@ namespace LANTARO.Data
         /// <param name="query">The query to search for.</param>
         public override void Search(string query)
         {
+            activeSearchText = query;
+            StartRequest(false);
         }
 
         /// <summary>
@@ -161,26 +181,111 @@ namespace LANTARO.Data
         /// </summary>
         public void SetFilter(TFilter filter)
         {
+            ActiveFilter = filter;
+            StartRequest(false);
         }
 
         /// <inheritdoc/>
         protected override void RefreshData()
         {
+            StartRequest(true);
         }
 
         protected void AddIdFilter(Predicate<TId> predicate)
         {
+            idPredicates.Add(predicate);
+            StartRequest(false);
+        }
+
+        /// <summary>
+        /// Searches the loaded items for the current query, on this behaviour, then applies the
+        /// filters to the matches.
+        /// </summary>
+        private void StartRequest(bool filterInPlace)
+        {
+            if (loadedItems == null)
+            {
+                return;
+            }
+            currentRequest ??= new LoadRequest(GetKeywords);
+            LoadRequest request = currentRequest;
+            SetBusy(filterInPlace);
+            string query = activeSearchText ?? (IsDirty ? defaultSearchQuery : null);
+            request.Start(query, this, loadedItems, () => ApplyRequest(filterInPlace, request));
+        }
+
+        public override void LoadMore()
+        {
+            if (!CanShowMore())
+            {
+                return;
+            }
+            IsLoadingPage = true;
+            ShowItems(VisibleItems.Count + PageSize);
+            IsLoadingPage = false;
+            NotifyChanged();
+        }
+
+        /// <summary>
+        /// Shows the first count matched items, in the loaded order.
+        /// </summary>
+        private void ShowItems(int count)
+        {
+            var shown = new List<TItem>();
+            foreach (TItem item in loadedItems)
+            {
+                if (shown.Count == count)
+                {
+                    break;
+                }
+                if (MatchedIdSet.Contains(GetItemId(item)))
+                {
+                    shown.Add(item);
+                }
+            }
+            VisibleItems = shown;
         }
 
         /// <param name="filterInPlace">True if the given item set can be modified.</param>
         /// <param name="request">The request to apply.</param>
         protected void ApplyRequest(bool filterInPlace, LoadRequest request)
         {
+            var ids = new List<TId>();
+            foreach (TItem item in request.Candidates)
+            {
+                if (filterMatcher != null && !filterMatcher(ActiveFilter, item))
+                {
+                    continue;
+                }
+                TId id = GetItemId(item);
+                if (idPredicates.TrueForAll(predicate => predicate(id)))
+                {
+                    ids.Add(id);
+                }
+            }
+            if (limitResults && ids.Count > maximumResultCount)
+            {
+                ids.RemoveRange(maximumResultCount, ids.Count - maximumResultCount);
+            }
+            ApplyIds(ids);
+            filterState = CreateFilterState();
+            // In place keeps the pages already shown; a new query or filter starts at the first.
+            int pages = filterInPlace && VisibleItems != null && PageSize > 0 ? Math.Max(1, (VisibleItems.Count + PageSize - 1) / PageSize) : 1;
+            ShowItems(PageSize > 0 ? pages * PageSize : int.MaxValue);
+            IsFiltering = false;
+            NotifyChanged();
         }
 
         /// <param name="filterInPlace">True if the given item set can be modified.</param>
         protected void SetBusy(bool filterInPlace)
         {
+            IsFiltering = true;
+            // A new query or filter clears the results it replaces until it is done.
+            if (!filterInPlace)
+            {
+                VisibleItems = Array.Empty<TItem>();
+            }
+            NotifyChanged();
         }
 
         /// <summary>
@@ -188,19 +293,30 @@ namespace LANTARO.Data
         /// </summary>
         protected void SetItemsLoader(ItemsLoader loader)
         {
+            itemsLoader = loader;
+            if (isActiveAndEnabled)
+            {
+                Refresh(FetchSource.FetchFromServer);
+            }
         }
 
         protected void ResetFilters()
         {
+            idPredicates.Clear();
+            ActiveFilter = default;
+            StartRequest(false);
         }
 
         /// <param name="matcher">The matcher to evaluate on items.</param>
         protected void SetFilterMatcher(FilterMatcher matcher)
         {
+            filterMatcher = matcher;
+            StartRequest(false);
         }
 
         protected void RefreshResults()
         {
+            StartRequest(true);
         }
 
         private void ReleaseResources()
@@ -210,32 +326,64 @@ namespace LANTARO.Data
         /// <inheritdoc/>
         protected sealed override BrowserSnapshot CreateTarget(FetchSource source)
         {
-            return null;
+            if (source == FetchSource.FetchFromCache && loadedItems != null)
+            {
+                return BrowserSnapshot.Empty;
+            }
+            return BuildView();
         }
 
         /// <inheritdoc cref="CreateTarget"/>
         private BrowserSnapshot BuildView()
         {
-            return null;
+            var snapshot = new BrowserSnapshot();
+            int refresh = ++refreshCounter;
+            HasPendingRefresh = true;
+            IPromise<IEnumerable<TItem>> loaded = itemsLoader == null
+                ? LoadItemsAsync().Select<IEnumerable<TItem>>(items => items)
+                : LoadItemsAsync().Then<IEnumerable<TItem>>(items => itemsLoader(items));
+            loaded.Done(items =>
+            {
+                // Only the latest load counts.
+                if (refresh != refreshCounter)
+                {
+                    return;
+                }
+                HasPendingRefresh = false;
+                loadedItems = new List<TItem>(items);
+                var ids = new List<TId>();
+                foreach (TItem item in loadedItems)
+                {
+                    ids.Add(GetItemId(item));
+                }
+                ResultIds = ids;
+                snapshot.Resolve();
+            }).Catch(error =>
+            {
+                HasPendingRefresh = false;
+                snapshot.Reject(error);
+            });
+            return snapshot;
         }
 
         private void ApplyIds(IEnumerable<TId> ids)
         {
+            MatchedIdSet = new HashSet<TId>(ids);
         }
 
         public bool ContainsId(TId id)
         {
-            return default(bool);
+            return MatchedIdSet != null && MatchedIdSet.Contains(id);
         }
 
         private bool HasActiveFilter()
         {
-            return default(bool);
+            return filterMatcher != null || idPredicates.Count > 0;
         }
 
         private bool CanShowMore()
         {
-            return default(bool);
+            return MatchedIdSet != null && VisibleItems != null && MatchedIdSet.Count > VisibleItems.Count;
         }
 
         private void ClearCache()
@@ -244,11 +392,12 @@ namespace LANTARO.Data
 
         private void NotifyChanged()
         {
+            base.NotifyChanged();
         }
 
         private FilterState CreateFilterState()
         {
-            return null;
+            return new FilterState(activeSearchText, HasActiveFilter());
         }
 
         private static float GetDefaultScale()
@@ -287,11 +436,27 @@ namespace LANTARO.Data
             /// </summary>
             public delegate string[] KeywordSelector(TItem item);
 
+            public LoadRequest(KeywordSelector keywordSelector)
+            {
+                this.keywordSelector = keywordSelector;
+                tracker = new Support.Counter();
+            }
+
+            /// <summary>
+            /// The items the last finished search matched, in their order.
+            /// </summary>
             public IEnumerable<TItem> Candidates
             {
                 get
                 {
-                    return null;
+                    if (selectedIndices == null)
+                    {
+                        yield break;
+                    }
+                    foreach (int index in selectedIndices)
+                    {
+                        yield return candidateItems[index];
+                    }
                 }
             }
 
@@ -304,16 +469,69 @@ namespace LANTARO.Data
             /// <param name="onComplete">Action to execute on search complete.</param>
             public void Start(string query, MonoBehaviour host, IReadOnlyList<TItem> items, Action onComplete)
             {
+                SetQuery(query);
+                this.items = items;
+                this.onComplete = onComplete;
+                requestId = tracker.Next();
+                host.StartCoroutine(Run(requestId));
             }
 
+            /// <summary>
+            /// The query's words are its terms; an item matches when one keyword holds them all.
+            /// </summary>
             public void SetQuery(string query)
             {
+                this.query = query;
+                searchTerms = (query ?? string.Empty).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            }
+
+            /// <summary>
+            /// Indexes the items' keywords, then searches them in the next frame; a newer Start
+            /// makes this run stop.
+            /// </summary>
+            private System.Collections.IEnumerator Run(int id)
+            {
+                candidateItems = new TItem[items.Count];
+                index = new SearchFilter();
+                for (int i = 0; i < candidateItems.Length; i++)
+                {
+                    candidateItems[i] = items[i];
+                    foreach (string keyword in keywordSelector(candidateItems[i]))
+                    {
+                        index.Add(i, keyword);
+                    }
+                }
+                yield return null;
+                if (id != requestId)
+                {
+                    yield break;
+                }
+                matchFlags = new bool[candidateItems.Length];
+                ApplyMatches(index.Find(searchTerms), matchFlags);
+                onComplete?.Invoke();
             }
 
             /// <param name="candidates">The candidates to evaluate.</param>
             /// <param name="exclusions">The exclude flags.</param>
             private void ApplyMatches(IReadOnlyList<SearchMatch> candidates, IReadOnlyList<bool> exclusions)
             {
+                // An item with several matching keywords is taken once.
+                foreach (SearchMatch match in candidates)
+                {
+                    if (!exclusions[match.ItemIndex])
+                    {
+                        matchFlags[match.ItemIndex] = true;
+                    }
+                }
+                var selected = new List<int>();
+                for (int i = 0; i < matchFlags.Length; i++)
+                {
+                    if (matchFlags[i])
+                    {
+                        selected.Add(i);
+                    }
+                }
+                selectedIndices = selected;
             }
         }
 

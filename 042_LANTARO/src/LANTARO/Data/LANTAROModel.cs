@@ -23,7 +23,7 @@ namespace LANTARO.Data
         /// </summary>
         protected sealed override BrowserSnapshot CreateTarget( ModelState state )
         {
-            return null;
+            return CreateDescriptor();
         }
     }
     /// <summary>
@@ -58,8 +58,12 @@ namespace LANTARO.Data
         {
         }
 
+        /// <summary>
+        /// A screen that hides takes its overlays with it.
+        /// </summary>
         protected override void OnHideStarted()
         {
+            ClearOverlays();
         }
 
         /// <summary>
@@ -67,14 +71,42 @@ namespace LANTARO.Data
         /// </summary>
         protected void ShowMessage( BrowserSnapshot promise, string message, bool showToastIfError = true, DialogListModel dialogList = default )
         {
+            if (dialogListModel == null)
+            {
+                CreateRootObject();
+            }
+            PresentDialog(dialogList ?? dialogListModel, promise, message);
+            if (showToastIfError)
+            {
+                promise.Catch(error => toastListModel.Show(error));
+            }
         }
 
         protected void ClearOverlays()
         {
+            if (overlayEntries == null)
+            {
+                return;
+            }
+            foreach (OverlayEntryListModel overlays in overlayEntries)
+            {
+                overlays.DismissAll(force: true);
+            }
         }
 
         public bool IsDisplayingOverlay()
         {
+            if (overlayEntries == null)
+            {
+                return false;
+            }
+            foreach (OverlayEntryListModel overlays in overlayEntries)
+            {
+                if (overlays.Slots.Count > 0)
+                {
+                    return true;
+                }
+            }
             return false;
         }
 
@@ -83,28 +115,56 @@ namespace LANTARO.Data
         /// </summary>
         public bool DismissNextOverlay( bool immediate = default )
         {
+            if (overlayEntries == null)
+            {
+                return false;
+            }
+            // The list added last lies on top.
+            for (int i = overlayEntries.Count - 1; i >= 0; i--)
+            {
+                if (overlayEntries[i].DismissNext())
+                {
+                    return true;
+                }
+            }
             return false;
         }
 
         /// <summary>
         /// Returns a bool result; immediate defaults to false.
         /// </summary>
+        /// <summary>
+        /// The dialogs are the modal overlays.
+        /// </summary>
         public bool DismissAllModalOverlays( bool immediate = default )
         {
-            return false;
+            return dialogListModel != null && dialogListModel.DismissAll();
         }
 
         public void CloseWatchMenu()
         {
+            if (watchMenuPanel != null && watchMenuPanel.IsWatchMenuOpen)
+            {
+                watchMenuPanel.CloseScreenAndPopFlows();
+            }
         }
 
         protected OverlayHandle CreateHandle( string id )
         {
-            return null;
+            return new OverlayHandle(id);
         }
 
+        /// <summary>
+        /// Shows the message in a loading dialog until the promise settles.
+        /// </summary>
         private void PresentDialog( DialogListModel dialogList, BrowserSnapshot promise, string message )
         {
+            loadingDialog = new GameObject("LoadingDialog").AddComponent<LoadingDialogModel>();
+            loadingDialog.Args = new LoadingDialogArgs();
+            loadingDialog.Text = message;
+            dialogList.Show(loadingDialog);
+            LoadingDialogModel dialog = loadingDialog;
+            promise.Finally(dialog.Dismiss);
         }
 
         protected LANTAROModel()
@@ -113,9 +173,18 @@ namespace LANTARO.Data
             browserModel = new BrowserModel();
         }
 
+        /// <summary>
+        /// Makes the object under this model that holds its dialog, toast and callout lists.
+        /// </summary>
         private GameObject CreateRootObject()
         {
-            return null;
+            var root = new GameObject("Overlays");
+            root.transform.SetParent(transform, false);
+            dialogListModel = root.AddComponent<DialogListModel>();
+            toastListModel = root.AddComponent<ToastListModel>();
+            calloutListModel = root.AddComponent<CalloutListModel>();
+            overlayEntries = new List<OverlayEntryListModel> { dialogListModel, toastListModel, calloutListModel };
+            return root;
         }
     }
 }

@@ -12,6 +12,11 @@ namespace LANTARO.Data
         protected override LANTAROModel.ModelState FallbackValue => default;
 
         /// <summary>
+        /// Available while more items can be loaded, as for the filterable lists.
+        /// </summary>
+        bool IAvailability.IsAvailable => CanLoadMore;
+
+        /// <summary>
         /// Sealed so subclasses supply the target only through CreateDescriptor; the item argument
         /// is ignored.
         /// </summary>
@@ -43,6 +48,11 @@ namespace LANTARO.Data
         {
             get;
         }
+
+        /// <summary>
+        /// Adds the next page of items, when CanLoadMore.
+        /// </summary>
+        public abstract void LoadMore();
 
         protected virtual bool IsPreloadEnabled => false;
 

@@ -19,7 +19,9 @@ public class OverlayEntryListModel : LANTAROModel, IHasSlots, IModelHub, IViewCo
     /// </summary>
     public event Action EntriesChanged;
 
-    protected List<OverlayEntry> entries;
+    protected List<OverlayEntry> entries = new List<OverlayEntry>();
+
+    private OverlayEntry shownEntry;
     #endregion
 
     /// <summary>
@@ -36,16 +38,56 @@ public class OverlayEntryListModel : LANTAROModel, IHasSlots, IModelHub, IViewCo
     /// dismissed.
     /// </summary>
     public bool DismissNext(bool force = false)
-    => false;
+    {
+        if (entries.Count == 0)
+        {
+            return false;
+        }
+        OverlayEntry entry = entries[0];
+        IDismissible dismissible = entry.GetData<IDismissible>();
+        if (!force && dismissible != null && !dismissible.CanDismiss)
+        {
+            return false;
+        }
+        OnEntryDismissed(entry);
+        return true;
+    }
 
     /// <summary>
     /// Returns false when nothing was dismissed, including on an empty list.
     /// </summary>
     public bool DismissAll(bool force = false)
-    => false;
+    {
+        bool dismissed = false;
+        while (DismissNext(force))
+        {
+            dismissed = true;
+        }
+        return dismissed;
+    }
 
+    /// <summary>
+    /// Takes the entry out and destroys its root; the next entry is shown.
+    /// </summary>
     protected void RemoveEntry(OverlayEntry entry)
-    {}
+    {
+        int index = entries.IndexOf(entry);
+        if (index < 0)
+        {
+            return;
+        }
+        entries.RemoveAt(index);
+        if (index == 0)
+        {
+            OnEntryHidden(entry);
+        }
+        OnEntryRemoved(entry);
+        if (entry.Root != null)
+        {
+            Destroy(entry.Root);
+        }
+        RefreshData();
+    }
 
     protected virtual void OnEntryAdded(OverlayEntry entry)
     { }
@@ -53,8 +95,19 @@ public class OverlayEntryListModel : LANTAROModel, IHasSlots, IModelHub, IViewCo
     protected virtual void OnEntryRemoved(OverlayEntry entry)
     { }
 
+    /// <summary>
+    /// The entry leaves the list; its content is dismissed and DialogClosed told.
+    /// </summary>
     protected void OnEntryDismissed(OverlayEntry entry)
-    { }
+    {
+        if (!entries.Contains(entry))
+        {
+            return;
+        }
+        RemoveEntry(entry);
+        entry.GetData<IDismissible>()?.Dismiss();
+        entry.DialogClosed?.Invoke(entry.GetData<BaseDialogModel>());
+    }
 
     #endregion
 
@@ -70,8 +123,18 @@ public class OverlayEntryListModel : LANTAROModel, IHasSlots, IModelHub, IViewCo
 
     #region UI Handling
 
+    /// <summary>
+    /// Shows the first entry if it is new, then tells the views the entries changed.
+    /// </summary>
     protected override void RefreshData()
     {
+        if (entries.Count > 0 && entries[0] != shownEntry)
+        {
+            OnEntryShown(entries[0]);
+        }
+        shownEntry = entries.Count > 0 ? entries[0] : null;
+        EntriesChanged?.Invoke();
+        NotifyChanged();
     }
 
     protected override BrowserSnapshot CreateDescriptor() => null;
@@ -83,6 +146,17 @@ public class OverlayEntryListModel : LANTAROModel, IHasSlots, IModelHub, IViewCo
     protected abstract class OverlayEntry : IObjectSlots
     {
         public GameObject Root { get; }
+
+        protected OverlayEntry(GameObject root)
+        {
+            Root = root;
+        }
+
+        public GameObject PrimaryObject => Root;
+
+        public GameObject SecondaryObject => Content;
+
+        public void SetObject(GameObject obj) => SetContent(obj);
 
         public GameObject Content { get; private set; }
 

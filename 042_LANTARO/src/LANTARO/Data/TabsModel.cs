@@ -24,6 +24,7 @@ namespace LANTARO.Data
 
         protected override void RefreshData()
         {
+            NotifyChanged();
         }
 
         protected override BrowserSnapshot CreateDescriptor()

@@ -13,4 +13,11 @@ namespace LANTARO.Dialogs
             return null;
         }
     }
+
+    /// <summary>
+    /// The loading dialog a screen model shows while a message's work runs.
+    /// </summary>
+    public class LoadingDialogModel : LoadingDialogModel<LoadingDialogArgs>
+    {
+    }
 }

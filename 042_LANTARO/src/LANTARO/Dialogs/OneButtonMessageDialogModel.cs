@@ -22,19 +22,22 @@ namespace LANTARO.Dialogs
         public string
             Title
         {
-            get { return null; }
+            get { return Args?.Title; }
         }
 
         public Action
             OnConfirm
         {
-            get { return null; }
+            get { return Args?.OnConfirm; }
         }
 
+        /// <summary>
+        /// The label of the one button.
+        /// </summary>
         public string
             Subtitle
         {
-            get { return null; }
+            get { return Args?.ButtonText; }
         }
     }
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// The style a card is shown in.
+/// </summary>
+public enum CardStyle
+{
+}

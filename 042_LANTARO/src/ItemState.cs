@@ -1,0 +1,6 @@
+/// <summary>
+/// The state an item is in.
+/// </summary>
+public enum ItemState
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the items a selectable element offers.
+/// </summary>
+public class SelectableItem
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// How an element selects among its options.
+/// </summary>
+public enum SelectionMode
+{
+}
