@@ -1,20 +1,26 @@
 using System;
+using System.Runtime.InteropServices;
 using AmplitudeAnalytics;
 
 public class AmplitudeConstants {
 	/// <summary>
-	/// Returns false for every key, so any feature gated on this check stays off.
+	/// False for a key that the active settings list among their disabled keys, so it is not sent.
 	/// </summary>
 	internal static bool IsEnabled(string key) {
-		bool result = false;
+		bool result = AmplitudeAnalyticsClient.Current?.disabledKeys?.Contains(key) != true;
 		return result;
 	}
 
 	/// <summary>
-	/// Yields null, so callers passing its result to WithDeviceInfo must accept a missing device.
+	/// Describes this machine: platform, operating system and processor.
 	/// </summary>
 	public static readonly Func<AmplitudeAnalyticsIdentifyMessage.DeviceInfo> DeviceInfoFactory = delegate() {
-		AmplitudeAnalyticsIdentifyMessage.DeviceInfo result = null;
+		AmplitudeAnalyticsIdentifyMessage.DeviceInfo result = new AmplitudeAnalyticsIdentifyMessage.DeviceInfo {
+			platform = Environment.OSVersion.Platform.ToString(),
+			osName = RuntimeInformation.OSDescription,
+			osVersion = Environment.OSVersion.Version.ToString(),
+			deviceModel = RuntimeInformation.ProcessArchitecture.ToString()
+		};
 		return result;
 	};
 

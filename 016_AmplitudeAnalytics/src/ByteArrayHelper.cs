@@ -5,6 +5,6 @@ public class ByteArrayHelper
 {
 	public static string Combine(byte[] first, byte[] second)
 	{
-		return default;
+		return ByteStringConverter.JoinBytesAsString(first, second);
 	}
 }

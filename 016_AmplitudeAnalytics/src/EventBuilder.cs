@@ -8,7 +8,7 @@ public class EventBuilder : MessageBuilder<AmplitudeAnalytics.AmplitudeAnalytics
 	{
 		get
 		{
-			return default;
+			return this;
 		}
 	}
 
@@ -19,28 +19,33 @@ public class EventBuilder : MessageBuilder<AmplitudeAnalytics.AmplitudeAnalytics
 	{
 		get
 		{
-			return default;
+			return Message.EventTime;
 		}
 	}
 
 	// Methods
+	/// <summary>
+	/// Builds the event and hands it out.
+	/// </summary>
 	public override AmplitudeAnalytics.AmplitudeAnalyticsEvent CreateMessage()
 	{
-		return default;
+		Build();
+		return Message;
 	}
 
 	public override void Build()
 	{
+		Message.Build();
 	}
 
 	public EventBuilder SetLongArrayProperty(string key, long[] value)
 	{
-		return default;
+		return AddProperty(key, value);
 	}
 
 	public EventBuilder SetULongArrayProperty(string key, ulong[] value)
 	{
-		return default;
+		return AddProperty(key, value);
 	}
 
 	/// <summary>
@@ -48,37 +53,37 @@ public class EventBuilder : MessageBuilder<AmplitudeAnalytics.AmplitudeAnalytics
 	/// </summary>
 	public EventBuilder SetStructArrayProperty<T>(string key, T[] value) where T : struct
 	{
-		return default;
+		return AddProperty(key, value);
 	}
 
 	public EventBuilder SetStringArrayProperty(string key, string[] value)
 	{
-		return default;
+		return AddProperty(key, value == null ? null : System.Array.ConvertAll(value, NormalizeKey));
 	}
 
 	public EventBuilder SetStructProperty<T>(string key, T value) where T : struct
 	{
-		return default;
+		return AddProperty(key, value);
 	}
 
 	public EventBuilder SetLongProperty(string key, long value)
 	{
-		return default;
+		return AddProperty(key, value);
 	}
 
 	public EventBuilder SetULongProperty(string key, ulong value)
 	{
-		return default;
+		return AddProperty(key, value);
 	}
 
 	public EventBuilder SetStringProperty(string key, string value)
 	{
-		return default;
+		return AddProperty(key, NormalizeKey(value));
 	}
 
 	public EventBuilder SetObjectProperty(string key, object value)
 	{
-		return default;
+		return AddProperty(key, value);
 	}
 
 	/// <summary>
@@ -86,7 +91,7 @@ public class EventBuilder : MessageBuilder<AmplitudeAnalytics.AmplitudeAnalytics
 	/// </summary>
 	public EventBuilder SetRawStringProperty(string key, string value)
 	{
-		return default;
+		return AddProperty(key, value);
 	}
 
 	/// <summary>
@@ -94,6 +99,7 @@ public class EventBuilder : MessageBuilder<AmplitudeAnalytics.AmplitudeAnalytics
 	/// </summary>
 	private EventBuilder AddProperty(string key, object value)
 	{
-		return default;
+		Message.eventProperties[NormalizeKey(key)] = value;
+		return this;
 	}
 }

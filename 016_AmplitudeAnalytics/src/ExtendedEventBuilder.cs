@@ -6,5 +6,6 @@ public class ExtendedEventBuilder : EventBuilder
 	// Methods
 	public override void Build()
 	{
+		base.Build();
 	}
 }

@@ -8,17 +8,19 @@ public class IdentifyEventBuilder : MessageBuilder<AmplitudeAnalytics.AmplitudeA
 	{
 		get
 		{
-			return default;
+			return this;
 		}
 	}
 
 	// Methods
 	public override AmplitudeAnalytics.AmplitudeAnalyticsIdentifyMessage CreateMessage()
 	{
-		return default;
+		Build();
+		return Message;
 	}
 
 	public override void Build()
 	{
+		Message.Build();
 	}
 }

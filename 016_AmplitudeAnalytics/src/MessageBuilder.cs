@@ -5,7 +5,7 @@ using AmplitudeAnalytics;
 /// </summary>
 public abstract class MessageBuilder<M, BLDR> where M : AmplitudeAnalyticsIdentifyMessage where BLDR : MessageBuilder<M, BLDR>
 {
-	protected M Message;
+	protected internal M Message;
 
 	public abstract void Build();
 
@@ -18,12 +18,14 @@ public abstract class MessageBuilder<M, BLDR> where M : AmplitudeAnalyticsIdenti
 
 	public BLDR WithDeviceInfo(AmplitudeAnalyticsIdentifyMessage.DeviceInfo deviceInfo)
 	{
-		return null;
+		Message.deviceInfo = deviceInfo;
+		return Self;
 	}
 
 	public BLDR WithRevenue(AmplitudeAnalyticsIdentifyMessage.RevenueData revenueData)
 	{
-		return null;
+		Message.revenueData = revenueData;
+		return Self;
 	}
 
 	/// <summary>
@@ -31,34 +33,40 @@ public abstract class MessageBuilder<M, BLDR> where M : AmplitudeAnalyticsIdenti
 	/// </summary>
 	public BLDR WithProperty(string key, string value)
 	{
-		return null;
+		return SetProperty(key, NormalizeKey(value));
 	}
 
 	public BLDR WithProperty<T>(string key, T value) where T : struct
 	{
-		return null;
+		return SetProperty(key, value);
 	}
 
 	public BLDR WithProperty(string key, long value)
 	{
-		return null;
+		return SetProperty(key, value);
 	}
 
 	public BLDR WithProperty(string key, ulong value)
 	{
-		return null;
+		return SetProperty(key, value);
 	}
 
 	/// <summary>
-	/// Returns null here, so callers cannot rely on a normalised key.
+	/// Trims the text and cuts it to MaxPropertyValueLength; null stays null.
 	/// </summary>
 	internal static string NormalizeKey(string value)
 	{
-		return null;
+		string trimmed = value?.Trim();
+		return trimmed != null && trimmed.Length > AmplitudeConstants.MaxPropertyValueLength ? trimmed.Substring(0, AmplitudeConstants.MaxPropertyValueLength) : trimmed;
 	}
 
+	/// <summary>
+	/// Sets a user property of the message.
+	/// </summary>
 	private BLDR SetProperty(string key, object value)
 	{
-		return null;
+		Message.userProperties ??= new System.Collections.Generic.Dictionary<string, object>();
+		Message.userProperties[NormalizeKey(key)] = value;
+		return Self;
 	}
 }

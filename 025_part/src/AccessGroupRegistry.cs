@@ -2,6 +2,9 @@
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 
 #endregion
 
@@ -23,7 +26,12 @@ internal static class AccessGroupRegistry {
         AG_MODERATOR = 1 << 24,
     }
 
-    internal static IEnumerable<Record> Handles => null;
+    private const AccessGroup AllGroups = AccessGroup.AG_CREATOR | AccessGroup.AG_COOWNER | AccessGroup.AG_HOST | AccessGroup.AG_MODERATOR;
+
+    /// <summary>
+    /// The record of each access group, everyone first.
+    /// </summary>
+    internal static IEnumerable<Record> Handles => Enum.GetValues<AccessGroup>().Select(ToHandle);
 
     public static readonly Guid PrimaryGuid;
 
@@ -37,10 +45,34 @@ internal static class AccessGroupRegistry {
 
     private static readonly LGNPNOJOALO<Record, Guid> GuidMap;
 
-    public static Record GetHandle(Guid guid) => default(Record);
+    /// <summary>
+    /// Each group's guid is made from its name, so it stays the same from run to run.
+    /// </summary>
+    static AccessGroupRegistry() {
+        GuidMap = new LGNPNOJOALO<Record, Guid>();
+        PrimaryGuid = AddGroup(AccessGroup.AG_EVERYONE);
+        SecondaryGuid = AddGroup(AccessGroup.AG_CREATOR);
+        TertiaryGuid = AddGroup(AccessGroup.AG_COOWNER);
+        QuaternaryGuid = AddGroup(AccessGroup.AG_HOST);
+        QuinaryGuid = AddGroup(AccessGroup.AG_MODERATOR);
+    }
+
+    private static Guid AddGroup(AccessGroup accessGroup) {
+        Guid guid = new Guid(MD5.HashData(Encoding.UTF8.GetBytes(accessGroup.ToString())));
+        GuidMap.Add(ToHandle(accessGroup), guid);
+        return guid;
+    }
+
+    /// <summary>
+    /// An unknown guid gives the everyone record.
+    /// </summary>
+    public static Record GetHandle(Guid guid) => TryGetHandle(guid, out Record handle) ? handle : ToHandle(AccessGroup.AG_EVERYONE);
     
+    /// <summary>
+    /// The guid of the handle's groups; groups with no guid of their own give PrimaryGuid.
+    /// </summary>
     public static Guid GetGuid(Record handle) {
-        return default(Guid);
+        return TryGetGuid(Normalize(handle), out Guid guid) ? guid : PrimaryGuid;
     }
 
     /// <summary>
@@ -53,19 +85,19 @@ internal static class AccessGroupRegistry {
     public static bool TryGetHandle(Guid guid, out Record handle) =>
         GuidMap.DBDGCDFDBME(guid, out handle);
 
+    /// <summary>
+    /// Keeps only the access-group bits of the handle.
+    /// </summary>
     public static Record Normalize(Record handle) {
-        return default(Record);
+        return new Record(handle.Value & (int)AllGroups);
     }
 
-    /// <summary>
-    /// As written, this always returns AG_EVERYONE whatever handle is passed.
-    /// </summary>
     public static AccessGroup GetAccessGroup(Record handle) {
-        AccessGroup accessGroup = AccessGroup.AG_EVERYONE;
+        AccessGroup accessGroup = (AccessGroup)Normalize(handle).Value;
         return accessGroup;
     }
 
     internal static Record ToHandle(AccessGroup accessGroup) {
-        return default(Record);
+        return new Record((int)accessGroup);
     }
 }

@@ -10,4 +10,9 @@ public interface IPlayer : IRoomOptions, IRoomMember, IPermissionNotifier<RoomPe
     Record Permission { get; }
 
     (bool Allowed, T Value) ReadOption<T>(RoomPermission permission) where T : new();
+
+    /// <summary>
+    /// The broadcast flag controls whether the new option value is sent to the other players.
+    /// </summary>
+    bool WriteOption<T>(RoomPermission permission, bool broadcast, T value);
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using RecNet.Permissions;
+using Unity.Entities;
 
 /// <summary>
 /// Connection to a room's networked state.

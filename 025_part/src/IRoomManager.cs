@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RecNet.Permissions;
+using Unity.Entities;
 
 /// <summary>
 /// Owns the room's players and their permission options, and must be disposed.

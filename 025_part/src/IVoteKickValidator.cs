@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RecNet.Permissions;
+using Unity.Entities;
 
 /// <summary>
 /// Reports the resulting mode on success and the reason on refusal.

@@ -2,7 +2,9 @@
 
 #region
 
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 #endregion
 
@@ -18,8 +20,35 @@ internal class ItemCatalog {
 
     public IReadOnlyDictionary<RoomPermission, SerializableMember> ItemMap { get; }
 
+    /// <summary>
+    /// Every permission but INVALID has a member; kick modes are read as text by name, the others
+    /// as on or off.
+    /// </summary>
+    static ItemCatalog() {
+        DefaultConverter = new PBKDLGICAOJ();
+        KickModeConverter = new ValueStringConverter();
+        StringListComparer.Instance = new StringListComparer();
+        Members = new List<SerializableMember>();
+        foreach (RoomPermission permission in Enum.GetValues<RoomPermission>()) {
+            if (permission != RoomPermission.INVALID) {
+                Members.Add(permission == RoomPermission.VOTE_KICK_PERMISSION ? SerializableMember.Of(permission, KickModeConverter) : SerializableMember.Of(permission, DefaultConverter));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Holds the members whose permission bit (1 << id) is not in excluded.
+    /// </summary>
+    public ItemCatalog(long excluded) {
+        ItemMap = Members.Where(member => (excluded & (1L << (int)member.Permission)) == 0).ToDictionary(member => member.Permission);
+        Items = ItemMap.Keys;
+    }
+
+    /// <summary>
+    /// Null for a permission the catalog does not hold.
+    /// </summary>
     public SerializableMember? LookupValue(RoomPermission permission) {
-        return null;
+        return ItemMap.TryGetValue(permission, out SerializableMember? member) ? member : null;
     }
 
     /// <summary>
@@ -28,7 +57,7 @@ internal class ItemCatalog {
     /// </summary>
     private class ValueStringConverter : HLPCPBHPKJH<KickMode> {
         public override string FormatKey(KickMode kickMode) {
-            return null!;
+            return HHMFCMBBCMH.NMJMANPMADI.DBDGCDFDBME(kickMode, out string text) ? text : null!;
         }
 
         protected override bool TryParseKey(string text, out KickMode kickMode) {
@@ -46,11 +75,15 @@ internal class ItemCatalog {
         internal static StringListComparer Instance;
 
         public bool Equals(List<string>? first, List<string>? second) {
-            return false;
+            return first == null || second == null ? first == second : first.SequenceEqual(second);
         }
 
         public int GetHashCode(List<string> list) {
-            return 0;
+            HashCode hash = new HashCode();
+            foreach (string item in list) {
+                hash.Add(item);
+            }
+            return hash.ToHashCode();
         }
     }
 }

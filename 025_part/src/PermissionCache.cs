@@ -11,8 +11,9 @@ using BelriTro.Utilities;
 using UJect;
 using UJect.Hooking;
 using UnityEngine;
+using Unity.Entities;
 
-internal partial class PermissionCache
+internal partial class PermissionCache : SlotOptions
 {
     /// <summary>
     /// Permissions in this table are answered from here and never reach the room. CreatePermission
@@ -45,9 +46,8 @@ internal partial class PermissionCache
             {
                 SessionState<SerializerCodec, RoomPermission> instance = VoteKickSession.Instance;
                 // Denies when the vote-kick session is fully empty, the mask bit is set, or the
-                // permission is locked. For CAN_TALK (6) the bit is 1 << 6 = 64. For 8 or more the
-                // byte cast keeps only the low eight bits, so 1 << 8 = 256 becomes 0.
-                if (((instance.Current.Target == null && instance.Voters.Count <= 0 && instance.Exempt.Count <= 0 && !instance.IsPending) || PermissionMask.IsSet((byte)(1 << (int)permission))) || IsLocked(permission))
+                // permission is locked. For CAN_TALK (6) the bit is 1 << 6 = 64.
+                if (((instance.Current.Target == null && instance.Voters.Count <= 0 && instance.Exempt.Count <= 0 && !instance.IsPending) || PermissionMask.IsSet(1 << (int)permission)) || IsLocked(permission))
                 {
                     result = false;
                 }
@@ -58,8 +58,8 @@ internal partial class PermissionCache
                     IRoomProvider provider = RoomManager.Instance.RoomProvider;
                     if (provider == null)
                     {
-                        // RoomHost.CurrentRoom always returns null, so this fallback always ends
-                        // in the log-and-deny path.
+                        // RoomHost's room is the local player's own; before the local player joins
+                        // it is null, which ends in the log-and-deny path.
                         provider = RoomHost.Instance;
                     }
                     IPlayer player = provider.CurrentRoom;
@@ -151,7 +151,7 @@ internal partial class PermissionCache
         if (permission != RoomPermission.INVALID)
         {
             SessionState<SerializerCodec, RoomPermission> instance = VoteKickSession.Instance;
-            if ((instance.Current.Target != null || instance.Voters.Count > 0 || instance.Exempt.Count > 0 || instance.IsPending) && !PermissionMask.IsSet((byte)(1 << (int)permission)) && !IsLocked(permission))
+            if ((instance.Current.Target != null || instance.Voters.Count > 0 || instance.Exempt.Count > 0 || instance.IsPending) && !PermissionMask.IsSet(1 << (int)permission) && !IsLocked(permission))
             {
                 bool flag = IsRoomScoped(permission);
                 IRoomProvider provider = RoomManager.Instance.RoomProvider;
@@ -231,7 +231,7 @@ internal partial class PermissionCache
         if (permission != RoomPermission.INVALID)
         {
             SessionState<SerializerCodec, RoomPermission> instance = VoteKickSession.Instance;
-            if ((instance.Current.Target != null || instance.Voters.Count > 0 || instance.Exempt.Count > 0 || instance.IsPending) && !PermissionMask.IsSet((byte)(1 << (int)permission)) && !IsLocked(permission))
+            if ((instance.Current.Target != null || instance.Voters.Count > 0 || instance.Exempt.Count > 0 || instance.IsPending) && !PermissionMask.IsSet(1 << (int)permission) && !IsLocked(permission))
             {
                 bool flag = IsRoomScoped(permission);
                 IRoomProvider provider = RoomManager.Instance.RoomProvider;

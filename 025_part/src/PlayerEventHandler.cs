@@ -1,3 +1,5 @@
+using Unity.Entities;
+
 /// <summary>
 /// Raised with the entity whose player state changed.
 /// </summary>

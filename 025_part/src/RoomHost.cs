@@ -13,14 +13,21 @@ internal partial class RoomHost : IRoomProvider
     internal readonly IReadOnlyList<SlotOptions> Slots;
 
     /// <summary>
-    /// Always null, so callers that fall back to this provider find no room.
+    /// The local player's own entry with the room manager: with no room provider, the local player
+    /// hosts the room.
     /// </summary>
     public IPlayer CurrentRoom
     {
         get
         {
-            return null;
+            return RoomManager.Instance.FindPlayer(RoomManager.Instance.LocalRecord);
         }
+    }
+
+    private RoomHost(List<SlotOptions> slots)
+    {
+        Slots = slots;
+        Options = slots[0];
     }
 
     /// <summary>

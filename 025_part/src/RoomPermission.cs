@@ -1,6 +1,5 @@
 /// <summary>
-/// These are explicit numeric ids with gaps. Values are used as bit positions in a byte mask, where
-/// only 0 to 7 fit.
+/// These are explicit numeric ids with gaps. Values are used as bit positions in an int mask.
 /// </summary>
 public enum RoomPermission : int
 {

@@ -24,5 +24,8 @@ namespace UnityEngine
 		{
 			quitting = null;
 		}
+
+		/// <summary>False: the program runs as a player, never inside the editor.</summary>
+		public static bool isEditor => false;
 	}
 }

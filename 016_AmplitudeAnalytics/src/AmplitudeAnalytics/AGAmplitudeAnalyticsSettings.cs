@@ -11,14 +11,11 @@ namespace AmplitudeAnalytics
 		private bool forceEditorSettingsForDevelopers;
 
 		/// <summary>
-		/// Returns null, so callers must handle missing settings.
+		/// The editor settings in the editor or when forced; otherwise null, so callers must handle
+		/// missing settings.
 		/// </summary>
-		public AmplitudeAnalyticsClient.Settings ActiveSettings => null;
+		public AmplitudeAnalyticsClient.Settings ActiveSettings => Application.isEditor || ShouldForceEditorSettings ? editorSettings : null;
 
-		/// <summary>
-		/// Always false, so the forceEditorSettingsForDevelopers field has no effect through this
-		/// property.
-		/// </summary>
-		public bool ShouldForceEditorSettings => false;
+		public bool ShouldForceEditorSettings => forceEditorSettingsForDevelopers;
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace AmplitudeAnalytics
 {
@@ -24,17 +25,39 @@ namespace AmplitudeAnalytics
 
 		protected string UserId { get; private set; }
 
+		protected AmplitudeAnalyticsIdentifyMessage(string userId, string buildVersion)
+		{
+			UserId = userId;
+			this.buildVersion = buildVersion;
+			language = CultureInfo.CurrentCulture.Name;
+		}
+
 		public static IdentifyEventBuilder CreateIdentify(string userId, string buildVersion)
 		{
-			return null;
+			return new IdentifyEventBuilder { Message = new AmplitudeAnalyticsIdentifyMessage(userId, buildVersion) };
 		}
 
 		/// <summary>
-		/// Returns null here, so callers must not assume a property map.
+		/// The message as sent, keyed by AmplitudeConstants; keys the settings disable are left out.
 		/// </summary>
 		public Dictionary<string, object> BuildProperties()
 		{
-			return null;
+			Dictionary<string, object> properties = new Dictionary<string, object>();
+			properties[AmplitudeConstants.UserId] = UserId;
+			AddValue(properties, AmplitudeConstants.AppVersion, buildVersion);
+			AddValue(properties, AmplitudeConstants.Language, language);
+			deviceInfo?.AddToProperties(properties);
+			revenueData?.AddRevenueProperties(properties);
+			MergeProperties(AmplitudeConstants.UserProperties, userProperties, properties);
+			return TransformProperties(properties);
+		}
+
+		private static void AddValue(Dictionary<string, object> properties, string key, object value)
+		{
+			if (value != null && !"".Equals(value) && AmplitudeConstants.IsEnabled(key))
+			{
+				properties[key] = value;
+			}
 		}
 
 		/// <summary>
@@ -42,18 +65,35 @@ namespace AmplitudeAnalytics
 		/// </summary>
 		protected virtual Dictionary<string, object> TransformProperties(Dictionary<string, object> properties)
 		{
-			return null;
+			return properties;
 		}
 
 		/// <summary>
-		/// Takes source and target maps and a key, leaving how it merges to the body.
+		/// Copies the entries of source into the map that target holds under key (made when missing).
 		/// </summary>
 		protected void MergeProperties(string key, Dictionary<string, object> source, Dictionary<string, object> target)
 		{
+			if (source == null || source.Count == 0)
+			{
+				return;
+			}
+			if (!(target.TryGetValue(key, out object existing) && existing is Dictionary<string, object> merged))
+			{
+				merged = new Dictionary<string, object>();
+				target[key] = merged;
+			}
+			foreach (KeyValuePair<string, object> pair in source)
+			{
+				merged[pair.Key] = pair.Value;
+			}
 		}
 
 		protected void SetUserProperty(string key, string value, Dictionary<string, object> properties)
 		{
+			if (value != null && AmplitudeConstants.IsEnabled(key))
+			{
+				MergeProperties(AmplitudeConstants.UserProperties, new Dictionary<string, object> { { key, value } }, properties);
+			}
 		}
 
 		/// <summary>
@@ -61,10 +101,15 @@ namespace AmplitudeAnalytics
 		/// </summary>
 		public virtual void Validate()
 		{
+			if (userProperties != null && userProperties.Count > AmplitudeConstants.MaxPropertyCount)
+			{
+				throw new InvalidOperationException("More than " + AmplitudeConstants.MaxPropertyCount + " user properties.");
+			}
 		}
 
 		public virtual void Build()
 		{
+			Validate();
 		}
 
 		/// <summary>
@@ -91,6 +136,13 @@ namespace AmplitudeAnalytics
 
 			public void AddToProperties(Dictionary<string, object> properties)
 			{
+				AddValue(properties, AmplitudeConstants.Platform, platform);
+				AddValue(properties, AmplitudeConstants.OsName, osName);
+				AddValue(properties, AmplitudeConstants.OsVersion, osVersion);
+				AddValue(properties, AmplitudeConstants.DeviceBrand, deviceBrand);
+				AddValue(properties, AmplitudeConstants.DeviceManufacturer, deviceManufacturer);
+				AddValue(properties, AmplitudeConstants.DeviceModel, deviceModel);
+				AddValue(properties, AmplitudeConstants.DeviceType, deviceType);
 			}
 		}
 
@@ -112,6 +164,11 @@ namespace AmplitudeAnalytics
 
 			public void AddRevenueProperties(Dictionary<string, object> properties)
 			{
+				AddValue(properties, AmplitudeConstants.Price, price);
+				AddValue(properties, AmplitudeConstants.Quantity, quantity);
+				AddValue(properties, AmplitudeConstants.Revenue, revenue);
+				AddValue(properties, AmplitudeConstants.ProductId, productId);
+				AddValue(properties, AmplitudeConstants.RevenueType, revenueType);
 			}
 		}
 	}

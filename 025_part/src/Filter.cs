@@ -1,0 +1,6 @@
+/// <summary>
+/// A room connection's status. Nothing reads its members yet.
+/// </summary>
+public struct Filter
+{
+}

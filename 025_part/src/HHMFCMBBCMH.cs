@@ -1,0 +1,17 @@
+using System;
+
+/// <summary>
+/// The text of each kick mode (its name), both ways.
+/// </summary>
+internal static class HHMFCMBBCMH
+{
+    public static readonly LGNPNOJOALO<string, KickMode> NMJMANPMADI = new LGNPNOJOALO<string, KickMode>();
+
+    static HHMFCMBBCMH()
+    {
+        foreach (KickMode kickMode in Enum.GetValues<KickMode>())
+        {
+            NMJMANPMADI.Add(kickMode.ToString(), kickMode);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// A map both ways: FLAPFHKGAIN looks a key up, DBDGCDFDBME a value.
+/// </summary>
+public class LGNPNOJOALO<K, V>
+{
+    private readonly Dictionary<K, V> forward = new Dictionary<K, V>();
+
+    private readonly Dictionary<V, K> reverse = new Dictionary<V, K>();
+
+    public void Add(K key, V value)
+    {
+        forward.Add(key, value);
+        reverse.Add(value, key);
+    }
+
+    public bool FLAPFHKGAIN(K key, out V value) => forward.TryGetValue(key, out value);
+
+    public bool DBDGCDFDBME(V value, out K key) => reverse.TryGetValue(value, out key);
+}

@@ -1,0 +1,11 @@
+namespace BelriTro.NoEngine.Common.Runtime
+{
+    /// <summary>
+    /// What a verbose log line is about.
+    /// </summary>
+    public enum LogCategories
+    {
+        ROOM,
+        ROOM_NETWORKING
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Reflection;
+using RecNet;
+using RecNet.Permissions;
+using UJect.Hooking;
+
+/// <summary>
+/// The other half of PermissionCache: the shared instance, the locks, and codec registration.
+/// </summary>
+internal partial class PermissionCache
+{
+    public static readonly PermissionCache Instance = new PermissionCache();
+
+    /// <summary>
+    /// A permission outside the cache's catalog is locked.
+    /// </summary>
+    private bool IsLocked(RoomPermission permission)
+    {
+        return catalog.LookupValue(permission) == null;
+    }
+
+    /// <summary>
+    /// A permission with a registered codec is kept by the room.
+    /// </summary>
+    private bool IsRoomScoped(RoomPermission permission)
+    {
+        return codecs.ContainsKey(permission);
+    }
+
+    /// <summary>
+    /// Registers a codec for values of the hashed type, once per permission, and then runs the hook
+    /// that mirrors later changes.
+    /// </summary>
+    private void RegisterCodec(RoomPermission permission, object value, TypeHasher create, Action hook)
+    {
+        if (codecs.ContainsKey(permission))
+        {
+            return;
+        }
+        codecs[permission] = new SerializerCodec { Type = create };
+        hook();
+    }
+
+    /// <summary>
+    /// A PlayerEventHandler that writes the value, as its runtime type, to the local player's option.
+    /// </summary>
+    private Delegate CreateChangeHandler(RoomPermission permission, Type type, bool broadcast, object value)
+    {
+        MethodInfo write = typeof(IPlayer).GetMethod(nameof(IPlayer.WriteOption)).MakeGenericMethod(type);
+        return new PlayerEventHandler(entity =>
+        {
+            IPlayer local = RoomManager.Instance.FindPlayer(RoomManager.Instance.LocalRecord);
+            if (local != null)
+            {
+                write.Invoke(local, new object[] { permission, broadcast, value });
+            }
+        });
+    }
+}

@@ -1,0 +1,22 @@
+using UJect.Hooking;
+
+namespace RecNet.Permissions
+{
+    /// <summary>
+    /// Writes one permission's option for a record through the room manager, for values of the
+    /// type it was registered with.
+    /// </summary>
+    public class SerializerCodec
+    {
+        public TypeHasher Type;
+
+        public bool TrySetOption<T>(Record record, RoomPermission permission, bool broadcast, T value)
+        {
+            if (Type != null && !Type.Type.IsInstanceOfType(value))
+            {
+                return false;
+            }
+            return RoomManager.Instance.TrySetOption(record, permission, broadcast, value);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// One change of a room's networked state. Nothing reads its members yet.
+/// </summary>
+public struct StateUpdate
+{
+}
