@@ -12,8 +12,8 @@ public class InputValueBase : SliderOptions
 
     public override float CurrentValue
     {
-        get => 0f;
-        set { }
+        get => ValueGetter != null ? ValueGetter().Value : 0f;
+        set => base.CurrentValue = value;
     }
 
     public bool IsDialogOpen { get; }

@@ -53,5 +53,43 @@ namespace TMPro
 				onValueChanged.Invoke(m_Text);
 			}
 		}
+
+		public int characterLimit { get; set; }
+
+		public bool readOnly { get; set; }
+
+		public enum ContentType
+		{
+			Standard,
+			Autocorrected,
+			IntegerNumber,
+			DecimalNumber,
+			Alphanumeric,
+			Name,
+			EmailAddress,
+			Password,
+			Pin,
+			Custom
+		}
+
+		public enum InputType
+		{
+			Standard,
+			AutoCorrect,
+			Password
+		}
+
+		public enum CharacterValidation
+		{
+			None,
+			Digit,
+			Integer,
+			Decimal,
+			Alphanumeric,
+			Name,
+			Regex,
+			EmailAddress,
+			CustomValidator
+		}
 	}
 }

@@ -48,5 +48,15 @@ namespace UnityEngine
 		{
 			return Math.Abs(f);
 		}
+
+		public static float Lerp(float a, float b, float t)
+		{
+			return a + (b - a) * Clamp(t, 0f, 1f);
+		}
+
+		public static float InverseLerp(float a, float b, float value)
+		{
+			return a != b ? Clamp((value - a) / (b - a), 0f, 1f) : 0f;
+		}
 	}
 }

@@ -356,4 +356,55 @@ public class DynamicUIConfig : ScriptableObject
 	public Sprite IllustrationBelriTroPlus => _illustrationBelriTroPlus;
 
 	public Color DefaultButtonIconColor => _defaultButtonIconColor;
+
+	/// <summary>
+	/// The loaded config is the one Instance gives.
+	/// </summary>
+	private void OnEnable()
+	{
+		_instance = this;
+	}
+
+	/// <summary>
+	/// The prefab listed for an element's model type (or the nearest base type listed); the ProUX
+	/// prefab when proUX is set.
+	/// </summary>
+	public GameObject GetPrefab(Type modelType, bool proUX = false)
+	{
+		if (landscapePrefabsByType == null)
+		{
+			landscapePrefabsByType = BuildPrefabsByType(false);
+			proUXPrefabsByType = BuildPrefabsByType(true);
+		}
+		IReadOnlyDictionary<Type, GameObject> prefabs = proUX ? ProUXPrefabsByType : LandscapePrefabsByType;
+		for (Type type = modelType; type != null; type = type.BaseType)
+		{
+			Type key = type.IsGenericType ? type.GetGenericTypeDefinition() : type;
+			if (prefabs.TryGetValue(key, out GameObject prefab))
+			{
+				return prefab;
+			}
+		}
+		return null;
+	}
+
+	private Dictionary<Type, GameObject> BuildPrefabsByType(bool proUX)
+	{
+		return new Dictionary<Type, GameObject>
+		{
+			{ typeof(LANTARO.Data.DynamicUIModel), proUX ? DynamicProUXPanelVerticalPrefab : DynamicPanelVerticalPrefab },
+			{ typeof(LANTARO.Data.DynamicTextModel), proUX ? DynamicProUXTextPrefab : DynamicTextPrefab },
+			{ typeof(LANTARO.Data.DynamicTextInputFieldModel), proUX ? DynamicProUXTextInputFieldPrefab : DynamicTextInputFieldPrefab },
+			{ typeof(LANTARO.Data.DynamicTagInputFieldModel), proUX ? DynamicProUXTagInputFieldPrefab : DynamicTagInputFieldPrefab },
+			{ typeof(LANTARO.Data.DynamicInputFieldModel_MultiSelectConfig), proUX ? DynamicProUXInputFieldPrefab_MultiSelectConfig : DynamicInputFieldPrefab_MultiSelectConfig },
+			{ typeof(LANTARO.Data.DynamicSliderModel<>), proUX ? DynamicProUXSliderPrefab : DynamicSliderPrefab },
+			{ typeof(LANTARO.Data.DynamicSliderModel_MultiSelectConfig<>), proUX ? DynamicProUXSliderPrefab_MultiSelectConfig : DynamicSliderPrefab_MultiSelectConfig },
+			{ typeof(LANTARO.Data.DynamicIntInputFieldModel), proUX ? DynamicProUXIntInputFieldPrefab : DynamicIntInputFieldPrefab },
+			{ typeof(LANTARO.Data.DynamicCheckboxModel), proUX ? DynamicProUXCheckboxPrefab : DynamicCheckboxPrefab },
+			{ typeof(LANTARO.Models.Dynamic.DynamicCheckboxWithSpriteModel), proUX ? DynamicProUXCheckboxWithSpritePrefab : DynamicCheckboxWithSpritePrefab },
+			{ typeof(LANTARO.Data.DynamicVolumeDisplayModel), proUX ? DynamicProUXVolumeDisplayPrefab : DynamicVolumeDisplayPrefab },
+			{ typeof(LANTARO.Data.DynamicWalletDisplayModel), proUX ? DynamicProUXWalletDisplayPrefab : DynamicWalletDisplayPrefab },
+			{ typeof(LANTARO.Data.DynamicCustomColorPickerModel), proUX ? DynamicProUXCustomColorPickerPrefab : DynamicCustomColorPickerPrefab },
+		};
+	}
 }

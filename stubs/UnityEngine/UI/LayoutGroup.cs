@@ -5,5 +5,8 @@ namespace UnityEngine.UI
 {
 	public abstract class LayoutGroup : UIBehaviour
 	{
+		public RectOffset padding { get; set; } = new RectOffset();
+
+		public TextAnchor childAlignment { get; set; }
 	}
 }

@@ -16,6 +16,7 @@ namespace LANTARO.Data
         {
             protected override void Configure()
             {
+                label.text = Model?.Label;
             }
         }
     }

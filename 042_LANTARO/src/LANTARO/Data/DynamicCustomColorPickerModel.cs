@@ -39,11 +39,20 @@ public class DynamicCustomColorPickerModel : DynamicUIElementModel<ColorPickerRe
 
     public ShapeColorInfo SelectedColor
     {
-        get => null;
-        private set { }
+        get => Element?.SelectedColor;
+        private set
+        {
+            if (Element != null)
+            {
+                Element.SelectedColor = value;
+            }
+        }
     }
 
-    IColorRemapProvider RemapProvider => null;
+    /// <summary>
+    /// The remap of the shape settings beside this picker, if any.
+    /// </summary>
+    IColorRemapProvider RemapProvider => colorRemapProvider ??= GetComponent<IColorRemapProvider>();
 
     /// <summary>
     /// Set when the picked color differs from what will be applied.
@@ -55,27 +64,62 @@ public class DynamicCustomColorPickerModel : DynamicUIElementModel<ColorPickerRe
     /// </summary>
     public void DonePicking()
     {
+        Element?.Done?.Invoke();
     }
     #region UI Callbacks
 
+    /// <summary>
+    /// A point of the saturation and value plane, at the current hue.
+    /// </summary>
     public void PickColor(float rID, float gID)
     {
+        Element.SecondValue = rID;
+        Element.ThirdValue = gID;
+        ApplyColor(Color.HSVToRGB(Element.FirstValue, rID, gID));
     }
 
+    /// <summary>
+    /// A hue, at the current saturation and value.
+    /// </summary>
     public void PickColor(float hex)
     {
+        Element.FirstValue = hex;
+        ApplyColor(Color.HSVToRGB(hex, Element.SecondValue, Element.ThirdValue));
     }
 
     public void PickColor(Color color)
     {
+        Color.RGBToHSV(color, out Element.FirstValue, out Element.SecondValue, out Element.ThirdValue);
+        ApplyColor(color);
     }
 
+    /// <summary>
+    /// A new request starts from its selected colour, with no warning.
+    /// </summary>
     protected override void OnRefreshStarted()
     {
+        WarningMessage = null;
+        if (Element?.SelectedColor != null)
+        {
+            Color.RGBToHSV(Element.SelectedColor.baseColor, out Element.FirstValue, out Element.SecondValue, out Element.ThirdValue);
+        }
     }
 
+    /// <summary>
+    /// Remaps the colour into the primary remap's ranges, selects it and tells the request; the
+    /// warning is shown when the remap changed it.
+    /// </summary>
     void ApplyColor(Color newValue)
     {
+        Color applied = newValue;
+        if (RemapProvider?.PrimaryRemap is ColorRemap remap)
+        {
+            Color.RGBToHSV(newValue, out float hue, out float saturation, out float value);
+            applied = remap.RemapColor(hue, saturation, value);
+        }
+        SelectedColor = new ShapeColorInfo { baseColor = applied };
+        WarningMessage = applied.r != newValue.r || applied.g != newValue.g || applied.b != newValue.b ? DisclaimerText : null;
+        Element.ColorPicked?.Invoke(SelectedColor);
     }
     #endregion
 }

@@ -25,7 +25,7 @@ namespace LANTARO.Data
             protected override void Configure()
             {
                 Theme theme = CachedTheme;
-                Image image = Image;
+                Image image = this.image;
 
                 // Any other sprite type, a theme without UGC support or a null sprite leaves the
                 // image's current sprite untouched.

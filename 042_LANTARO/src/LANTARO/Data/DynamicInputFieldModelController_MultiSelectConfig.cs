@@ -15,6 +15,7 @@ namespace LANTARO.Data
         {
             protected override void Configure()
             {
+                label.text = Model?.Tag;
             }
         }
 
@@ -23,6 +24,7 @@ namespace LANTARO.Data
         {
             protected override void Configure()
             {
+                label.text = Model?.Mask;
             }
         }
 
@@ -31,6 +33,7 @@ namespace LANTARO.Data
         {
             protected override void Configure()
             {
+                label.text = Model?.Prefix;
             }
         }
 
@@ -49,16 +52,28 @@ namespace LANTARO.Data
             [NonSerialized]
             private uint lastRefreshVersion;
 
+            /// <summary>
+            /// Shows the model's text and placeholder when its version changed.
+            /// </summary>
             protected override void Configure()
             {
+                if (Model == null || Model.Version == lastRefreshVersion)
+                {
+                    return;
+                }
+                lastRefreshVersion = Model.Version;
+                SetText(Model.Text);
+                SetPlaceholder(Model.Placeholder);
             }
 
             protected override void SetText( string text )
             {
+                base.SetText(text);
             }
 
             protected override void SetPlaceholder( string placeholder )
             {
+                base.SetPlaceholder(placeholder);
             }
         }
 
@@ -70,6 +85,7 @@ namespace LANTARO.Data
         {
             protected override void Configure()
             {
+                SetHidden(string.IsNullOrEmpty(Model?.Prefix));
             }
         }
 
@@ -81,6 +97,7 @@ namespace LANTARO.Data
         {
             protected override void Configure()
             {
+                SetHidden(string.IsNullOrEmpty(Model?.Tag));
             }
         }
     }

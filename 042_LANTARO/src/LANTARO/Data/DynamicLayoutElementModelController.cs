@@ -22,8 +22,30 @@ public class DynamicLayoutElementModelController : InterfaceModelController<ICon
         [NonSerialized]
         private uint lastRefreshVersion;
 
+        /// <summary>
+        /// Copies the context's overrides when the model's version changed; an unset value leaves
+        /// the element's own.
+        /// </summary>
         protected override void Configure()
         {
+            if (Model == null || Model.Version == lastRefreshVersion)
+            {
+                return;
+            }
+            lastRefreshVersion = Model.Version;
+            OptionalSettings context = Model.Context;
+            if (context == null)
+            {
+                return;
+            }
+            layoutElement.ignoreLayout = context.IsHighlighted ?? layoutElement.ignoreLayout;
+            layoutElement.minWidth = context.Weight ?? layoutElement.minWidth;
+            layoutElement.minHeight = context.Ratio ?? layoutElement.minHeight;
+            layoutElement.preferredWidth = context.Speed ?? layoutElement.preferredWidth;
+            layoutElement.preferredHeight = context.Angle ?? layoutElement.preferredHeight;
+            layoutElement.flexibleWidth = context.Scale ?? layoutElement.flexibleWidth;
+            layoutElement.flexibleHeight = context.Delay ?? layoutElement.flexibleHeight;
+            layoutElement.layoutPriority = context.Tag ?? layoutElement.layoutPriority;
         }
     }
 }

@@ -25,8 +25,20 @@ public class DynamicPanelModelController : InterfaceModelController<ILayoutSetti
         [NonSerialized]
         private uint lastRefreshVersion;
 
+        /// <summary>
+        /// Applies padding, spacing and alignment when the model's version changed; an unset value
+        /// leaves the group's own.
+        /// </summary>
         protected override void Configure()
         {
+            if (Model == null || Model.Version == lastRefreshVersion)
+            {
+                return;
+            }
+            lastRefreshVersion = Model.Version;
+            layoutGroup.padding = Model.Padding ?? layoutGroup.padding;
+            layoutGroup.spacing = Model.OptionalSpacing ?? layoutGroup.spacing;
+            layoutGroup.childAlignment = Model.OptionalAlignment ?? layoutGroup.childAlignment;
         }
     }
     #endregion

@@ -35,9 +35,9 @@ namespace LANTARO.Data
 			
 			protected override void OnButtonClicked()
 			{
-				// Selection unchanged since the last refresh and toggle on: just resync the
-				// visuals instead of reselecting.
-				if (this.Model.Selection.Version == this.lastRefreshVersion && this.toggle.isOn)
+				// Selection unchanged since the last refresh and the selected radio clicked off:
+				// just resync the visuals, a radio is not deselected by its own click.
+				if (this.Model.Selection.Version == this.lastRefreshVersion && !this.toggle.isOn)
 				{
 					this.Configure();
 					return;

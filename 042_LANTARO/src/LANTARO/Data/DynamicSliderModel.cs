@@ -14,33 +14,33 @@ namespace LANTARO.Data
 
         private float inputValue;
 
-        public string Description { get; }
+        public string Description => Object?.Label;
 
-        public float MinimumValue { get; }
+        public float MinimumValue => Object?.MinValue ?? 0f;
 
-        public float MaximumValue { get; }
+        public float MaximumValue => Object?.MaxValue ?? 0f;
 
-        public bool IsSelectable { get; }
+        public bool IsSelectable => Object?.IsOn ?? false;
 
-        public float CurrentValue { get; }
+        public float CurrentValue => Object?.CurrentValue ?? 0f;
 
-        public float StepSize { get; }
+        public float StepSize => Object?.StepSize ?? 0f;
 
-        public string Tooltip { get; }
+        public string Tooltip => Object?.Tooltip;
 
-        public string Placeholder { get; }
+        public string Placeholder => Object?.Placeholder;
 
-        public string Text { get; }
+        public string Text => Object?.DefaultText;
 
-        public TMP_InputField.InputType InputMode { get; }
+        public TMP_InputField.InputType InputMode => Object?.InputMode ?? default;
 
-        public TMP_InputField.ContentType ContentMode { get; }
+        public TMP_InputField.ContentType ContentMode => IsWholeNumber ? TMP_InputField.ContentType.IntegerNumber : TMP_InputField.ContentType.DecimalNumber;
 
-        public int CharacterLimit { get; }
+        public int CharacterLimit => Object?.CharacterLimit ?? 0;
 
-        public bool IsReadOnly { get; }
+        public bool IsReadOnly => Object?.IsReadOnly ?? false;
 
-        public bool IsDisabled { get; }
+        public bool IsDisabled => !IsSelectable;
 
         bool IToggleable.IsOn
         {
@@ -53,13 +53,15 @@ namespace LANTARO.Data
 
         public virtual string Key { get; }
 
-        public CaretIndex? MinimumOverride { get; }
+        public string Title6 => Object?.Label;
 
-        public ItemState? MaximumOverride { get; }
+        public CaretIndex? MinimumOverride => Object?.MinimumOverride;
 
-        public bool IsWholeNumber { get; }
+        public ItemState? MaximumOverride => Object?.MaximumOverride;
 
-        public StepValue? StepOverride { get; }
+        public bool IsWholeNumber => Object?.IsWholeNumber ?? false;
+
+        public StepValue? StepOverride => Object?.StepOverride;
 
         private ActionHandle ActiveHandle
         {
@@ -68,7 +70,7 @@ namespace LANTARO.Data
 
         protected override BrowserSnapshot CreateDescriptor()
         {
-            ClearSignal signal = this.clearSignal;
+            ClearSignal signal = this.clearSignal ??= new ClearSignal(GetType(), transform);
             BrowserSnapshot snapshot = new BrowserSnapshot(signal._.DKKLGPLMJCB_Prefab, signal.LPDFDGOIGFP);
             DKKLGPLMJCB view = (DKKLGPLMJCB)snapshot.WCJJFDGPMCP;
             view.BGNOAFHEAAD = signal.FMOMNEICJFP;
@@ -85,9 +87,19 @@ namespace LANTARO.Data
             }
         }
 
+        /// <summary>
+        /// The slider reports its normalized position.
+        /// </summary>
         public void ChangeSliderValue(float value)
         {
             this.sliderValue = value;
+            this.Object.StepSize = value;
+            ForceRefresh();
+        }
+
+        private void GIKEJBGBAEA(float value)
+        {
+            ChangeSliderValue(value);
         }
 
         public void ChangeInputField(string value)
@@ -98,6 +110,8 @@ namespace LANTARO.Data
             if (float.TryParse(value, out parsed))
             {
                 this.inputValue = parsed;
+                this.Object.CurrentValue = parsed;
+                ForceRefresh();
             }
         }
 

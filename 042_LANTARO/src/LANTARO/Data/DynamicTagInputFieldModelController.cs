@@ -14,6 +14,20 @@ namespace LANTARO.Data
             /// </summary>
             [System.NonSerialized]
             private uint lastRefreshVersion;
+
+            /// <summary>
+            /// Shows the model's tags and placeholder when its version changed.
+            /// </summary>
+            protected override void Configure()
+            {
+                if (Model == null || Model.Version == lastRefreshVersion)
+                {
+                    return;
+                }
+                lastRefreshVersion = Model.Version;
+                SetText(Model.Object?.CurrentValue);
+                SetPlaceholder(Model.Placeholder);
+            }
         }
     }
 }

@@ -16,7 +16,9 @@ namespace LANTARO.Data
 		
 		public WrappingOption? Wrapping { get; set; }
 		
-		public FontAsset Context { get; set; }
+		public OptionalSettings Context { get; set; }
+		
+		public FontAsset Font { get; set; }
 		
 		public TextAlignmentOptions? Alignment { get; set; }
 	}

@@ -6,15 +6,15 @@ namespace LANTARO.Data
     {
         private ActionHandle handle;
 
-        public string Placeholder { get; }
-        public string ErrorMessage { get; }
+        public string Placeholder => Object?.Placeholder;
+        public string ErrorMessage => Object?.ErrorMessage;
         /// <summary>
         /// Null means no character limit is set for the field.
         /// </summary>
-        public int? CharacterLimit { get; }
-        public TMP_InputField.InputType ContentType { get; }
-        public string DefaultText { get; }
-        public bool IsReadOnly { get; }
+        public int? CharacterLimit => Object?.CharacterLimit;
+        public TMP_InputField.InputType ContentType => Object?.KeyboardMode ?? default;
+        public string DefaultText => Object?.DefaultText;
+        public bool IsReadOnly => Object?.IsReadOnly ?? false;
 
         /// <summary>
         /// The toggle state reports read-only, so a toggle reading this field as on means editing
@@ -22,13 +22,13 @@ namespace LANTARO.Data
         /// </summary>
         bool IToggleable.IsOn => IsReadOnly;
 
-        public CaretIndex SelectedOption { get; }
-        public CaretIndex DefaultOption { get; }
+        public CaretIndex SelectedOption => Object?.SelectedOption ?? default;
+        public CaretIndex DefaultOption => Object?.DefaultOption ?? default;
         /// <summary>
         /// Null when no key is selected.
         /// </summary>
-        public ItemState? SelectedKey { get; }
-        public bool IsRequired { get; }
+        public ItemState? SelectedKey => Object?.SelectedKey;
+        public bool IsRequired => Object?.IsRequired ?? false;
 
         private ActionHandle Handle => handle;
 
@@ -39,6 +39,11 @@ namespace LANTARO.Data
 
         public void Change( string value )
         {
+            if (Object != null)
+            {
+                Object.CurrentValue = value;
+                ForceRefresh();
+            }
         }
     }
 }

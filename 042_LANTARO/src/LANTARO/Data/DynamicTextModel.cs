@@ -44,14 +44,11 @@ namespace LANTARO.Data
 			}
 		}
 		
-		/// <summary>
-		/// Exposed as Font but backed by the data's Context field.
-		/// </summary>
 		public FontAsset Font
 		{
 			get
 			{
-				return this.Element.GetProperties<DynamicTextData>().Context;
+				return this.Element.GetProperties<DynamicTextData>().Font;
 			}
 		}
 		

@@ -3,7 +3,7 @@ namespace LANTARO.Data;
 public class DynamicVolumeDisplayModel : DynamicUIElementModel<VolumeDisplayData>, IContextProvider, IWeightedItemList, IViewComponent, IEntityState, IRevisioned
 {
     /// <summary>
-    /// Always returns null, so callers must handle a missing layout setting.
+    /// The data's layout overrides; null when there is no data or it sets none.
     /// </summary>
-    public OptionalSettings Layout => null;
+    public OptionalSettings Context => Element?.Context;
 }

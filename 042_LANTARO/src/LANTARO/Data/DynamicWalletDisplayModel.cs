@@ -8,9 +8,9 @@ namespace LANTARO.Data
     /// </summary>
     public class DynamicWalletDisplayModel : DynamicUIElementModel<WalletDisplayData>
     {
-        public string Label { get; }
-        public Action OnTap { get; }
-        public Sprite Icon { get; }
+        public string Label => Element?.Label;
+        public Action OnTap => Element?.OnTap;
+        public Sprite Icon => Element?.Icon;
     }
 
     public class WalletDisplayData : ElementBinding

@@ -24,12 +24,26 @@ public abstract class SliderControllerImpl<TTarget> : ControllerImplementation<T
     /// </summary>
     protected abstract void ApplyValue(float newValue);
 
+    /// <summary>
+    /// Listens to the slider's changes and to the pointer leaving it.
+    /// </summary>
     protected override void OnInitialize()
     {
+        slider.onValueChanged.AddListener(ApplyValue);
+        EventTrigger trigger = slider.GetComponent<EventTrigger>() ?? slider.gameObject.AddComponent<EventTrigger>();
+        pointerUpTrigger = CreatePointerUpTrigger();
+        trigger.triggers.Add(pointerUpTrigger);
     }
 
     protected override void OnDispose()
     {
+        slider.onValueChanged.RemoveListener(ApplyValue);
+        EventTrigger trigger = slider.GetComponent<EventTrigger>();
+        if (trigger != null)
+        {
+            trigger.triggers.Remove(pointerUpTrigger);
+        }
+        pointerUpTrigger = null;
     }
 
     /// <summary>
@@ -41,7 +55,9 @@ public abstract class SliderControllerImpl<TTarget> : ControllerImplementation<T
 
     private EventTrigger.Entry CreatePointerUpTrigger()
     {
-        return null;
+        EventTrigger.Entry entry = new EventTrigger.Entry { eventID = EventTriggerType.PointerUp };
+        entry.callback.AddListener(OnPointerUp);
+        return entry;
     }
     #endregion
 }

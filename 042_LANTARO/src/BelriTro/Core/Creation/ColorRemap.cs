@@ -25,9 +25,12 @@ namespace BelriTro.Core.Creation
             return 0f;
         }
 
+        /// <summary>
+        /// Maps a hue, saturation and value in [0, 1] into this remap's ranges.
+        /// </summary>
         public Color RemapColor(float hue, float saturation, float value)
         {
-            return default;
+            return Color.HSVToRGB(Mathf.Lerp(this.hue.x, this.hue.y, hue), Mathf.Lerp(this.saturation.x, this.saturation.y, saturation), Mathf.Lerp(this.value.x, this.value.y, value), hdr);
         }
     }
 }

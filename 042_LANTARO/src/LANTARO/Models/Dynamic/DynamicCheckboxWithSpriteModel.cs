@@ -8,6 +8,6 @@ namespace LANTARO.Models.Dynamic
     /// </summary>
     public class DynamicCheckboxWithSpriteModel : DynamicToggleModel<global::CheckboxSpriteData>
     {
-        public Sprite Icon { get; }
+        public Sprite Icon => Element?.Icon;
     }
 }

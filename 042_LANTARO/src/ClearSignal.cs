@@ -1,0 +1,26 @@
+using System;
+using LANTARO;
+using UnityEngine;
+
+/// <summary>
+/// Where a dynamic element's view is built: the prefab DynamicUIConfig lists for the element's
+/// model type, under the model's own transform.
+/// </summary>
+public class ClearSignal
+{
+	private readonly Type modelType;
+
+	public ClearSignal(Type modelType, Transform parent)
+	{
+		this.modelType = modelType;
+		LPDFDGOIGFP = parent;
+	}
+
+	public ClearSignal _ => this;
+
+	public GameObject DKKLGPLMJCB_Prefab => DynamicUIConfig.Instance != null ? DynamicUIConfig.Instance.GetPrefab(modelType) : null;
+
+	public Transform LPDFDGOIGFP { get; }
+
+	public Transform FMOMNEICJFP => LPDFDGOIGFP;
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// The view at the root of a dynamic element's prefab: it hands the element's model to every
+/// controller below it.
+/// </summary>
+public class DKKLGPLMJCB : MonoBehaviour
+{
+	/// <summary>
+	/// The transform the view was built under.
+	/// </summary>
+	public Transform BGNOAFHEAAD;
+
+	public DKKLGPLMJCB _ => this;
+
+	public void TKCIJNLKBDK(IViewComponent model)
+	{
+		foreach (IViewHandle controller in GetComponentsInChildren<IViewHandle>(true))
+		{
+			controller.Model = model;
+		}
+	}
+}
