@@ -1,6 +1,6 @@
 /// <summary>
-/// Base of the items a selectable element offers.
+/// The data of an element the user picks a value with (slider, dropdown, input field).
 /// </summary>
-public class SelectableItem
+public class SelectableItem : ElementBinding
 {
 }
