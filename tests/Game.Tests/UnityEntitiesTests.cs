@@ -1,6 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using Unity.Collections;
 using Unity.Entities;
+using Unity.Entities.LinkedEntityGroupExtensions;
+using Unity.Entities.Scene;
+using Unity.Jobs;
 using Xunit;
 
 public class UnityEntitiesTests
@@ -73,5 +78,160 @@ public class UnityEntitiesTests
 		}
 		sources.Dispose();
 		copies.Dispose();
+	}
+
+	private sealed class Label
+	{
+		public string Text;
+	}
+
+	private struct SameIndex : IEqualityComparer<LinkedEntityGroup>
+	{
+		public bool Equals(LinkedEntityGroup a, LinkedEntityGroup b) => a.Value.Index == b.Value.Index;
+
+		public int GetHashCode(LinkedEntityGroup link) => link.Value.Index;
+	}
+
+	[Fact]
+	public void AsyncContainersHandBackWhatTheirJobWrote()
+	{
+		using var world = new Unity.Entities.World("Async");
+		EntityManager manager = world.EntityManager;
+		foreach (int value in new[] { 4, 5 })
+		{
+			manager.SetComponentData(manager.CreateEntity(typeof(IntValueData)), IntValueData.FromInt(value));
+		}
+		NativeArrayAsync<Entity> entities = manager.CreateEntityQuery(typeof(IntValueData)).ToEntityArrayAsync();
+		var output = new NativeList<IntValueData>(Allocator.TempJob);
+		JobHandle handle = new CollectComponentsJob<IntValueData> { ComponentLookup = manager.GetComponentDataFromEntity<IntValueData>(true), Entities = entities.Array, Output = output }.Schedule(entities.Handle);
+		NativeListAsync<IntValueData> values = output.AsAsync(handle);
+		NativeArrayAsync<IntValueData> deferred = values.AsDeferredJobArrayAsync();
+		Span<JobHandle> handles = stackalloc JobHandle[] { entities.Handle, handle };
+		var map = new NativeMultiHashMapAsync<int, int>(new NativeMultiHashMap<int, int>(2, Allocator.TempJob), handle);
+
+		Assert.Equal(new[] { 4, 5 }, deferred.Reinterpret<int>().Complete());
+		Assert.Equal(2, values.Complete().Length);
+		Assert.Equal(handle, deferred.Handle);
+		Assert.Equal(handle, handles.Combine());
+		Assert.True(map.Complete().IsCreated);
+		map.Dispose();
+		new NativeResultAsync<Entity>(entities.Complete(), handle).Dispose();
+		values.Dispose(entities.Handle);
+	}
+
+	[Fact]
+	public void TypeSetsKeepTheirTypesSortedWithTheirKinds()
+	{
+		var set = new ComponentTypes32(typeof(LinkedEntityGroup), typeof(IntValueData), typeof(SceneTag), typeof(ParentEntityState), typeof(PropSubscena.EntityCopiedTag));
+		List<ComponentType> sorted = set.Types.ToList();
+		uint Bit(Type type) => 1u << sorted.IndexOf(type);
+
+		Assert.Equal(sorted.OrderBy(t => t.TypeIndex), sorted);
+		Assert.Equal(Bit(typeof(LinkedEntityGroup)), set.m_masks.m_BufferMask);
+		Assert.Equal(Bit(typeof(ParentEntityState)), set.m_masks.m_SystemStateComponentMask);
+		Assert.Equal(Bit(typeof(SceneTag)), set.m_masks.m_SharedComponentMask);
+		Assert.Equal(Bit(typeof(SceneTag)) | Bit(typeof(PropSubscena.EntityCopiedTag)), set.m_masks.m_ZeroSizedMask);
+		Assert.Equal("ComponentTypes( FloatValueDataIntValueData )", new ComponentTypes32(typeof(IntValueData), typeof(FloatValueData)).ToString());
+
+		ComponentTypeList list = new ComponentTypeList(typeof(IntValueData)).With<FloatValueData>() + new ComponentTypeList(typeof(ParentEntityData));
+		using var world = new Unity.Entities.World("Types");
+		Entity entity = world.EntityManager.CreateEntity(list.ComponentTypes.ToArray());
+		ComponentTypeList rest = list - new ComponentTypeList(typeof(IntValueData));
+
+		Assert.Equal(3, list.Length);
+		Assert.True(world.EntityManager.HasComponent<FloatValueData>(entity) && world.EntityManager.HasComponent<ParentEntityData>(entity));
+		Assert.Equal(new[] { typeof(FloatValueData), typeof(ParentEntityData) }, Enumerable.Range(0, rest.Length).Select(rest.GetType).OrderBy(t => t.Name));
+	}
+
+	[Fact]
+	public unsafe void EntityHelpersReadAndWriteTheStore()
+	{
+		using var world = new Unity.Entities.World("Helpers");
+		EntityManager manager = world.EntityManager;
+		Entity a = manager.CreateEntity(typeof(IntValueData)), b = manager.CreateEntity(typeof(IntValueData), typeof(FloatValueData));
+		Assert.False(manager.TryGetBufferRO(a, out DynamicBuffer<LinkedEntityGroup> _));
+		DynamicBuffer<LinkedEntityGroup> group = manager.GetBufferRW<LinkedEntityGroup>(a);
+		foreach (Entity e in new[] { a, b, a, b })
+		{
+			group.Add(new LinkedEntityGroup { Value = e });
+		}
+		DynamicBuffer<EntityBufferElement2> links = manager.GetBufferRW<EntityBufferElement2>(b);
+		links.Add(new EntityBufferElement2(a));
+		links.Add(new EntityBufferElement2(b));
+		Assert.True(links.RemoveSwapBack(new EntityBufferElement2(a)));
+		Assert.True(manager.GetBufferRO<LinkedEntityGroup>(a).Remove(new LinkedEntityGroup { Value = b }, new SameIndex()));
+		Assert.Equal(new[] { a, a, b }, manager.GetBufferRO<LinkedEntityGroup>(a).AsNativeArray().Select(l => l.Value));
+		Assert.Equal(0, links.IndexOf(new EntityBufferElement2(b)));
+
+		manager.AddSharedComponentData(b, new SceneTag { SceneEntity = a });
+		manager.AddAndSetComponentObject(b, new Label { Text = "b" });
+		Assert.True(manager.TryGetSharedComponentData(b, out SceneTag scene) && scene.SceneEntity == a);
+		Assert.True(manager.TryGetComponentObject(b, out Label label) && label.Text == "b");
+
+		EntityQueryDesc desc = new EntityQueryDesc().WithAll<IntValueData>().WithNone<FloatValueData>();
+		Assert.Equal(1, desc.ToEntityQuery(manager).CalculateEntityCount());
+		Assert.Equal(2, new EntityQueryDesc().WithAllRO<IntValueData>().ToEntityQuery(manager).CalculateEntityCount());
+
+		var archetypeA = new EntityArchetype { Archetype = manager.GetChunk(a).m_Chunk->Archetype };
+		var archetypeB = new EntityArchetype { Archetype = manager.GetChunk(manager.CreateEntity(typeof(IntValueData), typeof(LinkedEntityGroup), typeof(FloatValueData))).m_Chunk->Archetype };
+		var types = new List<ComponentType>();
+		foreach (ComponentType type in archetypeA.EnumerateComponentTypes())
+		{
+			types.Add(type);
+		}
+		Assert.Equal(new ComponentType[] { typeof(IntValueData), typeof(LinkedEntityGroup) }, types.OrderBy(t => t.TypeIndex));
+		var differences = new List<(Type, bool)>();
+		foreach ((ComponentType type, bool added) in archetypeA.GetComponentDifferences(archetypeB))
+		{
+			differences.Add((type.GetManagedType(), added));
+		}
+		Assert.Equal(new[] { (typeof(FloatValueData), true) }, differences);
+
+		var lookup = new ComponentDataFromEntity(TypeManager.GetTypeIndex<IntValueData>(), sizeof(int), manager.GetCheckedEntityDataAccess());
+		using var bytes = new NativeArray<int>(1, Allocator.Temp);
+		bytes.AsSpan()[0] = 9;
+		lookup[a] = bytes.Reinterpret<byte>();
+		Assert.Equal(9, manager.GetComponentData<IntValueData>(a).Value);
+		Assert.Equal(9, lookup[a].Reinterpret<int>()[0]);
+		Assert.False(lookup.HasComponent(manager.CreateEntity()));
+		var existence = new EntityExistenceLookupByEntity(manager.GetCheckedEntityDataAccess());
+		Assert.True(existence.Exists(a) && !existence.Exists(Entity.Null));
+
+		Memory<int> memory = MemoryUtils.Rent<int>(2);
+		memory.Span[1] = 3;
+		memory.Return();
+		Assert.Equal(new[] { 0, 0 }, memory.ToArray());
+	}
+
+	[Fact]
+	public void SceneAndLinkedGroupHelpersFindTheirEntities()
+	{
+		using var world = new Unity.Entities.World("Scenes");
+		EntityManager manager = world.EntityManager;
+		Entity sceneA = manager.CreateEntity(), sceneB = manager.CreateEntity();
+		Entity[] inA = new[] { manager.CreateEntity(typeof(IntValueData)), manager.CreateEntity(typeof(IntValueData)) };
+		Entity inB = manager.CreateEntity(typeof(IntValueData));
+		foreach (Entity entity in inA)
+		{
+			manager.AddSharedComponentData(entity, new SceneTag { SceneEntity = sceneA });
+		}
+		manager.AddSharedComponentData(inB, new SceneTag { SceneEntity = sceneB });
+		EntityQuery query = manager.CreateEntityQuery(typeof(IntValueData), typeof(SceneTag));
+
+		Assert.Equal(2, query.CalculateEntityCount(new SceneTag { SceneEntity = sceneA }));
+		using (NativeArrayAsync<Entity> found = query.ToEntityArrayAsync(new SceneTag { SceneEntity = sceneB }))
+		{
+			Assert.Equal(new[] { inB }, found.Complete());
+		}
+		Assert.Equal(3, query.CalculateEntityCount());
+
+		DynamicBuffer<LinkedEntityGroup> group = manager.AddBuffer<LinkedEntityGroup>(sceneA);
+		foreach (Entity entity in new[] { sceneA, inA[0], inA[1] })
+		{
+			group.Add(new LinkedEntityGroup { Value = entity });
+		}
+		Assert.Equal(inA, manager.GetChildEntitySubArray(sceneA));
+		Assert.Equal(inA, manager.GetBufferFromEntity<LinkedEntityGroup>(true).GetChildEntitySubArray(sceneA));
+		Assert.False(manager.TryGetChildEntitySubArrayRO(sceneB, out NativeArray<Entity> none) || none.IsCreated);
 	}
 }
