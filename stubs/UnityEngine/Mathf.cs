@@ -48,5 +48,11 @@ namespace UnityEngine
 		{
 			return Math.Abs(f);
 		}
+
+		/// <summary>Where value lies between a and b, as a fraction clamped to [0, 1]; 0 when a equals b.</summary>
+		public static float InverseLerp(float a, float b, float value)
+		{
+			return a != b ? Clamp((value - a) / (b - a), 0f, 1f) : 0f;
+		}
 	}
 }

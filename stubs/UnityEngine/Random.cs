@@ -18,5 +18,11 @@ namespace UnityEngine
 				return new Vector2((float)(radius * System.Math.Cos(angle)), (float)(radius * System.Math.Sin(angle)));
 			}
 		}
+
+		/// <summary>An int in [minInclusive, maxExclusive); minInclusive when the range is empty.</summary>
+		public static int Range(int minInclusive, int maxExclusive)
+		{
+			return maxExclusive > minInclusive ? source.Next(minInclusive, maxExclusive) : minInclusive;
+		}
 	}
 }

@@ -3,5 +3,10 @@ namespace UnityEngine
 {
 	public sealed class RectTransform : Transform
 	{
+		/// <summary>The lower left corner's offset from its anchor.</summary>
+		public Vector2 offsetMin { get; set; }
+
+		/// <summary>The upper right corner's offset from its anchor.</summary>
+		public Vector2 offsetMax { get; set; }
 	}
 }

@@ -95,5 +95,10 @@ namespace UnityEngine
 			Vector3 d = a - b;
 			return MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
 		}
+
+		/// <summary>z is 0.</summary>
+		public Vector3(float x, float y) : this(x, y, 0f)
+		{
+		}
 	}
 }

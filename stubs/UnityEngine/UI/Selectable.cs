@@ -27,5 +27,8 @@ namespace UnityEngine.UI
 		{
 			onDeselect.Invoke(eventData);
 		}
+
+		/// <summary>The tints of its states; nothing is drawn.</summary>
+		public ColorBlock colors { get; set; }
 	}
 }

@@ -29,12 +29,15 @@ namespace LANTARO.Theme
 		public override void Apply()
 		{
 			this.ApplyDepth();
-			// Every Apply call adds another handler; the lambda passes over the depth argument and
-			// reapplies in full.
-			this.CurrentPalette.GetDepthProfile().DepthChanged += delegate(int depthPaletteItem)
-			{
-				this.ApplyDepth();
-			};
+			// The handler is added once per profile; it passes over the depth argument and reapplies
+			// in full.
+			this.CurrentPalette.GetDepthProfile().DepthChanged -= this.OnDepthChanged;
+			this.CurrentPalette.GetDepthProfile().DepthChanged += this.OnDepthChanged;
+		}
+
+		private void OnDepthChanged(int depthPaletteItem)
+		{
+			this.ApplyDepth();
 		}
 
 		public ApproximationMaskDepthTheme()

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using BelriTro.Attributes;
@@ -20,30 +21,46 @@ namespace LANTARO.Theme
 	/// </summary>
 	public abstract class ButtonThemeBase : SelectableThemeBase
 	{
-		public Image Surface { get; }
+		public Image Surface => useSurfaceOverride ? surfaceOverride : surface;
 
-		public List<Graphic> Graphics { get; }
+		public List<Graphic> Graphics => useGraphicsOverride ? graphicsOverride : graphics;
 
-		public UIGradient Gradient { get; }
+		public UIGradient Gradient => useGradientOverride ? gradientOverride : gradient;
 
-		public TextMeshProUGUI Label { get; }
+		public TextMeshProUGUI Label => useTextMeshProUGUIOverride ? textMeshProUGUIOverride : textMeshProUGUI;
 
-		public SizeTier TextSize { get; set; }
+		public SizeTier TextSize { get => textSize; set => textSize = value; }
 
-		protected Transform ContentTransform { get; }
+		protected Transform ContentTransform => overrideAnimationTarget ? animationTargetOverride.transform : transform;
 
-		public Button ClickButton { get; }
+		public Button ClickButton => multiGraphicButton != null ? multiGraphicButton : TargetSelectable as Button;
 
 		private void OnEnable()
 		{
+			ThemeController.PaletteChanged += RefreshAppearance;
+			RefreshAppearance();
 		}
 
 		private void OnDisable()
 		{
+			ThemeController.PaletteChanged -= RefreshAppearance;
+			if (isPointerDown)
+			{
+				isPointerDown = false;
+				SetPressProgress(0f);
+			}
 		}
 
+		/// <summary>
+		/// Applies the button palette of the palette in force, if there is one.
+		/// </summary>
 		protected void RefreshAppearance()
 		{
+			Palette palette = GetPalette();
+			if (palette != null)
+			{
+				ApplyPalette(palette.ButtonPalette);
+			}
 		}
 
 		/// <summary>
@@ -51,23 +68,113 @@ namespace LANTARO.Theme
 		/// </summary>
 		protected void ApplyPalette(ButtonPalette palette, [Optional] ButtonThemeBase.ButtonAudioSet audioSet)
 		{
+			if (Surface != null)
+			{
+				Surface.color = palette.BackgroundColor;
+			}
+			if (!Graphics.IsNullOrEmpty())
+			{
+				foreach (Graphic graphic in Graphics)
+				{
+					graphic.color = palette.ForegroundColor;
+				}
+			}
+			if (Label != null)
+			{
+				Label.color = palette.ForegroundColor;
+			}
+			if (ClickButton != null)
+			{
+				ClickButton.colors = palette.BackgroundTints;
+			}
+			if (borderHideable != null)
+			{
+				borderHideable.SetVisible(palette.ShowBorder);
+			}
+			if (audioSet != null)
+			{
+				SetButtonAudioPalette(audioSet.ButtonAudioPalette);
+				SetClipPoolConfig(audioSet.AudioClipPool);
+				ThemeController.AudioHandler.Palette = audioSet.ButtonAudioPalette;
+			}
 		}
 
+		/// <summary>
+		/// The target's scale at a point of the press: the resting scale at 0, the pressed scale at
+		/// 1.
+		/// </summary>
 		private Vector3 GetAnimatedScale(float progress)
 		{
-			return default(Vector3);
+			return Vector3.LerpUnclamped(originalScale, Vector3.Scale(originalScale, pressedScale), progress);
 		}
 
 		public override void OnPointerDown(PointerEventData eventData)
 		{
+			base.OnPointerDown(eventData);
+			if (!isAnimationEnabled || isPointerDown)
+			{
+				return;
+			}
+			if (pressProgress == 0f)
+			{
+				originalScale = ContentTransform.localScale;
+			}
+			isPointerDown = true;
+			AnimatePress(1f);
 		}
 
 		public override void OnPointerUp(PointerEventData eventData)
 		{
+			base.OnPointerUp(eventData);
+			if (!isPointerDown)
+			{
+				return;
+			}
+			isPointerDown = false;
+			AnimatePress(0f);
 		}
 
 		public override void OnPointerClick(PointerEventData eventData)
 		{
+			base.OnPointerClick(eventData);
+		}
+
+		/// <summary>
+		/// Moves the press to the target over the palette's transition, at once without one.
+		/// </summary>
+		private void AnimatePress(float target)
+		{
+			if (pressRoutine != null)
+			{
+				StopCoroutine(pressRoutine);
+				pressRoutine = null;
+			}
+			Palette palette = GetPalette();
+			float duration = palette != null ? palette.GetTransition().Duration : 0f;
+			if (duration <= 0f)
+			{
+				SetPressProgress(target);
+				return;
+			}
+			pressRoutine = StartCoroutine(PressRoutine(target, duration));
+		}
+
+		private IEnumerator PressRoutine(float target, float duration)
+		{
+			float start = pressProgress;
+			for (float elapsed = 0f; elapsed < duration; elapsed += Time.deltaTime)
+			{
+				SetPressProgress(Mathf.LerpUnclamped(start, target, elapsed / duration));
+				yield return null;
+			}
+			SetPressProgress(target);
+			pressRoutine = null;
+		}
+
+		private void SetPressProgress(float progress)
+		{
+			pressProgress = progress;
+			ContentTransform.localScale = GetAnimatedScale(progress);
 		}
 
 		protected ButtonThemeBase()
@@ -162,6 +269,13 @@ namespace LANTARO.Theme
 		private Vector3 originalScale;
 
 		private InteractionState interactionState;
+
+		/// <summary>
+		/// How far the press has gone: 0 at rest, 1 fully pressed.
+		/// </summary>
+		private float pressProgress;
+
+		private Coroutine pressRoutine;
 
 		/// <summary>
 		/// Pairs an audio palette with a clip pool so both can be passed together as one optional

@@ -9,26 +9,26 @@ namespace LANTARO.Theme
 	/// </summary>
 	public class ContentLoadingAudioPaletteAsset : BaseAudioPaletteAsset
 	{
-		public float LoadingSFXStartDelay { get; }
+		public float LoadingSFXStartDelay => loadingSFXStartDelay;
 
-		public float LoadingSFXStopDelay { get; }
+		public float LoadingSFXStopDelay => loadingSFXStopDelay;
 
 		/// <summary>
 		/// Caps how long one loading sound may run, so a long load cannot loop it forever.
 		/// </summary>
-		public float MaxLoadingSFXLength { get; }
+		public float MaxLoadingSFXLength => maxLoadingSFXLength;
 
-		public float FadeInDuration { get; }
+		public float FadeInDuration => fadeInDuration;
 
-		public float FadeOutDuration { get; }
+		public float FadeOutDuration => fadeOutDuration;
 
 		/// <summary>
 		/// Returns false when no clips are available, in which case callers should play nothing.
 		/// </summary>
 		public bool TryGetAudioClips(out BelriTroAudioClip[] clips)
 		{
-			clips = null;
-			return default(bool);
+			clips = loadingSFXAudioClipPoolConfig?.audioClips;
+			return clips != null && clips.Length > 0;
 		}
 
 		public ContentLoadingAudioPaletteAsset()

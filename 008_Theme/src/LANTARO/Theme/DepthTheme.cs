@@ -13,10 +13,17 @@ public class DepthTheme : PaletteThemeReference
     [SerializeField]
     private float animationTime = 0.2f;
 
+    /// <summary>
+    /// The layer whose depth the profile gives; setting it applies the new depth.
+    /// </summary>
     public UiLayer DepthLevel
     {
-        get => default;
-        set { }
+        get => depth;
+        set
+        {
+            depth = value;
+            Apply();
+        }
     }
 
     private Vector3? centralPivotPosition;
@@ -28,17 +35,66 @@ public class DepthTheme : PaletteThemeReference
     private Vector2 yInOutOffsets;
     private readonly bool? sizeDeltaAlreadyAdjusted;
     private DepthTargetView _centralPivot;
+    private Coroutine enableAnimation;
+    private bool isAnimatingIn;
 
     private void OnEnable()
     {
+        if (animateOnEnable)
+        {
+            isAnimatingIn = true;
+            enableAnimation = StartCoroutine(AnimateIn());
+            return;
+        }
+        Apply();
     }
 
     private void OnDisable()
     {
+        if (enableAnimation != null)
+        {
+            StopCoroutine(enableAnimation);
+            enableAnimation = null;
+        }
+        isAnimatingIn = false;
     }
 
+    /// <summary>
+    /// Stands the element out towards the viewer (negative z) by its layer's depth in the
+    /// current palette's profile.
+    /// </summary>
     public override void Apply()
     {
+        if (isAnimatingIn || CurrentPalette == null)
+        {
+            return;
+        }
+        SetDepth(GetLayerDepth());
+    }
+
+    private float GetLayerDepth()
+    {
+        return CurrentPalette.GetDepthProfile().GetLayer(depth).Depth;
+    }
+
+    private void SetDepth(float value)
+    {
+        Vector3 position = transform.localPosition;
+        transform.localPosition = new Vector3(position.x, position.y, -value);
+    }
+
+    /// <summary>
+    /// Rises from no depth to the layer's depth over animationTime.
+    /// </summary>
+    private System.Collections.IEnumerator AnimateIn()
+    {
+        for (float elapsed = 0f; elapsed < animationTime && CurrentPalette != null; elapsed += Time.deltaTime)
+        {
+            SetDepth(GetLayerDepth() * elapsed / animationTime);
+            yield return null;
+        }
+        isAnimatingIn = false;
+        Apply();
     }
 }
 

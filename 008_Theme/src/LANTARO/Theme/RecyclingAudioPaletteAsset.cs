@@ -16,7 +16,7 @@ public class RecyclingAudioPaletteAsset : BaseAudioPaletteAsset
     [Tooltip("The timer to prevent the recycling sound from playing too quickly")]
     private float minimumTimeIntervalForRecycleSFX = 0.05f;
 
-    public float MinimumTimeIntervalForRecycleSFX => default;
+    public float MinimumTimeIntervalForRecycleSFX => minimumTimeIntervalForRecycleSFX;
 
     /// <summary>
     /// Clips are always written to the out parameter, even when the pool holds no array, so callers

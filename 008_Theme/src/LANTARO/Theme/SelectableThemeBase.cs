@@ -63,7 +63,7 @@ namespace LANTARO.Theme
 			{
 				// A palette left null on this component falls back to the shared button palette
 				// from the audio service.
-				return (!(this.audioPalette != null)) ? Service.Audio.ButtonAudioPalette : this.audioPalette;
+				return (!(this.buttonAudioPalette != null)) ? Service.Audio.ButtonAudioPalette : this.buttonAudioPalette;
 			}
 		}
 

@@ -10,20 +10,20 @@ namespace LANTARO.Theme
 	[Serializable]
 	public class SliderPalette
 	{
-		public Color SliderColor { get; }
+		public Color SliderColor => sliderColor;
 
-		public Color FillColor { get; }
+		public Color FillColor => fillColor;
 
-		public Color HandleColor { get; }
+		public Color HandleColor => handleColor;
 
-		public TextStylePalette TextPalette { get; }
+		public TextStylePalette TextPalette => textPalette;
 
-		public Color TextColor { get; }
+		public Color TextColor => textColor;
 
 		/// <summary>
 		/// The ColorBlock supplies tints for the normal, highlighted, pressed and disabled states.
 		/// </summary>
-		public ColorBlock ColorBlock { get; }
+		public ColorBlock ColorBlock => colorBlock;
 
 		[SerializeField]
 		private Color sliderColor;

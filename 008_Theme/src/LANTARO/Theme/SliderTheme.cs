@@ -18,16 +18,34 @@ namespace LANTARO.Theme
 		/// Changing the type selects a different palette, so Apply must run again to update the
 		/// images.
 		/// </summary>
-		public PopUpVariant SliderType { get; set; }
+		public PopUpVariant SliderType { get => sliderType; set => sliderType = value; }
 
-		public Image SliderImage { get; }
+		public Image SliderImage => sliderImage;
 
-		public Image FillImage { get; }
+		public Image FillImage => fillImage;
 
-		public Image HandleImage { get; }
+		public Image HandleImage => handleImage;
 
+		/// <summary>
+		/// Tints the track, fill and handle with the colours of the palette's slider palette for
+		/// the type, and gives the slider its state tints.
+		/// </summary>
 		public override void Apply()
 		{
+			base.Apply();
+			Palette palette = GetPalette();
+			if (palette == null)
+			{
+				return;
+			}
+			SliderPalette sliderPalette = palette.GetSliderPalette(sliderType);
+			SliderImage.color = sliderPalette.SliderColor;
+			FillImage.color = sliderPalette.FillColor;
+			HandleImage.color = sliderPalette.HandleColor;
+			if (slider != null)
+			{
+				slider.colors = sliderPalette.ColorBlock;
+			}
 		}
 
 		public SliderTheme()

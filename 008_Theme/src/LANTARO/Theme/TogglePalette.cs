@@ -9,9 +9,9 @@ namespace LANTARO.Theme
 	[Serializable]
 	public class TogglePalette
 	{
-		public ButtonPalette InactiveButtonPalette { get; }
+		public ButtonPalette InactiveButtonPalette => inactiveButtonPalette;
 
-		public ButtonPalette ActiveButtonPalette { get; }
+		public ButtonPalette ActiveButtonPalette => activeButtonPalette;
 
 		[SerializeField]
 		private ButtonPalette inactiveButtonPalette;

@@ -49,8 +49,8 @@ public partial class ToggleTheme : ButtonThemeBase
 	protected bool PlaySfx = true;
 
 	/// <summary>
-	/// Starts true, and while it stays true the styled branch of Apply neither switches palettes
-	/// nor plays state audio.
+	/// True while Awake makes the first toggle, so the styled branch of Apply neither switches
+	/// palettes nor plays state audio then.
 	/// </summary>
 	private bool skipPaletteApply = true;
 
@@ -100,6 +100,8 @@ public partial class ToggleTheme : ButtonThemeBase
 		base.Awake();
 		// isActive starts false, so this first toggle makes the button active.
 		Toggle();
+		skipPaletteApply = false;
+		RegisterDefault();
 	}
 
 	public void Toggle()

@@ -1,11 +1,9 @@
-using UnityEngine;
-
 namespace LANTARO.Theme
 {
 	/// <summary>
-	/// The theme of a button; the controllers hold it, nothing reads it yet.
+	/// The theme of a plain button: 008's <see cref="ButtonThemeBase"/> with no state of its own.
 	/// </summary>
-	public class ButtonTheme : MonoBehaviour
+	public class ButtonTheme : ButtonThemeBase
 	{
 	}
 }

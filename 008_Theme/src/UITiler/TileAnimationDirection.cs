@@ -1,0 +1,12 @@
+namespace UITiler
+{
+	/// <summary>
+	/// The way a tiled background scrolls; Unity stores the number.
+	/// </summary>
+	public enum TileAnimationDirection
+	{
+		Horizontal,
+		Vertical,
+		Diagonal
+	}
+}
