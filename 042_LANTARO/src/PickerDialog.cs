@@ -6,7 +6,6 @@ using LANTARO.Data;
 using TMPro;
 using UnityEngine.UI;
 using LANTARO.Theme;
-using ToggleTheme = ComponentStyle;
 
 public class PickerDialog : DialogData, INavigable, IItemListLayout, IDisposable
 {

@@ -11,5 +11,11 @@ namespace UnityEngine
 			Horizontal,
 			Vertical
 		}
+
+		/// <summary>The lower left corner's offset from its anchor.</summary>
+		public Vector2 offsetMin { get; set; }
+
+		/// <summary>The upper right corner's offset from its anchor.</summary>
+		public Vector2 offsetMax { get; set; }
 	}
 }

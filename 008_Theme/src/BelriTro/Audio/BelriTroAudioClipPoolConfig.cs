@@ -1,11 +1,13 @@
-using UnityEngine;
+using System;
 
 namespace BelriTro.Audio
 {
 	/// <summary>
-	/// An asset naming the pool of clips one sound cue picks from.
+	/// A pool of clips to pick one from each time a sound plays.
 	/// </summary>
-	public class BelriTroAudioClipPoolConfig : ScriptableObject
+	[Serializable]
+	public class BelriTroAudioClipPoolConfig
 	{
+		public BelriTroAudioClip[] audioClips;
 	}
 }
