@@ -9,6 +9,6 @@ public class BinaryHashing
 	/// </summary>
 	public static string HashBytesToString(byte[] data, byte[] key)
 	{
-		return default(string);
+		return ByteStringConverter.JoinBytesAsString(key, data);
 	}
 }

@@ -3,6 +3,6 @@ using System.Runtime.CompilerServices;
 using UnityEngine;
 using Il2CppDummyDll;
 
-public sealed partial class ComponentRegistry : PairBase, EntityBridgeBase, IColliderRegistry, IReferenceInitializer, IComponentBuffer, IDisposable
+public sealed partial class ComponentRegistry : EntityBridgeBase, PairBase, IColliderRegistry, IReferenceInitializer, IComponentBuffer, IDisposable
 {
 }

@@ -7,6 +7,6 @@ public class DefaultCommandBufferProvider : CommandBufferSystemBase
 	/// </summary>
 	protected override EntityCommandBufferSystem GetCommandBufferSystem()
 	{
-		return null;
+		return World.GetOrCreateSystem<EndSimulationEntityCommandBufferSystem>();
 	}
 }

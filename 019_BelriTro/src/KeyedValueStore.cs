@@ -13,6 +13,7 @@ internal sealed class KeyedValueStore : IslandBufferHandle, IColliderRegistry, I
 
 	public void InitReferences(ReferenceRegistry references)
 	{
+		componentLoader = references.GetService<ComponentLoader>();
 	}
 
 	/// <summary>

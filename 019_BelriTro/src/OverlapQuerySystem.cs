@@ -11,6 +11,7 @@ public sealed class OverlapQuerySystem : ISplinePointStore, IReferenceInitialize
 {
 	public void InitReferences(ReferenceRegistry registry)
 	{
+		colliderCache = registry.GetService<ColliderCache>();
 	}
 
 	/// <summary>
@@ -19,8 +20,12 @@ public sealed class OverlapQuerySystem : ISplinePointStore, IReferenceInitialize
 	/// </summary>
 	public bool TryFindEntitiesInBounds(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results)
 	{
-		results = default(NativeArray<Entity>);
-		return default(bool);
+		if (colliderCache == null)
+		{
+			results = default(NativeArray<Entity>);
+			return false;
+		}
+		return colliderCache.NJFGBJMCCLN(min, max, margin, allocator, out results);
 	}
 
 	/// <summary>
@@ -28,8 +33,7 @@ public sealed class OverlapQuerySystem : ISplinePointStore, IReferenceInitialize
 	/// </summary>
 	bool ISplinePointStore.NJFGBJMCCLN(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results)
 	{
-		results = default(NativeArray<Entity>);
-		return default(bool);
+		return TryFindEntitiesInBounds(min, max, margin, allocator, out results);
 	}
 
 	[FieldOffset(Offset = "0x10")]

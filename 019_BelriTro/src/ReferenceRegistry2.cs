@@ -19,15 +19,22 @@ public sealed class ReferenceRegistry2 : ComponentBase, IComponentAccessor<Compo
 
 	public void InitReferences(ReferenceRegistry references)
 	{
+		typeRegistry = references.GetService<TypeRegistry>();
+		componentLoader = references.GetService<ComponentLoader>();
+		Initialize();
 	}
 
 	public void Initialize()
 	{
+		IsReady = true;
 	}
 
+	/// <summary>
+	/// A component type's binding key is its type index.
+	/// </summary>
 	public BindingKey ResolveKey(BindingKey2 key)
 	{
-		return default(BindingKey);
+		return new BindingKey(Unity.Entities.TypeManager.GetTypeIndex(key.Type));
 	}
 
 	public void Register(BindingKey key, IBinaryCodec codec)
@@ -57,8 +64,6 @@ public sealed class ReferenceRegistry2 : ComponentBase, IComponentAccessor<Compo
 
 	public ComponentBase GetComponentBase()
 	{
-		// Returns a new, empty registry each time, not this instance, so no registered handlers
-		// are carried over.
-		return new ReferenceRegistry2();
+		return this;
 	}
 }

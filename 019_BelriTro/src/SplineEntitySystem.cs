@@ -5,6 +5,7 @@ using Unity.Collections.LowLevel.Unsafe;
 using Unity.Entities;
 using Unity.Jobs;
 using BelriTro.Components;
+using Unity.Mathematics;
 
 /// <summary>
 /// Not created automatically by the world; something must create and update this system explicitly.
@@ -14,10 +15,29 @@ public class SplineEntitySystem : GameSystemBase
 {
 	protected override void OnCreate()
 	{
+		pointQuery = GetEntityQuery(ComponentType.ReadOnly<SplinePointParentData>(), ComponentType.ReadOnly<SplinePointPositionData>());
+		parentQuery = GetEntityQuery(ComponentType.ReadOnly<SplinePointParentData>());
+		rootQuery = GetEntityQuery(ComponentType.ReadOnly<SplineMeshData>(), ComponentType.ReadOnly<LinkedEntityGroup>());
+		meshQuery = GetEntityQuery(ComponentType.ReadOnly<SplineMeshData>());
 	}
 
+	/// <summary>
+	/// Sorts the points into those of a spawned spline and orphans, then rebuilds the mesh data of
+	/// every spawned spline from its linked points.
+	/// </summary>
 	protected override void OnUpdate()
 	{
+		NativeArrayAsync<Entity> points = GetEntitiesAsync(pointQuery);
+		(NativeListAsync<Entity> linked, NativeListAsync<Entity> orphans) = SplitEntities(points);
+		CheckEntities(orphans.Complete());
+		CollectRoots(out NativeArray<Entity> roots);
+		ScheduleJobs(roots, roots.Length).Complete();
+		CompleteJobs();
+		LogCounts(points.Length, roots.Length, linked.Length);
+		roots.Dispose();
+		linked.Dispose();
+		orphans.Dispose();
+		points.Dispose();
 	}
 
 	/// <summary>
@@ -26,7 +46,7 @@ public class SplineEntitySystem : GameSystemBase
 	/// </summary>
 	private JobHandle ScheduleJobs(NativeArrayAsync<Entity> entities, int count, JobHandle dependency)
 	{
-		return default(JobHandle);
+		return ScheduleJobs(entities.Array, count, JobHandle.CombineDependencies(dependency, entities.Handle));
 	}
 
 	/// <summary>
@@ -35,49 +55,111 @@ public class SplineEntitySystem : GameSystemBase
 	/// </summary>
 	private JobHandle ScheduleJobs(NativeArray<Entity> entities, int count, JobHandle dependency = default(JobHandle))
 	{
-		return default(JobHandle);
+		return new ApplyScaleJob
+		{
+			Roots = entities,
+			LinkedGroups = GetBufferFromEntity<LinkedEntityGroup>(true),
+			PositionLookup = GetComponentDataFromEntity<SplinePointPositionData>(true),
+			ScaleLookup = GetComponentDataFromEntity<SplinePointScaleData>(true),
+			OutputLookup = GetComponentDataFromEntity<SplineMeshData>()
+		}.ScheduleParallel(count, 16, dependency);
 	}
 
 	private NativeArrayAsync<Entity> GetEntitiesAsync(EntityQuery query)
 	{
-		return default(NativeArrayAsync<Entity>);
+		return query.ToEntityArrayAsync(Allocator.TempJob);
 	}
 
+	/// <summary>
+	/// The points whose spline is spawned (has SplineMeshData), and the others.
+	/// </summary>
 	private ValueTuple<NativeListAsync<Entity>, NativeListAsync<Entity>> SplitEntities(NativeArrayAsync<Entity> entities)
 	{
-		return default(ValueTuple<NativeListAsync<Entity>, NativeListAsync<Entity>>);
+		var splines = new NativeHashSet<Entity>(entities.Length, Allocator.TempJob);
+		var linked = new NativeList<Entity>(entities.Length, Allocator.TempJob);
+		var orphans = new NativeList<Entity>(entities.Length, Allocator.TempJob);
+		JobHandle handle = new ParallelPointJob
+		{
+			Entities = entities.Array,
+			ParentLookup = GetComponentDataFromEntity<SplinePointParentData>(true),
+			PointLookup = GetComponentDataFromEntity<SplineMeshData>(true),
+			ResultSet = splines.AsParallelWriter(),
+			ListOutput = linked.AsParallelWriter(),
+			ScaleOutput = orphans.AsParallelWriter()
+		}.ScheduleParallel(entities.Length, 64, entities.Handle);
+		splines.Dispose();
+		return (linked.AsAsync(handle), orphans.AsAsync(handle));
 	}
 
 	private void CollectRoots(out NativeArray<Entity> entities)
 	{
-		entities = default(NativeArray<Entity>);
+		entities = rootQuery.ToEntityArray(Allocator.TempJob);
 	}
 
 	private void CheckEntities(NativeList<Entity> entities)
 	{
+		CheckEntities(entities.AsArray());
 	}
 
+	/// <summary>
+	/// Points whose spline is not spawned are logged.
+	/// </summary>
 	private void CheckEntities(NativeArray<Entity> entities)
 	{
+		if (entities.Length > 0)
+		{
+			UnityEngine.Debug.Log(Log.FormatPrefix(entities.Length + " spline points have no spawned spline"));
+		}
 	}
 
 	private void CompleteJobs()
 	{
+		pointQuery.CompleteDependency();
+		meshQuery.CompleteDependency();
 	}
 
+	/// <summary>
+	/// Logs the counts when they differ from the last ones logged.
+	/// </summary>
 	private static void LogCounts(int pointCount, int rootCount, int changedCount)
 	{
+		string counts = $"{pointCount} points, {rootCount} splines, {changedCount} linked points";
+		if (counts != lastCounts)
+		{
+			lastCounts = counts;
+			UnityEngine.Debug.Log(Log.FormatPrefix(counts));
+		}
 	}
+
+	private static string lastCounts = "0 points, 0 splines, 0 linked points";
 
 	/// <summary>
 	/// Static, so it sees only the passed points and lookups and no system state.
 	/// </summary>
 	private static SplineMeshData BuildMeshData(NativeArray<Entity> points, ComponentDataFromEntity<SplinePointPositionData> positionLookup, ComponentDataFromEntity<SplinePointScaleData> scaleLookup)
 	{
-		return default(SplineMeshData);
+		var data = new SplineMeshData { PointCount = points.Length };
+		for (int i = 0; i < points.Length; i++)
+		{
+			float3 position = positionLookup[points[i]].localPosition;
+			float3 half = (scaleLookup.HasComponent(points[i]) ? scaleLookup[points[i]].localScale : new float3(1f)) * 0.5f;
+			float3 min = position - half;
+			float3 max = position + half;
+			if (i == 0)
+			{
+				data.BoundsMin = min;
+				data.BoundsMax = max;
+				continue;
+			}
+			float3 step = position - positionLookup[points[i - 1]].localPosition;
+			data.Length += (float)Math.Sqrt(step.x * step.x + step.y * step.y + step.z * step.z);
+			data.BoundsMin = new float3(Math.Min(data.BoundsMin.x, min.x), Math.Min(data.BoundsMin.y, min.y), Math.Min(data.BoundsMin.z, min.z));
+			data.BoundsMax = new float3(Math.Max(data.BoundsMax.x, max.x), Math.Max(data.BoundsMax.y, max.y), Math.Max(data.BoundsMax.z, max.z));
+		}
+		return data;
 	}
 
-	private static readonly LogChannel Log;
+	private static readonly LogChannel Log = LogManager.GetOrAddTag(nameof(SplineEntitySystem));
 
 	private EntityQuery pointQuery;
 
@@ -96,6 +178,17 @@ public class SplineEntitySystem : GameSystemBase
 	{
 		public void Execute(int index)
 		{
+			Entity point = Entities[index];
+			Entity spline = ParentLookup[point].spline;
+			if (PointLookup.HasComponent(spline))
+			{
+				ResultSet.Add(spline);
+				ListOutput.AddNoResize(point);
+			}
+			else
+			{
+				ScaleOutput.AddNoResize(point);
+			}
 		}
 
 		[ReadOnly]
@@ -124,8 +217,24 @@ public class SplineEntitySystem : GameSystemBase
 	[BurstCompile]
 	private struct ApplyScaleJob : IJobFor
 	{
+		/// <summary>
+		/// Rebuilds one spline's mesh data from the points linked to it (its own entry skipped).
+		/// </summary>
 		public void Execute(int index)
 		{
+			Entity root = Roots[index];
+			DynamicBuffer<LinkedEntityGroup> group = LinkedGroups[root];
+			var points = new NativeList<Entity>(group.Length, Allocator.Temp);
+			for (int i = 0; i < group.Length; i++)
+			{
+				Entity point = group[i].Value;
+				if (point != root && PositionLookup.HasComponent(point))
+				{
+					points.Add(point);
+				}
+			}
+			OutputLookup[root] = BuildMeshData(points.AsArray(), PositionLookup, ScaleLookup);
+			points.Dispose();
 		}
 
 		/// <summary>

@@ -4,6 +4,6 @@ using Il2CppDummyDll;
 /// <summary>
 /// Holder of shared string constants.
 /// </summary>
-public static class StringSources
+public static partial class StringSources
 {
 }

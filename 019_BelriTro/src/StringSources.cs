@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-public static class StringSources
+public static partial class StringSources
 {
 	/// <summary>
 	/// Names run from transform up to, but not including, target, then reverse to root-first order,

@@ -297,6 +297,11 @@ public struct LogChannel : IEquatable<LogChannel>
 #pragma warning restore CS0612
      }
 
+     /// <summary>
+     /// Logs an error under this channel's prefix.
+     /// </summary>
+     public void Error(string message) { Debug.LogError(FormatPrefix(message)); }
+
     // Nested Types
 
     [Flags]

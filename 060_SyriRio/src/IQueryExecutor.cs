@@ -1,6 +1,6 @@
 using Unity.Entities;
 
-internal interface IQueryExecutor
+internal interface IEntityQueryExecutor
 {
   void RunQuery(EntityQuery query, IterationContext context);
 

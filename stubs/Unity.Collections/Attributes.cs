@@ -22,10 +22,20 @@ namespace Unity.Collections
 	public sealed class NotBurstCompatibleAttribute : Attribute
 	{
 	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class NativeDisableParallelForRestrictionAttribute : Attribute
+	{
+	}
 }
 
 namespace Unity.Collections.LowLevel.Unsafe
 {
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class NativeDisableContainerSafetyRestrictionAttribute : Attribute
+	{
+	}
+
 	[AttributeUsage(AttributeTargets.Struct)]
 	public sealed class NativeContainerAttribute : Attribute
 	{

@@ -50,5 +50,7 @@ namespace Unity.Collections
 		private ulong* words;
 
 		private int length;
+
+		public bool IsCreated => words != null;
 	}
 }

@@ -111,5 +111,26 @@ namespace Unity.Collections
 			Dispose();
 			return inputDeps;
 		}
+
+		/// <summary>Appends to the list from a job; the stand-in's jobs run one at a time.</summary>
+		public ParallelWriter AsParallelWriter()
+		{
+			return new ParallelWriter { m_List = this };
+		}
+
+		public struct ParallelWriter
+		{
+			internal NativeList<T> m_List;
+
+			public void AddNoResize(T value)
+			{
+				m_List.Add(value);
+			}
+		}
+
+		public void Clear()
+		{
+			m_ListData->Length = 0;
+		}
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for Unity.Entities.ArchetypeChunk: a handle on one chunk.
+// Stand-in for Unity.Entities.ArchetypeChunk: a handle on one chunk, and its columns as arrays.
+using Unity.Collections;
 using Unity.Collections.LowLevel.Unsafe;
 
 namespace Unity.Entities
@@ -28,6 +29,32 @@ namespace Unity.Entities
 		{
 			int column = m_Chunk->Archetype->IndexOf(chunkComponentType.m_TypeIndex);
 			return column >= 0 && ChangeVersionUtility.DidChange(m_Chunk->ChangeVersions[column], version);
+		}
+
+		/// <summary>The chunk's entities (its first column), not copied.</summary>
+		public NativeArray<Entity> GetNativeArray(EntityTypeHandle entityTypeHandle)
+		{
+			return NativeArrayUnsafeUtility.ConvertExistingDataToNativeArray<Entity>(m_Chunk->Buffer, Count, Allocator.None);
+		}
+
+		/// <summary>The chunk's column of T, not copied; empty when the chunk has no T.</summary>
+		public NativeArray<T> GetNativeArray<T>(ComponentTypeHandle<T> chunkComponentTypeHandle) where T : struct
+		{
+			int column = m_Chunk->Archetype->IndexOf(chunkComponentTypeHandle.m_TypeIndex);
+			if (column < 0)
+			{
+				return default;
+			}
+			if (!chunkComponentTypeHandle.m_IsReadOnly)
+			{
+				m_Chunk->ChangeVersions[column] = chunkComponentTypeHandle.m_GlobalSystemVersion;
+			}
+			return NativeArrayUnsafeUtility.ConvertExistingDataToNativeArray<T>(m_Chunk->GetColumn(column), Count, Allocator.None);
+		}
+
+		public ManagedComponentAccessor<T> GetManagedComponentAccessor<T>(ComponentTypeHandle<T> chunkComponentType, EntityManager manager) where T : class
+		{
+			return new ManagedComponentAccessor<T>(GetNativeArray(default(EntityTypeHandle)), manager);
 		}
 	}
 }

@@ -5,7 +5,7 @@ using System;
 namespace Unity.Entities
 {
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Assembly, Inherited = false)]
-	public sealed class DisableAutoCreationAttribute : Attribute
+	public class DisableAutoCreationAttribute : Attribute
 	{
 	}
 
@@ -18,6 +18,9 @@ namespace Unity.Entities
 		}
 
 		public Type GroupType { get; }
+
+		/// <summary>Asks to be updated last in the group (no behaviour: groups keep the order of creation).</summary>
+		public bool OrderLast { get; set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Struct)]

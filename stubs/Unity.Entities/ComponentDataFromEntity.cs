@@ -1,9 +1,10 @@
-// Stand-in for Unity.Entities.ComponentDataFromEntity<T>: an entity's component by entity.
+// Stand-in for Unity.Entities.ComponentDataFromEntity<T>: an entity's component by entity. The game
+// also reads managed components (Transform) and enums this way: a class is read from the managed store.
 using Unity.Collections.LowLevel.Unsafe;
 
 namespace Unity.Entities
 {
-	public unsafe struct ComponentDataFromEntity<T> where T : struct, IComponentData
+	public unsafe struct ComponentDataFromEntity<T>
 	{
 		private readonly EntityDataAccess* m_Access;
 		private readonly int m_TypeIndex;
@@ -22,6 +23,10 @@ namespace Unity.Entities
 		{
 			get
 			{
+				if (!typeof(T).IsValueType)
+				{
+					return new EntityManager(m_Access).GetComponentObject<T>(entity);
+				}
 				LookupCache cache = default;
 				return TypeManager.GetTypeInfo(m_TypeIndex).IsZeroSized ? default : UnsafeUtility.ReadArrayElement<T>(m_Access->EntityComponentStore->GetComponentDataWithTypeRO(entity, m_TypeIndex, ref cache), 0);
 			}
@@ -30,6 +35,11 @@ namespace Unity.Entities
 				if (m_IsReadOnly)
 				{
 					throw new System.InvalidOperationException($"The ComponentDataFromEntity<{typeof(T).Name}> is read-only.");
+				}
+				if (!typeof(T).IsValueType)
+				{
+					new EntityManager(m_Access).SetComponentObject(entity, ComponentType.ReadWrite<T>(), value);
+					return;
 				}
 				LookupCache cache = default;
 				EntityComponentStore* store = m_Access->EntityComponentStore;

@@ -20,11 +20,13 @@ namespace Unity.Entities
 		internal void Create(World world)
 		{
 			World = world;
+			OnCreateForCompiler();
 			OnCreate();
 		}
 
 		internal void Destroy()
 		{
+			StopRunning();
 			OnDestroy();
 			queries.ForEach(q => q.Dispose());
 			queries.Clear();
@@ -42,7 +44,13 @@ namespace Unity.Entities
 		{
 			if (!Enabled)
 			{
+				StopRunning();
 				return;
+			}
+			if (!running)
+			{
+				running = true;
+				OnStartRunning();
 			}
 			EntityComponentStore* store = EntityManager.m_EntityDataAccess->EntityComponentStore;
 			store->GlobalSystemVersion++;
@@ -72,6 +80,32 @@ namespace Unity.Entities
 		protected internal EntityQuery GetEntityQuery(params ComponentType[] componentTypes)
 		{
 			return GetEntityQueryInternal(new EntityQueryDesc { All = componentTypes });
+		}
+
+		private bool running;
+
+		/// <summary>Called before OnCreate (Unity's generated code puts its handles here).</summary>
+		protected internal virtual void OnCreateForCompiler()
+		{
+		}
+
+		/// <summary>Called before the first update, and again after the system was stopped.</summary>
+		protected virtual void OnStartRunning()
+		{
+		}
+
+		/// <summary>Called when a running system is disabled or destroyed.</summary>
+		protected virtual void OnStopRunning()
+		{
+		}
+
+		private void StopRunning()
+		{
+			if (running)
+			{
+				running = false;
+				OnStopRunning();
+			}
 		}
 	}
 }

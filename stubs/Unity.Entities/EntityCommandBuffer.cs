@@ -35,5 +35,10 @@ namespace Unity.Entities
 		{
 			m_Commands = null;
 		}
+
+		public void DestroyEntity(Entity e)
+		{
+			m_Commands.Add(manager => manager.DestroyEntity(e));
+		}
 	}
 }

@@ -520,5 +520,15 @@ namespace Unity.Entities
 		{
 			m_ExclusiveTransactions--;
 		}
+
+		/// <summary>Takes the entity out of its chunk and frees its index (its version goes up).</summary>
+		internal void DestroyEntity(Entity entity)
+		{
+			Chunk* chunk = GetChunk(entity, out int index);
+			RemoveFromChunk(chunk, index, true);
+			m_Versions[entity.Index]++;
+			m_EntityInChunk[entity.Index] = new EntityInChunk { IndexInChunk = m_NextFreeEntity };
+			m_NextFreeEntity = entity.Index;
+		}
 	}
 }

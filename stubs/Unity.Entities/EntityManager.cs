@@ -189,7 +189,7 @@ namespace Unity.Entities
 			};
 		}
 
-		public ComponentDataFromEntity<T> GetComponentDataFromEntity<T>(bool isReadOnly = false) where T : struct, IComponentData
+		public ComponentDataFromEntity<T> GetComponentDataFromEntity<T>(bool isReadOnly = false)
 		{
 			return new ComponentDataFromEntity<T>(GetCheckedEntityDataAccess(), isReadOnly);
 		}
@@ -197,6 +197,31 @@ namespace Unity.Entities
 		public BufferFromEntity<T> GetBufferFromEntity<T>(bool isReadOnly = false) where T : struct, IBufferElementData
 		{
 			return new BufferFromEntity<T>(GetCheckedEntityDataAccess());
+		}
+
+		public bool RemoveComponent(Entity entity, ComponentType componentType)
+		{
+			if (!HasComponent(entity, componentType))
+			{
+				return false;
+			}
+			ChangeTypes(entity, componentType.TypeIndex, false);
+			return true;
+		}
+
+		public bool RemoveComponent<T>(Entity entity) => RemoveComponent(entity, ComponentType.ReadWrite<T>());
+
+		/// <summary>Adds a managed component (a class such as a Transform) holding the given object.</summary>
+		public void AddComponentObject(Entity entity, object componentData)
+		{
+			var type = new ComponentType(componentData.GetType());
+			AddComponent(entity, type);
+			SetComponentObject(entity, type, componentData);
+		}
+
+		public void DestroyEntity(Entity entity)
+		{
+			Store->DestroyEntity(entity);
 		}
 	}
 }

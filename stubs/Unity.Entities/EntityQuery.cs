@@ -44,6 +44,37 @@ namespace Unity.Entities
 
 		public int CalculateEntityCount() => ForEachChunk(null);
 
+		/// <summary>The chunks that pass the filter.</summary>
+		public int CalculateChunkCount()
+		{
+			int chunks = 0;
+			ForEachChunk((chunk, first) => chunks++);
+			return chunks;
+		}
+
+		/// <summary>Every chunk of the matching archetypes, the filter ignored.</summary>
+		public int CalculateChunkCountWithoutFiltering()
+		{
+			int chunks = 0;
+			UnsafeMatchingArchetypePtrList matches = __impl->_QueryData->MatchingArchetypes;
+			for (int i = 0; i < matches.Length; i++)
+			{
+				chunks += matches.Ptr[i]->Archetype->ChunkCount;
+			}
+			return chunks;
+		}
+
+		/// <summary>Jobs run when scheduled, so nothing is left to complete.</summary>
+		public void CompleteDependency()
+		{
+		}
+
+		/// <summary>Calls back with each chunk that passes the filter (IJobEntityBatch runs so).</summary>
+		internal void ForEachArchetypeChunk(System.Action<ArchetypeChunk> action)
+		{
+			ForEachChunk((chunk, first) => action(new ArchetypeChunk(chunk, default)));
+		}
+
 		public bool IsEmpty => CalculateEntityCount() == 0;
 
 		public NativeArray<Entity> ToEntityArray(Allocator allocator)

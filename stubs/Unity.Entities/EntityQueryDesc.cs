@@ -9,7 +9,8 @@ namespace Unity.Entities
 		Default = 0,
 		IncludePrefab = 1,
 		IncludeDisabled = 2,
-		FilterWriteGroup = 4
+		FilterWriteGroup = 4,
+		IncludeDisabledEntities = 2
 	}
 
 	public class EntityQueryDesc

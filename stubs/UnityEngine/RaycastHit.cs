@@ -1,7 +1,10 @@
-// Stand-in for UnityEngine.RaycastHit: a type the game's signatures name; no physics queries run.
+// Stand-in for UnityEngine.RaycastHit: what a PhysicsScene ray query hit.
 namespace UnityEngine
 {
 	public struct RaycastHit
 	{
+		public Collider collider { get; internal set; }
+
+		public float distance { get; internal set; }
 	}
 }

@@ -95,5 +95,17 @@ namespace UnityEngine
 			Vector3 d = a - b;
 			return MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
 		}
+
+		public float this[int index] => index == 0 ? x : index == 1 ? y : index == 2 ? z : throw new IndexOutOfRangeException("Invalid Vector3 index!");
+
+		/// <summary>This vector with a length of 1 (zero when too short to scale).</summary>
+		public Vector3 normalized
+		{
+			get
+			{
+				float length = magnitude;
+				return length > 1e-5f ? this * (1f / length) : new Vector3(0f, 0f, 0f);
+			}
+		}
 	}
 }

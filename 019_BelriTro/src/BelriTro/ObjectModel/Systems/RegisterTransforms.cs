@@ -19,6 +19,8 @@ namespace BelriTro.ObjectModel.Systems
 
 		private EntityQuery removeOldTransforms;
 
+		private EntityQuery removeLostTransforms;
+
 		private EntityQuery clearTransforms;
 
 		private EntityQuery RegisterTransforms_LambdaJob_0_Query;
@@ -58,7 +60,7 @@ namespace BelriTro.ObjectModel.Systems
 			}
 			});
 			// These are entities that still have a slot index but have lost Transform or
-			// TransformTrackingTag.
+			// TransformTrackingTag (one query each: None matches only entities lacking all it lists).
 			removeOldTransforms = GetEntityQuery(new EntityQueryDesc[1]
 			{
 			new EntityQueryDesc
@@ -67,10 +69,23 @@ namespace BelriTro.ObjectModel.Systems
 				{
 					ComponentType.ReadOnly<PoseInput>()
 				},
-				None = new ComponentType[2]
+				None = new ComponentType[1]
 				{
-					ComponentType.ReadOnly<Transform>(),
 					ComponentType.ReadOnly<TransformTrackingTag>()
+				}
+			}
+			});
+			removeLostTransforms = GetEntityQuery(new EntityQueryDesc[1]
+			{
+			new EntityQueryDesc
+			{
+				All = new ComponentType[1]
+				{
+					ComponentType.ReadOnly<PoseInput>()
+				},
+				None = new ComponentType[1]
+				{
+					ComponentType.ReadOnly<Transform>()
 				}
 			}
 			});
@@ -117,6 +132,7 @@ namespace BelriTro.ObjectModel.Systems
 				// TransformTrackingTag are released before new entities take indices from
 				// accessList.Add.
 				RemoveTransforms(removeOldTransforms, accessList);
+				RemoveTransforms(removeLostTransforms, accessList);
 				AddTransforms(addNewTransforms, accessList);
 				DebugLogUninitializedTransformAccessArrayIndex();
 			}
@@ -177,6 +193,8 @@ namespace BelriTro.ObjectModel.Systems
 
 		private void AddNewTransforms(NativeArray<Entity> entities, TransformBatch accessList)
 		{
+			EntityManager.AddComponent(entities, ComponentType.ReadWrite<PoseInput>());
+			EntityManager.AddComponent(entities, ComponentType.ReadWrite<RegisteredTransformTag>());
 			ComponentDataFromEntity<PoseInput> transformAccess = GetComponentDataFromEntity<PoseInput>();
 			ComponentDataFromEntity<Transform> transformValue = GetComponentDataFromEntity<Transform>();
 			int length = entities.Length;
@@ -184,8 +202,8 @@ namespace BelriTro.ObjectModel.Systems
 			{
 				Entity entity = entities[i];
 				// The entity stores the index returned by Add, which RemoveOldTransforms later
-				// passes back to Remove. addNewTransforms excludes RegisteredTransformTag, so an
-				// entity that never gains that tag is matched again on later updates.
+				// passes back to Remove. The entity has just gained PoseInput and
+				// RegisteredTransformTag, so addNewTransforms does not match it again.
 				transformAccess[entity] = new PoseInput
 				{
 					Index = accessList.Add(transformValue[entity])
@@ -261,7 +279,7 @@ namespace BelriTro.ObjectModel.Systems
 			{
 				NativeArray<Entity> entities = chunk.GetNativeArray(__entityTypeHandle);
 				NativeArray<PoseInput> arrayIndices = chunk.GetNativeArray(__arrayIndexTypeHandle);
-				NativeArray<Transform> transforms = chunk.GetNativeArray(__transformTypeHandle);
+				ManagedComponentAccessor<Transform> transforms = chunk.GetManagedComponentAccessor(__transformTypeHandle, __this.EntityManager);
 				int count = chunk.Count;
 				for (int i = 0; i < count; i++)
 				{

@@ -1,0 +1,6 @@
+/// <summary>
+/// The access rules the spline spawn system is handed.
+/// </summary>
+public sealed class AccessRuleSet
+{
+}

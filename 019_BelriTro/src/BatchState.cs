@@ -1,0 +1,6 @@
+/// <summary>
+/// The object model's batch state service.
+/// </summary>
+public sealed class BatchState
+{
+}

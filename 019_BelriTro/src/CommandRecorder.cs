@@ -1,0 +1,6 @@
+/// <summary>
+/// The commands of one item change.
+/// </summary>
+public sealed class CommandRecorder
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The object model's component loading service (nothing loaded here).
+/// </summary>
+public sealed class ComponentLoader
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the object model's component event relays.
+/// </summary>
+public abstract class ComponentTypeCache
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A byte codec for one value type.
+/// </summary>
+public interface IBinaryCodec
+{
+	System.Type ValueType { get; }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Hands back the component the accessor stands for.
+/// </summary>
+public interface IComponentAccessor<T>
+{
+	T GetComponentBase();
+}

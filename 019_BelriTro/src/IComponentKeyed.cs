@@ -1,0 +1,6 @@
+/// <summary>
+/// A key type that ComponentMap accepts.
+/// </summary>
+public interface IComponentKeyed
+{
+}

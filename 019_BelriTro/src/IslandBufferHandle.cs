@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the object model's keyed stores.
+/// </summary>
+public abstract class IslandBufferHandle
+{
+}

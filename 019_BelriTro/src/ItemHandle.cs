@@ -1,0 +1,7 @@
+/// <summary>
+/// A stored item.
+/// </summary>
+public struct ItemHandle
+{
+	public int Index;
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The reader a codec writes from.
+/// </summary>
+public struct MessageReaderRef
+{
+}

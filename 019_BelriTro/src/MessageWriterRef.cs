@@ -1,0 +1,6 @@
+/// <summary>
+/// The writer a codec reads into.
+/// </summary>
+public struct MessageWriterRef
+{
+}

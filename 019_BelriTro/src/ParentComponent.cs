@@ -1,0 +1,9 @@
+using Unity.Entities;
+
+/// <summary>
+/// A cached parent link.
+/// </summary>
+public struct ParentComponent : IComponentData
+{
+	public Entity Parent;
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The replication state of an entity-key buffer.
+/// </summary>
+public struct ReplicationState
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// What an assembly index registers its assemblies with.
+/// </summary>
+public sealed class IndexBuildContext
+{
+}

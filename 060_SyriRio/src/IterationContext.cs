@@ -1,0 +1,6 @@
+/// <summary>
+/// What a query run hands to its handlers.
+/// </summary>
+public sealed class IterationContext
+{
+}
