@@ -21,26 +21,44 @@ internal sealed class EntityCacheHost : IReferenceInitializer, IDisposable
 
 	private ComponentCache<ParentComponent> parentCache;
 
-	public EntityBuffer<Entity> PendingEntities => null;
+	private readonly EntityBuffer<Entity> pendingEntities = new EntityBuffer<Entity>();
 
-	public ComponentHandleCache PoseHandle => null;
+	private Unity.Entities.World world;
 
-	public ComponentHandleCache ScaleHandle => null;
+	public EntityBuffer<Entity> PendingEntities => pendingEntities;
 
-	public ComponentHandleCache DeformableHandle => null;
+	public ComponentHandleCache PoseHandle => new ComponentHandleCache(EntityManager, ComponentType.ReadOnly<PoseComponent>());
 
-	public ComponentHandleCache ParentHandle => null;
+	public ComponentHandleCache ScaleHandle => new ComponentHandleCache(EntityManager, ComponentType.ReadOnly<ScaleComponent>());
 
-	public ComponentHandleCache UniformScaleHandle => null;
+	public ComponentHandleCache DeformableHandle => new ComponentHandleCache(EntityManager, ComponentType.ReadOnly<DeformableScaleComponent>());
 
-	private EntityManager EntityManager => default(EntityManager);
+	public ComponentHandleCache ParentHandle => new ComponentHandleCache(EntityManager, ComponentType.ReadOnly<ParentComponent>());
+
+	public ComponentHandleCache UniformScaleHandle => new ComponentHandleCache(EntityManager, ComponentType.ReadOnly<UniformScaleComponent>());
+
+	private EntityManager EntityManager => world.EntityManager;
 
 	public void InitReferences(ReferenceRegistry registry)
 	{
+		world = registry.GetService<Unity.Entities.World>();
+		entityMap = ComponentMap<LocalComponentKey, Entity>.Create();
+		poseCache = ComponentCache<PoseComponent>.Create();
+		scaleCache = ComponentCache<ScaleComponent>.Create();
+		uniformScaleCache = ComponentCache<UniformScaleComponent>.Create();
+		deformableScaleCache = ComponentCache<DeformableScaleComponent>.Create();
+		parentCache = ComponentCache<ParentComponent>.Create();
 	}
 
 	public void Dispose()
 	{
+		entityMap.Dispose();
+		poseCache.Dispose();
+		scaleCache.Dispose();
+		uniformScaleCache.Dispose();
+		deformableScaleCache.Dispose();
+		parentCache.Dispose();
+		pendingEntities.Clear();
 	}
 
 	/// <summary>
@@ -48,6 +66,7 @@ internal sealed class EntityCacheHost : IReferenceInitializer, IDisposable
 	/// </summary>
 	private void ClearDirty<T>(ref ComponentCache<T> cache, EntityCommandBufferSystem commandBufferSystem) where T : struct, IComponentData
 	{
+		cache.ClearDirty();
 	}
 
 	/// <summary>
@@ -55,5 +74,6 @@ internal sealed class EntityCacheHost : IReferenceInitializer, IDisposable
 	/// </summary>
 	private void ClearEvents<TC, TV>(ref ComponentMap<TC, TV> map) where TC : struct, IComponentKeyed
 	{
+		map.ClearEvents();
 	}
 }

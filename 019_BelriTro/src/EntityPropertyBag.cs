@@ -8,6 +8,11 @@ using Il2CppDummyDll;
 /// </summary>
 internal class EntityPropertyBag : ContainerPropertyBag<ParentLinkComponent>
 {
+	public EntityPropertyBag()
+	{
+		AddProperty(new EntityProperty());
+	}
+
 	/// <summary>
 	/// Single property mapping the container to a ComponentValue.
 	/// </summary>
@@ -17,7 +22,7 @@ internal class EntityPropertyBag : ContainerPropertyBag<ParentLinkComponent>
 		{
 			get
 			{
-				return default(string);
+				return "Parent";
 			}
 		}
 
@@ -25,15 +30,13 @@ internal class EntityPropertyBag : ContainerPropertyBag<ParentLinkComponent>
 		{
 			get
 			{
-				bool v;
-				v = default(bool);
-				return v;
+				return false;
 			}
 		}
 
 		public override ComponentValue GetValue(ref ParentLinkComponent container)
 		{
-			return default(ComponentValue);
+			return new ComponentValue(container.Parent);
 		}
 
 		/// <summary>
@@ -41,6 +44,7 @@ internal class EntityPropertyBag : ContainerPropertyBag<ParentLinkComponent>
 		/// </summary>
 		public override void SetValue(ref ParentLinkComponent container, ComponentValue value)
 		{
+			container.Parent = value.Value is Unity.Entities.Entity parent ? parent : Unity.Entities.Entity.Null;
 		}
 	}
 }

@@ -18,12 +18,15 @@ public readonly struct QueryDescription
 	/// </summary>
 	public static QueryDescription ForRequired<TReq, TTag>(object tag)
 	{
-		return default(QueryDescription);
+		return new QueryDescription(ComponentType.ReadOnly<TTag>(), null, ComponentType.ReadOnly<TReq>(), tag);
 	}
 
+	/// <summary>
+	/// TMissing goes in the any slot as an excluded type.
+	/// </summary>
 	public static QueryDescription ForMissing<TReq, TMissing, TTag>(object tag)
 	{
-		return default(QueryDescription);
+		return new QueryDescription(ComponentType.ReadOnly<TTag>(), new ComponentType(typeof(TMissing), ComponentType.AccessMode.Subtractive), ComponentType.ReadOnly<TReq>(), tag);
 	}
 
 	public readonly ComponentType? AllComponents;

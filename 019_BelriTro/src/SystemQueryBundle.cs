@@ -20,9 +20,17 @@ internal readonly struct SystemQueryBundle
 
 	private readonly ComponentTypes secondTypes;
 
+	/// <summary>
+	/// Tracks the system's slotted transforms (PoseInput) and its tracked ones (TransformTrackingTag).
+	/// </summary>
 	public SystemQueryBundle(GameSystemBase system)
 	{
-		this = default;
+		this.system = system;
+		firstTypes = new ComponentTypes(ComponentType.ReadOnly<PoseInput>());
+		secondTypes = new ComponentTypes(ComponentType.ReadOnly<TransformTrackingTag>());
+		firstQuery = system.EntityManager.CreateEntityQuery(firstTypes.GetComponentType(0));
+		secondQuery = system.EntityManager.CreateEntityQuery(secondTypes.GetComponentType(0));
+		trackedQueries = new[] { (firstQuery, firstTypes.GetComponentType(0)), (secondQuery, secondTypes.GetComponentType(0)) };
 	}
 
 	/// <summary>
@@ -30,9 +38,14 @@ internal readonly struct SystemQueryBundle
 	/// </summary>
 	public void ReleaseQueries()
 	{
+		foreach ((EntityQuery Query, ComponentType Type) tracked in trackedQueries ?? new (EntityQuery, ComponentType)[0])
+		{
+			tracked.Query.Dispose();
+		}
 	}
 
 	static SystemQueryBundle()
 	{
+		Marker = new ProfilerMarker(nameof(SystemQueryBundle));
 	}
 }

@@ -1,7 +1,13 @@
-// Stand-in for Unity.Profiling.ProfilerMarker: the type only; no profiler runs here.
+// Stand-in for Unity.Profiling.ProfilerMarker: a named marker; no profiler runs here.
 namespace Unity.Profiling
 {
 	public struct ProfilerMarker
 	{
+		public ProfilerMarker(string name)
+		{
+			Name = name;
+		}
+
+		public string Name { get; }
 	}
 }

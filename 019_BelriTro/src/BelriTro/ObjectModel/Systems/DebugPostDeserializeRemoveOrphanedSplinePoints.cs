@@ -20,8 +20,14 @@ namespace BelriTro.ObjectModel.Systems
 
 		private ComponentTypeHandle<SplinePointParentData> __BelriTro_Components_SplinePointParentData_RO_ComponentTypeHandle;
 
+		/// <summary>
+		/// Destroys, at the command buffer system's next update, each spline point whose spline has no
+		/// SplineShapeData.
+		/// </summary>
 		protected override void OnUpdate()
 		{
+			EntityCommandBuffer ecb = GetCommandBufferSystem().CreateCommandBuffer();
+			ScheduleLambdaJob(ecb, GetComponentDataFromEntity<SplineShapeData>(true), default(JobHandle)).Complete();
 		}
 
 		/// <summary>
@@ -35,7 +41,7 @@ namespace BelriTro.ObjectModel.Systems
 
 		private EntityCommandBufferSystem GetCommandBufferSystem()
 		{
-			return null;
+			return World.GetOrCreateSystem<EndSimulationEntityCommandBufferSystem>();
 		}
 
 		/// <summary>
@@ -43,11 +49,20 @@ namespace BelriTro.ObjectModel.Systems
 		/// </summary>
 		private JobHandle ScheduleLambdaJob(EntityCommandBuffer ecb, ComponentDataFromEntity<SplineShapeData> splineDataRO, JobHandle __inputDependency)
 		{
-			return default(JobHandle);
+			return new DebugPostDeserializeRemoveOrphanedSplinePoints_LambdaJob_0_Job
+			{
+				CommandBuffer = ecb,
+				splineDataRO = splineDataRO,
+				__entityTypeHandle = GetEntityTypeHandle(),
+				__pointTypeHandle = __BelriTro_Components_SplinePointParentData_RO_ComponentTypeHandle
+			}.Schedule(DebugPostDeserializeRemoveOrphanedSplinePoints_LambdaJob_0_Query, __inputDependency);
 		}
 
 		protected internal override void OnCreateForCompiler()
 		{
+			DebugPostDeserializeRemoveOrphanedSplinePoints_LambdaJob_0_Query = GetEntityQuery(ComponentType.ReadOnly<SplinePointParentData>());
+			query = DebugPostDeserializeRemoveOrphanedSplinePoints_LambdaJob_0_Query;
+			__BelriTro_Components_SplinePointParentData_RO_ComponentTypeHandle = GetComponentTypeHandle<SplinePointParentData>(true);
 		}
 
 		[NoAlias]
@@ -57,10 +72,21 @@ namespace BelriTro.ObjectModel.Systems
 			[MethodImpl(MethodImplOptions.AggressiveInlining)]
 			private void ProcessPoint(Entity entity, [NoAlias] in SplinePointParentData point)
 			{
+				if (!splineDataRO.HasComponent(point.spline))
+				{
+					TraceEntity(entity);
+					CommandBuffer.DestroyEntity(entity);
+				}
 			}
 
 			public void Execute(ArchetypeChunk chunk, int batchIndex)
 			{
+				NativeArray<Entity> entities = chunk.GetNativeArray(__entityTypeHandle);
+				NativeArray<SplinePointParentData> points = chunk.GetNativeArray(__pointTypeHandle);
+				for (int i = 0; i < chunk.Count; i++)
+				{
+					ProcessPoint(entities[i], points[i]);
+				}
 			}
 
 			/// <summary>
