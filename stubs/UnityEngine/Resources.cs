@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Resources: Load reads an asset from Resources/{path}.json beside the
-// program (its serialized fields, as JsonUtility reads them).
+// program (its serialized fields, as JsonUtility reads them), then sends it Awake and OnEnable.
 using System;
 using System.IO;
 
@@ -15,9 +15,13 @@ namespace UnityEngine
 			{
 				return null;
 			}
-			var asset = (T)(Object)ScriptableObject.CreateInstance(typeof(T));
+			// As the engine does, the asset gets Awake and OnEnable once its data is in.
+			var asset = (T)Activator.CreateInstance(typeof(T), true);
 			asset.name = Path.GetFileName(path);
 			JsonUtility.FromJsonOverwrite(File.ReadAllText(file), asset);
+			EngineHost.Register((ScriptableObject)(Object)asset);
+			EngineHost.Send(asset, "Awake");
+			EngineHost.Send(asset, "OnEnable");
 			return asset;
 		}
 	}

@@ -21,16 +21,29 @@ namespace LANTARO
         [SerializeField]
         private ExperimentConfig.StatsigExperimentData statsigExperimentData;
 
-        public static AdCarouselConfig Instance => null;
+        /// <summary>
+        /// The asset shipped as Resources/AdCarouselConfig, loaded when first asked for.
+        /// </summary>
+        public static AdCarouselConfig Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = Resources.Load<AdCarouselConfig>(nameof(AdCarouselConfig));
+                }
+                return _instance;
+            }
+        }
 
         /// <summary>
         /// Looks up the card prefab for the given variant name.
         /// </summary>
         public GameObject GetVariantPrefab(string variantName)
         {
-            return null;
+            return AdCarouselItemCardPrefabVariants.Find(m => m.PrefabVariantName == variantName)?.Prefab;
         }
 
-        public ExperimentConfig.StatsigExperimentData StatsigExperimentData => null;
+        public ExperimentConfig.StatsigExperimentData StatsigExperimentData => statsigExperimentData;
     }
 }

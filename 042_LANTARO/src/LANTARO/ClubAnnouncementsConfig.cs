@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TMPro;
 using UnityEngine;
 
@@ -12,18 +13,32 @@ namespace LANTARO
     public class ClubAnnouncementsConfig : ScriptableObject
     {
         private static LANTARO.ClubAnnouncementsConfig _instance;
-        public static LANTARO.ClubAnnouncementsConfig Instance { get; }
+        /// <summary>
+        /// The asset shipped as Resources/ClubAnnouncementsConfig, loaded when first asked for.
+        /// </summary>
+        public static ClubAnnouncementsConfig Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = Resources.Load<ClubAnnouncementsConfig>(nameof(ClubAnnouncementsConfig));
+                }
+                return _instance;
+            }
+        }
         [SerializeField]
         [Header("Sorting Configuration")]
         private List<ClubAnnouncementSortFriendlyNameMapping> ClubAnnouncementSortCriteriaMetadata;
 
         /// <summary>
-        /// Both outputs are set to null here, so callers get no lists until this body fills them.
+        /// The sort mappings ordered by enum value, and one dropdown option per mapping at the same
+        /// index.
         /// </summary>
         public void GetSortOptions(out List<ClubAnnouncementSortFriendlyNameMapping> sortMappings, out List<TMP_Dropdown.OptionData> dropdownOptions)
         {
-            sortMappings = null;
-            dropdownOptions = null;
+            sortMappings = ClubAnnouncementSortCriteriaMetadata.OrderBy(m => m.EnumValue).ToList();
+            dropdownOptions = sortMappings.Select(m => new TMP_Dropdown.OptionData(m.FriendlyName)).ToList();
         }
 
         /// <summary>

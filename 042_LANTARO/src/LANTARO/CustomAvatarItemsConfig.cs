@@ -14,18 +14,30 @@ namespace LANTARO
     {
         private static CustomAvatarItemsConfig _instance;
 
-        public static CustomAvatarItemsConfig Instance =>
-            null;
+        /// <summary>
+        /// The asset shipped as Resources/CustomAvatarItemsConfig, loaded when first asked for.
+        /// </summary>
+        public static CustomAvatarItemsConfig Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = Resources.Load<CustomAvatarItemsConfig>(nameof(CustomAvatarItemsConfig));
+                }
+                return _instance;
+            }
+        }
 
         [Header("Ugc Report Category Friendly Name Mappings")]
         [SerializeField] private List<UgcReportCategoryFriendlyNameMapping> ugcReportCategoryList;
         
-        public IReadOnlyList<UgcReportCategoryFriendlyNameMapping> UgcReportCategoryList => null;
+        public IReadOnlyList<UgcReportCategoryFriendlyNameMapping> UgcReportCategoryList => ugcReportCategoryList;
         
         [Header("Permission Friendly Name Mappings")]
         [SerializeField] private List<CustomAvatarItemPermissionFriendlyNameMapping> customAvatarItemPermissionList;
 
-        public IReadOnlyList<CustomAvatarItemPermissionFriendlyNameMapping> CustomAvatarItemPermissionList => null;
+        public IReadOnlyList<CustomAvatarItemPermissionFriendlyNameMapping> CustomAvatarItemPermissionList => customAvatarItemPermissionList;
 
         [Header("Sort Criteria Metadata")]
         [SerializeField] private List<CustomAvatarItemSortFriendlyNameMapping> CustomAvatarItemSearchOrderingMetadata;
@@ -84,16 +96,31 @@ namespace LANTARO
             sortCriteria = CustomAvatarItemSearchOrderingMetadata.OrderBy(sc => sc.EnumValue).ToList();
         }
         
+        /// <summary>
+        /// The text shown for a filter: its name.
+        /// </summary>
         public string GetFilterLabel(CustomAvatarItemFilter filter)
         {
-            return null;
+            return filter.ToString();
         }
 
+        /// <summary>
+        /// Fills filterStates with the filters listed for one group (ownership, featured status or
+        /// item type), each marked active when its bit is set in activeFilters.
+        /// </summary>
         public void CollectFilterMatches(
             ref List<(CustomAvatarItemFilter filter, bool isActive)> filterStates,
             CustomAvatarItemFilter filterGroup,
             CustomAvatarItemFilter activeFilters)
         {
+            List<CustomAvatarItemFilter> filters = filterGroup switch
+            {
+                CustomAvatarItemFilter.OwnershipFilters => CustomAvatarItemOwnershipFilterList,
+                CustomAvatarItemFilter.FeaturedStatusFilters => CustomAvatarItemFeaturedStatusFilterList,
+                CustomAvatarItemFilter.ItemTypeFilters => CustomAvatarItemClothingFilterList,
+                _ => new List<CustomAvatarItemFilter>()
+            };
+            BuildFilterDropdownData(filters, ref filterStates, activeFilters);
         }
 
         private void BuildFilterDropdownData(
@@ -103,19 +130,51 @@ namespace LANTARO
                 bool isActive)> filterStates,
             CustomAvatarItemFilter activeFilters)
         {
+            filterStates ??= new List<(CustomAvatarItemFilter filter, bool isActive)>();
+            filterStates.Clear();
+            foreach (CustomAvatarItemFilter filter in filters)
+            {
+                filterStates.Add((filter, (activeFilters & filter) != CustomAvatarItemFilter.None));
+            }
         }
 
+        /// <summary>
+        /// In the editor, logs each listed filter that lies outside its list's group.
+        /// </summary>
         private static void IsValidDropdownConfigInEditor()
         {
+            if (!Application.isEditor || Instance == null)
+            {
+                return;
+            }
+            (List<CustomAvatarItemFilter> filters, CustomAvatarItemFilter group)[] lists =
+            {
+                (Instance.CustomAvatarItemOwnershipFilterList, CustomAvatarItemFilter.OwnershipFilters),
+                (Instance.CustomAvatarItemFeaturedStatusFilterList, CustomAvatarItemFilter.FeaturedStatusFilters),
+                (Instance.CustomAvatarItemClothingFilterList, CustomAvatarItemFilter.ItemTypeFilters)
+            };
+            foreach ((List<CustomAvatarItemFilter> filters, CustomAvatarItemFilter group) in lists)
+            {
+                foreach (CustomAvatarItemFilter filter in filters)
+                {
+                    if ((filter & ~group) != CustomAvatarItemFilter.None)
+                    {
+                        Debug.LogError($"{filter} is not one of the {group}");
+                    }
+                }
+            }
         }
 
+        /// <summary>
+        /// The item card prefab listed under that variant name; null when none is.
+        /// </summary>
         public GameObject FindPrefabVariant(string variantName)
         {
-            return null;
+            return CustomAvatarItemCardPrefabVariants.Find(m => m.PrefabVariantName == variantName)?.Prefab;
         }
 
         public ExperimentConfig.StatsigExperimentData StatsigExperimentData =>
-            null;
+            statsigExperimentData;
 
         /// <summary>
         /// Flag values are distinct powers of two so several filters can be combined in one value,

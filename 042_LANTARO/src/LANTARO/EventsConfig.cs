@@ -41,10 +41,23 @@ namespace LANTARO
 		[SerializeField]
 		private List<BroadcastPermissionsModeFriendlyNameMapping> _requestBroadcastPermissionModes;
 
-		public static EventsConfig Instance => null;
+		/// <summary>
+		/// The asset shipped as Resources/EventsConfig, loaded when first asked for.
+		/// </summary>
+		public static EventsConfig Instance
+		{
+			get
+			{
+				if (_instance == null)
+				{
+					_instance = Resources.Load<EventsConfig>(nameof(EventsConfig));
+				}
+				return _instance;
+			}
+		}
 
-		public List<BroadcastPermissionsModeFriendlyNameMapping> BroadcastPermissionModes => null;
+		public List<BroadcastPermissionsModeFriendlyNameMapping> BroadcastPermissionModes => _broadcastPermissionModes;
 
-		public List<BroadcastPermissionsModeFriendlyNameMapping> RequestBroadcastPermissionModes => null;
+		public List<BroadcastPermissionsModeFriendlyNameMapping> RequestBroadcastPermissionModes => _requestBroadcastPermissionModes;
 	}
 }

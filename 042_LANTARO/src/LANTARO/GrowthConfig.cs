@@ -21,9 +21,19 @@ namespace LANTARO
 
         private TextureSource _platformManager;
 
+        /// <summary>
+        /// The asset shipped as Resources/GrowthConfig, loaded when first asked for.
+        /// </summary>
         public static GrowthConfig Instance
         {
-            get => _instance;
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = Resources.Load<GrowthConfig>(nameof(GrowthConfig));
+                }
+                return _instance;
+            }
         }
 
         public Sprite ContactsIcon
@@ -53,15 +63,14 @@ namespace LANTARO
 
         private TextureSource platformManager
         {
-            get => _platformManager;
+            get => _platformManager ??= new TextureSource();
         }
 
         private bool EnableSMSInvites => false;
 
         public bool CanInvitePlatformFriendsOrContacts
         {
-            // With EnableSMSInvites fixed at false the result depends only on platformManager, and
-            // a null platformManager throws here, unlike the null-tolerant checks below.
+            // With EnableSMSInvites fixed at false the result depends only on platformManager.
             get => EnableSMSInvites || platformManager.CKHKMNPLFMK;
         }
 

@@ -25,24 +25,40 @@ namespace LANTARO
 
 		private Dictionary<IdentityFlag, Sprite> identifyFlagImageDictionary;
 
+		/// <summary>
+		/// The asset shipped as Resources/IdentityFlagsConfig, loaded when first asked for.
+		/// </summary>
 		public static IdentityFlagsConfig Instance
 		{
 			get
 			{
-				return null;
+				if (_instance == null)
+				{
+					_instance = Resources.Load<IdentityFlagsConfig>(nameof(IdentityFlagsConfig));
+				}
+				return _instance;
 			}
 		}
 
+		/// <summary>
+		/// Builds the badge lookup from the serialized pairs.
+		/// </summary>
 		private void Awake()
 		{
+			identifyFlagImageDictionary = new Dictionary<IdentityFlag, Sprite>();
+			foreach (IdentityFlagImageMapping mapping in IdentityFlagImageMappings)
+			{
+				identifyFlagImageDictionary[mapping.IdentityFlagsEnum] = mapping.IdentityFlagSprite;
+			}
 		}
 
 		/// <summary>
-		/// Returns the sprite mapped to this badge in the dictionary.
+		/// Returns the sprite mapped to this badge in the dictionary; null when none is.
 		/// </summary>
 		public Sprite GetFlagSprite(IdentityFlag flag)
 		{
-			return null;
+			identifyFlagImageDictionary.TryGetValue(flag, out Sprite sprite);
+			return sprite;
 		}
 	}
 }

@@ -33,11 +33,18 @@ namespace LANTARO
         
         private static SavedOutfitsConfig _instance;
         
+        /// <summary>
+        /// The asset shipped as Resources/SavedOutfitsConfig, loaded when first asked for.
+        /// </summary>
         public static SavedOutfitsConfig Instance
         {
             get
             {
-                return null;
+                if (_instance == null)
+                {
+                    _instance = Resources.Load<SavedOutfitsConfig>(nameof(SavedOutfitsConfig));
+                }
+                return _instance;
             }
         }
 

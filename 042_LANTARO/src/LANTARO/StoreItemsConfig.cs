@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ExperimentConfig;
+using static ExperimentConfig;
 using UnityEngine;
 
 namespace LANTARO

@@ -20,9 +20,12 @@ namespace BelriTro.Core.Creation
 
         public Vector2 value;
 
+        /// <summary>
+        /// Maps a value in [0, 1] into the range oldValues spans; an HDR value may go past it.
+        /// </summary>
         public float RemapScalar(float deltaRemapped, Vector2 oldValues, bool isHDR)
         {
-            return 0f;
+            return isHDR ? Mathf.LerpUnclamped(oldValues.x, oldValues.y, deltaRemapped) : Mathf.Lerp(oldValues.x, oldValues.y, deltaRemapped);
         }
 
         /// <summary>

@@ -35,16 +35,31 @@ namespace BelriTro.Core.Creation
 
         private static IColorRemapProvider shapeSettings => null;
 
-        public Color Additive => default;
+        /// <summary>
+        /// The light this colour adds over its lit base: its emissive plus its specular colour.
+        /// </summary>
+        public Color Additive => new Color(emissiveColor.r + specularColor.r, emissiveColor.g + specularColor.g, emissiveColor.b + specularColor.b, emissiveColor.a);
 
+        /// <summary>
+        /// The id of the palette slot nearest the colour: a colour's id is its slot in the palette.
+        /// </summary>
         public static ColorId ResolveColorId(Color color, ColorPalette palette)
         {
-            return default;
+            return (ColorId)palette.IndexOfColor(color);
         }
 
+        /// <summary>
+        /// The entry of that id in the palette, with the colour of its slot; null when the palette
+        /// has no such slot.
+        /// </summary>
         public static ShapeColorInfo FindColorInfo(ColorId colorId, ColorPalette palette)
         {
-            return null;
+            int index = (int)colorId;
+            if (index < 0 || index >= palette.Count)
+            {
+                return null;
+            }
+            return new ShapeColorInfo { name = colorId.ToString(), ColorID = colorId, baseColor = palette.GetColorAt(index) };
         }
 
         /// <summary>
@@ -52,8 +67,11 @@ namespace BelriTro.Core.Creation
         /// </summary>
         public static bool TryGetColorInfo(Color color, out ShapeColorInfo colorInfo)
         {
-            colorInfo = null;
-            return false;
+            ColorPalette palette = ColorPalette.Default;
+            Color held = palette.ToPaletteColor(color);
+            bool found = Mathf.Approximately(held.r, color.r) && Mathf.Approximately(held.g, color.g) && Mathf.Approximately(held.b, color.b);
+            colorInfo = found ? FindColorInfo(ResolveColorId(color, palette), palette) : null;
+            return found && colorInfo != null;
         }
     }
 }

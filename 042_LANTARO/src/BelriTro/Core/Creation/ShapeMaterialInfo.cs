@@ -32,13 +32,32 @@ namespace BelriTro.Core.Creation
 
         public Material ShapeMaterial;
 
+        /// <summary>
+        /// Takes every setting of the given entry.
+        /// </summary>
         public void CopyFrom(ShapeMaterialInfo shapeMaterialInfo)
         {
+            DisplayName = shapeMaterialInfo.DisplayName;
+            ColorUsage = shapeMaterialInfo.ColorUsage;
+            DefaultColor = shapeMaterialInfo.DefaultColor;
+            UI_TextureSize = shapeMaterialInfo.UI_TextureSize;
+            uvOffsetStart = shapeMaterialInfo.uvOffsetStart;
+            DefaultTextureSize = shapeMaterialInfo.DefaultTextureSize;
+            OldTextureSize = shapeMaterialInfo.OldTextureSize;
+            MaterialId = shapeMaterialInfo.MaterialId;
+            ShapeMaterial = shapeMaterialInfo.ShapeMaterial;
         }
 
+        /// <summary>
+        /// True when the other entry has every setting of this one.
+        /// </summary>
         public bool Matches(ShapeMaterialInfo other)
         {
-            return false;
+            return other != null && DisplayName == other.DisplayName && ColorUsage == other.ColorUsage
+                && DefaultColor == other.DefaultColor && UI_TextureSize == other.UI_TextureSize
+                && uvOffsetStart == other.uvOffsetStart && DefaultTextureSize == other.DefaultTextureSize
+                && OldTextureSize == other.OldTextureSize && MaterialId.Equals(other.MaterialId)
+                && ShapeMaterial == other.ShapeMaterial;
         }
     }
 }

@@ -1,0 +1,15 @@
+/// <summary>
+/// The platform's growth features as GrowthConfig reads them (its platform manager): whether
+/// platform friends or contacts can be invited, the friend fest promo and its image, and the
+/// influencer program. A new one has every feature off.
+/// </summary>
+public class TextureSource
+{
+    public bool CKHKMNPLFMK;
+
+    public bool CHCMNFHEOOD;
+
+    public string CLELKNEAECK;
+
+    public bool FLIDPBGNCPI;
+}
