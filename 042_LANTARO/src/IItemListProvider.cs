@@ -10,4 +10,13 @@ public interface IItemListProvider : INavigationTarget, IModelHub, IViewComponen
 	List<IScreenLifecycle> AllItems { get; }
 
 	bool IsExpanded { get; }
+
+	/// <summary>
+	/// The models of the page's body and footer; a page without a footer has none.
+	/// </summary>
+	LANTARO.Data.DynamicUIModel DynamicUIBody { get; set; }
+
+	LANTARO.Data.DynamicUIModel DynamicUIFooter { get; set; }
+
+	NavigationModel NavigationModel { get; }
 }

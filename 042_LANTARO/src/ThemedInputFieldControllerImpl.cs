@@ -22,10 +22,15 @@ public abstract class ThemedInputFieldControllerImpl<T> : InputFieldControllerIm
 
     protected override void OnInitialize()
     {
+        defaultColorBlock ??= inputField.colors;
     }
 
+    /// <summary>
+    /// The field takes typing only where the editor allows it, with its own tints kept.
+    /// </summary>
     protected override void Configure()
     {
+        inputField.readOnly = !TypableEditorAllowed;
     }
     #endregion
 }

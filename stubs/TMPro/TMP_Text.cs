@@ -14,5 +14,8 @@ namespace TMPro
 			get => m_text;
 			set => m_text = value;
 		}
+
+		/// <summary>The font asset it is drawn with; nothing is drawn.</summary>
+		public TMP_FontAsset font { get; set; }
 	}
 }

@@ -31,7 +31,7 @@ namespace UnityEngine
 			EngineHost.Register(this);
 		}
 
-		public Transform transform { get; }
+		public Transform transform { get; private set; }
 
 		public GameObject gameObject => this;
 
@@ -120,6 +120,10 @@ namespace UnityEngine
 			}
 			var component = (Component)Activator.CreateInstance(componentType, true);
 			component.gameObject = this;
+			if (component is RectTransform rect && !(transform is RectTransform))
+			{
+				return ReplaceTransform(rect);
+			}
 			components.Add(component);
 			if (component is MonoBehaviour behaviour && activeInHierarchy)
 			{
@@ -226,5 +230,14 @@ namespace UnityEngine
 		}
 
 		public int layer { get; set; }
+
+		/// <summary>An added RectTransform takes the place of the plain Transform, as in the engine.</summary>
+		private RectTransform ReplaceTransform(RectTransform rect)
+		{
+			transform.HandOverTo(rect);
+			components[components.IndexOf(transform)] = rect;
+			transform = rect;
+			return rect;
+		}
 	}
 }

@@ -127,6 +127,13 @@ namespace UnityEngine
 		private static GameObject CloneHierarchy(GameObject source, Dictionary<Object, Object> map)
 		{
 			var copy = new GameObject(source.name);
+			if (source.transform is RectTransform rect)
+			{
+				RectTransform copyRect = copy.AddComponent<RectTransform>();
+				copyRect.sizeDelta = rect.sizeDelta;
+				copyRect.offsetMin = rect.offsetMin;
+				copyRect.offsetMax = rect.offsetMax;
+			}
 			copy.activeSelfValue = source.activeSelf;
 			copy.tag = source.tag;
 			map[source] = copy;

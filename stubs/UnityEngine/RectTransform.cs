@@ -17,5 +17,8 @@ namespace UnityEngine
 
 		/// <summary>The upper right corner's offset from its anchor.</summary>
 		public Vector2 offsetMax { get; set; }
+
+		/// <summary>The rect in its own space: its size, with the pivot in the middle.</summary>
+		public Rect rect => new Rect(-sizeDelta.x * 0.5f, -sizeDelta.y * 0.5f, sizeDelta.x, sizeDelta.y);
 	}
 }

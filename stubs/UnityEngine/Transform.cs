@@ -111,5 +111,40 @@ namespace UnityEngine
 			Vector3 local = localPosition + localRotation * Vector3.Scale(localScale, point);
 			return parentValue == null ? local : parentValue.TransformPoint(local);
 		}
+
+		/// <summary>The child at the path of names given ("a/b"), or null.</summary>
+		public Transform Find(string n)
+		{
+			Transform found = this;
+			foreach (string part in n.Split('/'))
+			{
+				found = found.children.Find(child => child.gameObject.name == part);
+				if (found == null)
+				{
+					return null;
+				}
+			}
+			return found;
+		}
+
+		/// <summary>Gives this transform's place in the hierarchy and its pose to the one replacing it.</summary>
+		internal void HandOverTo(Transform replacement)
+		{
+			replacement.parentValue = parentValue;
+			if (parentValue != null)
+			{
+				parentValue.children[parentValue.children.IndexOf(this)] = replacement;
+			}
+			foreach (Transform child in children)
+			{
+				child.parentValue = replacement;
+			}
+			replacement.children.AddRange(children);
+			children.Clear();
+			parentValue = null;
+			replacement.localPosition = localPosition;
+			replacement.localRotation = localRotation;
+			replacement.localScale = localScale;
+		}
 	}
 }

@@ -24,6 +24,18 @@ namespace LANTARO
 
             protected override void Configure()
             {
+                // A model not changed since the last refresh is not applied again.
+                if (Model == null || Model.Version == lastRefreshVersion)
+                {
+                    return;
+                }
+                lastRefreshVersion = Model.Version;
+                slider.interactable = !Model.IsDisabled;
+                slider.SetValueWithoutNotify(Model.StepSize);
+                if (sliderTheme != null)
+                {
+                    sliderTheme.Apply();
+                }
             }
 
             /// <summary>
@@ -31,6 +43,7 @@ namespace LANTARO
             /// </summary>
             protected override void ApplyValue(float value)
             {
+                Model?.ChangeSliderValue(value);
             }
         }
     }

@@ -405,6 +405,12 @@ public class DynamicUIConfig : ScriptableObject
 			{ typeof(LANTARO.Data.DynamicVolumeDisplayModel), proUX ? DynamicProUXVolumeDisplayPrefab : DynamicVolumeDisplayPrefab },
 			{ typeof(LANTARO.Data.DynamicWalletDisplayModel), proUX ? DynamicProUXWalletDisplayPrefab : DynamicWalletDisplayPrefab },
 			{ typeof(LANTARO.Data.DynamicCustomColorPickerModel), proUX ? DynamicProUXCustomColorPickerPrefab : DynamicCustomColorPickerPrefab },
+			{ typeof(LANTARO.Data.DynamicDropdownModel), proUX ? DynamicProUXDropdownPrefab : DynamicDropdownPrefab },
+			{ typeof(LANTARO.Data.DynamicFoldoutModel), proUX ? DynamicProUXFoldoutPrefab : DynamicFoldoutPrefab },
+			{ typeof(LANTARO.Data.DynamicIconModel), proUX ? DynamicProUXIconPrefab : DynamicIconPrefab },
+			{ typeof(LANTARO.Data.DynamicRadioButtonModel), proUX ? DynamicProUXRadioButtonPrefab : DynamicRadioButtonPrefab },
+			{ typeof(LANTARO.Data.DynamicRadioButtonGroupModel), proUX ? DynamicProUXRadioButtonGroupPrefab : DynamicRadioButtonGroupPrefab },
+			{ typeof(LANTARO.Data.DynamicRadioButtonSliderModel), proUX ? DynamicProUXRadioButtonSliderPrefab : DynamicRadioButtonSliderPrefab },
 		};
 	}
 }

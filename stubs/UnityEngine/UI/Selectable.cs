@@ -30,5 +30,8 @@ namespace UnityEngine.UI
 
 		/// <summary>The tints of its states; nothing is drawn.</summary>
 		public ColorBlock colors { get; set; }
+
+		/// <summary>How keys and pads move the selection from here; no input is read.</summary>
+		public Navigation navigation { get; set; }
 	}
 }

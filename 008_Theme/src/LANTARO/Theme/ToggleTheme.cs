@@ -160,4 +160,9 @@ public partial class ToggleTheme : ButtonThemeBase
 			item2.gameObject.SetActive(isActive);
 		}
 	}
+
+	/// <summary>
+	/// The font of the toggle's label, for rows built to look like it.
+	/// </summary>
+	public TMPro.TMP_FontAsset Font => Label != null ? Label.font : null;
 }

@@ -9,6 +9,13 @@ namespace LANTARO.Data
     public abstract class ImageControllerImpl<T> : ControllerImplementation<T> where T : class, IViewComponent
     {
         [SerializeField] protected Image image;
+
+        private BelriTro.LANTARO.Core.Runtime.Theme cachedTheme;
+
+        /// <summary>
+        /// The current UI theme, taken once it is loaded.
+        /// </summary>
+        protected BelriTro.LANTARO.Core.Runtime.Theme CachedTheme => cachedTheme != null ? cachedTheme : cachedTheme = BelriTro.LANTARO.Core.Runtime.Theme.Current;
     }
     /// <summary>
     /// Abstract class for Toggle UI Controllers.
@@ -16,5 +23,33 @@ namespace LANTARO.Data
     public abstract class ToggleControllerImpl<T> : ButtonControllerImpl<T> where T : class, IViewComponent
     {
         [SerializeField] protected LANTARO.Theme.ToggleTheme toggleTheme;
+
+        [SerializeField] protected Toggle toggle;
+
+        /// <summary>
+        /// A change of the toggle (a click) reaches OnButtonClicked, as a button's click does.
+        /// </summary>
+        protected override void OnInitialize()
+        {
+            base.OnInitialize();
+            if (toggle != null)
+            {
+                toggle.onValueChanged.AddListener(OnToggleChanged);
+            }
+        }
+
+        protected override void OnDispose()
+        {
+            base.OnDispose();
+            if (toggle != null)
+            {
+                toggle.onValueChanged.RemoveListener(OnToggleChanged);
+            }
+        }
+
+        private void OnToggleChanged(bool isOn)
+        {
+            OnButtonClicked();
+        }
     }
 }

@@ -82,7 +82,7 @@ namespace LANTARO.Data
                 currentOptions.Add(() =>
                 {
                     rectTransform.offsetMax = new Vector2(-(int)rectTransform.rect.height, 0);
-                    selectable.navigation = new Navigation {mode = Navigation.Mode.None};
+                    selectable.navigation = new UnityEngine.UI.Navigation {mode = UnityEngine.UI.Navigation.Mode.None};
                 });
                 textMeshProUGUI.font = ToggleTheme != null ? ToggleTheme.Font : null;
                 // A delegate item is invoked for its display text, while the stored value stays

@@ -24,7 +24,7 @@ namespace LANTARO.Data
 
             protected override void Configure()
             {
-                Theme theme = CachedTheme;
+                BelriTro.LANTARO.Core.Runtime.Theme theme = CachedTheme;
                 Image image = this.image;
 
                 // Any other sprite type, a theme without UGC support or a null sprite leaves the

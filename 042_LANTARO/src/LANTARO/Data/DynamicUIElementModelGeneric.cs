@@ -5,13 +5,32 @@ namespace LANTARO.Data
 {
     public class DynamicIconModel : DynamicUIElementModel<IconEntry>, ITextElement, IDynamicElement, IDialogHost, IChoiceGroup, ILayoutElement2
     {
-        public UnityEngine.Sprite Icon { get; }
-        public FontStyleOption? OptionalValue { get; }
+        public UnityEngine.Sprite Icon => Element?.Icon;
+        public FontStyleOption? OptionalValue => Element?.OptionalValue;
         public FontAsset Category { get; }
+
+        /// <summary>
+        /// Which theme sprite the icon shows, if any; set on the prefab.
+        /// </summary>
+        [SerializeField]
+        private SpriteType type;
+
+        public SpriteType Type => type;
 
         private GameObject GetPrefab()
         {
-            return null;
+            return DynamicUIConfig.Instance != null ? DynamicUIConfig.Instance.GetPrefab(GetType()) : null;
+        }
+
+        /// <summary>
+        /// The sprite an icon takes from the theme: its own (Default), or a UGC category's button
+        /// or header background.
+        /// </summary>
+        public enum SpriteType
+        {
+            Default,
+            UGCCategoryButton,
+            UGCCategoryHeader
         }
     }
     [Serializable]
@@ -32,12 +51,17 @@ namespace LANTARO.Data
 
         protected override void Configure()
         {
+            ApplyTabSelection();
         }
 
         #endregion
 
+        /// <summary>
+        /// Shows the element only while its tab is the model's current page.
+        /// </summary>
         public void ApplyTabSelection()
         {
+            SetVisible(Model != null && Equals(Model.CurrentPage, thisTab));
         }
     }
     public class CalloutDialogTarget : MonoBehaviour

@@ -16,7 +16,7 @@ namespace LANTARO.Data
     public class WalletDisplayData : ElementBinding
     {
         private string LabelText => null;
-        public string Label => null;
+        public string Label { get; set; }
 
         /// <summary>
         /// Settable so the action and icon can be assigned after the binding is created.

@@ -14,6 +14,7 @@ namespace LANTARO.Data
         {
             protected override void Configure()
             {
+                label.text = Model?.Label;
             }
         }
 
@@ -21,6 +22,8 @@ namespace LANTARO.Data
         private class HideIfSecondaryWalletButton : HideableControllerImpl<DynamicWalletDisplayModel> {
             protected override void Configure()
             {
+                // The add button shows only for a wallet with something to do on a tap.
+                SetVisible(Model?.OnTap != null);
             }
         }
 
@@ -33,10 +36,12 @@ namespace LANTARO.Data
         {
             protected override void OnButtonClicked()
             {
+                Model?.OnTap?.Invoke();
             }
 
             protected override void Configure()
             {
+                button.interactable = Model?.OnTap != null;
             }
         }
 
@@ -48,6 +53,7 @@ namespace LANTARO.Data
         {
             protected override void Configure()
             {
+                image.sprite = Model?.Icon;
             }
         }
     }

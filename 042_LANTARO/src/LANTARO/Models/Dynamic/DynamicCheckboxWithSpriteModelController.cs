@@ -13,6 +13,7 @@ namespace LANTARO.Models.Dynamic
         {
             protected override void Configure()
             {
+                label.text = Model?.Label;
             }
         }
 
@@ -24,6 +25,7 @@ namespace LANTARO.Models.Dynamic
         {
             protected override void Configure()
             {
+                image.sprite = Model?.Icon;
             }
         }
 
@@ -35,6 +37,7 @@ namespace LANTARO.Models.Dynamic
         {
             protected override void Configure()
             {
+                SetVisible(Model?.Icon != null);
             }
         }
     }
