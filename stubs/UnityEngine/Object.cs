@@ -166,6 +166,11 @@ namespace UnityEngine
 					{
 						field.SetValue(target, mapped);
 					}
+					else if (field.GetValue(target) is Events.UnityEventBase unityEvent)
+					{
+						// Runtime listeners are not copied: the copy's event starts empty.
+						field.SetValue(target, Activator.CreateInstance(unityEvent.GetType()));
+					}
 				}
 			}
 		}

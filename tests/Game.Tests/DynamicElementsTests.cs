@@ -19,12 +19,29 @@ public class DynamicElementsTests
 
 	private static string Ref(Object target) => "{\"instanceID\": " + target.GetInstanceID() + "}";
 
+	/// <summary>A controller of the type given, with one piece per pair of nested class and JSON fields.</summary>
+	private static T MakeController<T>(GameObject go, params (string Piece, string Data)[] pieces) where T : Component
+	{
+		T controller = go.AddComponent<T>();
+		string ids = "", refs = "";
+		for (int i = 0; i < pieces.Length; i++)
+		{
+			ids += (i > 0 ? ", " : "") + "{\"rid\": " + (i + 1) + "}";
+			refs += (i > 0 ? ", " : "") + "{\"rid\": " + (i + 1) + ", \"type\": {\"class\": \"" + typeof(T).Name + "/" + pieces[i].Piece
+				+ "\", \"ns\": \"" + typeof(T).Namespace + "\", \"asm\": \"Game\"}, \"data\": " + pieces[i].Data + "}";
+		}
+		JsonUtility.FromJsonOverwrite("{\"implementations\": [" + ids + "], \"references\": {\"version\": 2, \"RefIds\": [" + refs + "]}}", controller);
+		return controller;
+	}
+
 	[Fact]
-	public void SliderModelMapsItsStepAndTooltipToTheValue()
+	public void SliderModelMapsItsStepAndTooltipToTheValueAndItsControllerShowsIt()
 	{
 		EngineHost.Boot(typeof(Program).Assembly);
 		float value = 0f;
-		var model = new GameObject("Slider").AddComponent<DynamicSliderModel<SliderOptions>>();
+		var go = new GameObject("Slider");
+		Slider slider = go.AddComponent<Slider>();
+		var model = go.AddComponent<DynamicRadioButtonSliderModel>();
 		model.Element = new SliderOptions { MinValue = 10f, MaxValue = 20f, ValueGetter = () => value, OnValueChanged = v => value = v };
 
 		model.ChangeSliderValue(0.5f);
@@ -33,6 +50,14 @@ public class DynamicElementsTests
 		model.ChangeInputField("12");
 		Assert.Equal(12f, value);
 		Assert.Equal("12", model.Tooltip);
+
+		var controller = MakeController<LANTARO.DynamicRadioButtonSliderModelController>(go, "ConfigureRadioButtonSliderImpl", "{\"slider\": " + Ref(slider) + "}");
+		controller.Model = model;
+		Assert.Equal(0.2f, slider.value, 4);
+		model.ChangeInputField("15");
+		Assert.Equal(0.5f, slider.value, 4);
+		slider.value = 0.8f;
+		Assert.Equal(18f, value, 4);
 	}
 
 	[Fact]
@@ -97,5 +122,73 @@ public class DynamicElementsTests
 		Assert.Equal(0.5f, picked.baseColor.g, 4);
 		Assert.Equal(0.5f, picked.baseColor.b, 4);
 		Assert.Null(model.WarningMessage);
+	}
+
+	[Fact]
+	public void RadioButtonInAGroupIsSelectedByAClickAndTheOthersAreNot()
+	{
+		EngineHost.Boot(typeof(Program).Assembly);
+		int selected = 0;
+		var set = new GameObject("Set");
+		var toggles = new Toggle[3];
+		for (int i = 0; i < 3; i++)
+		{
+			int index = i;
+			var group = new GameObject("Choice" + i).AddComponent<DynamicRadioButtonGroupModel>();
+			group.transform.SetParent(set.transform);
+			group.Element = new SimplePanelModel { Label = "Option " + i, ValueGetter = () => selected == index, OnValueChanged = on => { if (on) selected = index; } };
+			var radio = new GameObject("Radio" + i);
+			toggles[i] = radio.AddComponent<Toggle>();
+			var label = new GameObject("Label").AddComponent<TextMeshProUGUI>();
+			var model = radio.AddComponent<DynamicRadioButtonModel>();
+			model.Group = group;
+			MakeController<DynamicRadioButtonModelController>(radio, ("ConfigureImpl", "{\"toggle\": " + Ref(toggles[i]) + "}"),
+				("SubscribeToGroupImpl", "{}"), ("LabelTextImpl", "{\"label\": " + Ref(label) + "}")).Model = model;
+			Assert.Equal("Option " + i, label.text);
+		}
+		Assert.True(toggles[0].isOn);
+
+		toggles[2].OnPointerClick(null);
+		Assert.Equal(2, selected);
+		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(toggles, t => t.isOn));
+
+		// A click on the selected radio does not turn it off.
+		toggles[2].OnPointerClick(null);
+		Assert.Equal(2, selected);
+		Assert.True(toggles[2].isOn);
+	}
+
+	[Fact]
+	public void DropdownBuildsARowPerItemAndSelectingOneSetsItsValue()
+	{
+		EngineHost.Boot(typeof(Program).Assembly);
+		var row = new GameObject("Row");
+		row.AddComponent<RectTransform>().sizeDelta = new Vector2(200f, 30f);
+		row.AddComponent<Toggle>();
+		var rowLabel = new GameObject("Label");
+		rowLabel.AddComponent<TextMeshProUGUI>();
+		rowLabel.transform.SetParent(row.transform);
+		var go = new GameObject("Dropdown");
+		RectTransform content = new GameObject("Content").AddComponent<RectTransform>();
+		RectTransform viewport = new GameObject("Viewport").AddComponent<RectTransform>();
+		var model = go.AddComponent<DynamicDropdownModel>();
+		JsonUtility.FromJsonOverwrite("{\"togglePrefab\": " + Ref(row) + ", \"content\": " + Ref(content) + ", \"viewport\": " + Ref(viewport) + "}", model);
+		object value = "a";
+		model.Element = new SelectableModel { Items = new object[] { "a", "b", "c" }, ValueProvider = () => value, ValueChanged = v => value = v };
+
+		model.Click();
+		Assert.Equal(3, content.childCount);
+		var rows = new GameObject[3];
+		for (int i = 0; i < 3; i++)
+		{
+			rows[i] = content.GetChild(i).gameObject;
+			Assert.Equal(new[] { "a", "b", "c" }[i], rows[i].transform.Find("Label").GetComponent<TextMeshProUGUI>().text);
+		}
+		EngineHost.Tick();
+		Assert.Equal(new Vector2(-30f, 0f), ((RectTransform)rows[0].transform).offsetMax);
+
+		rows[1].GetComponent<Toggle>().OnSelect(null);
+		Assert.Equal("b", value);
+		Assert.Equal("b", model.Object.CurrentValue);
 	}
 }
