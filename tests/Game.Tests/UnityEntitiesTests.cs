@@ -179,7 +179,7 @@ public class UnityEntitiesTests
 		{
 			types.Add(type);
 		}
-		Assert.Equal(new ComponentType[] { typeof(IntValueData), typeof(LinkedEntityGroup) }, types.OrderBy(t => t.TypeIndex));
+		Assert.Equal(new ComponentType[] { typeof(IntValueData), typeof(LinkedEntityGroup) }.OrderBy(t => t.TypeIndex), types.OrderBy(t => t.TypeIndex));
 		var differences = new List<(Type, bool)>();
 		foreach ((ComponentType type, bool added) in archetypeA.GetComponentDifferences(archetypeB))
 		{
