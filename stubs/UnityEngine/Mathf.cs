@@ -73,5 +73,26 @@ namespace UnityEngine
 		{
 			return a != b ? Clamp((value - a) / (b - a), 0f, 1f) : 0f;
 		}
+
+		public static int Max(int a, int b)
+		{
+			return a > b ? a : b;
+		}
+
+		public static int CeilToInt(float f)
+		{
+			return (int)Math.Ceiling(f);
+		}
+
+		/// <summary>Rounds to the nearest integer, halves to the even one, as the engine does.</summary>
+		public static int RoundToInt(float f)
+		{
+			return (int)Math.Round(f);
+		}
+
+		public static float Round(float f)
+		{
+			return (float)Math.Round(f);
+		}
 	}
 }

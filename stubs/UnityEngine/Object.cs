@@ -133,6 +133,18 @@ namespace UnityEngine
 			map[source.transform] = copy.transform;
 			foreach (Component component in source.components)
 			{
+				if (component is RectTransform rect)
+				{
+					RectTransform rectCopy = copy.AddComponent<RectTransform>();
+					rectCopy.sizeDelta = rect.sizeDelta;
+					rectCopy.offsetMin = rect.offsetMin;
+					rectCopy.offsetMax = rect.offsetMax;
+					rectCopy.localPosition = rect.localPosition;
+					rectCopy.localRotation = rect.localRotation;
+					rectCopy.localScale = rect.localScale;
+					map[component] = rectCopy;
+					continue;
+				}
 				if (component is Transform)
 				{
 					continue;
@@ -171,5 +183,8 @@ namespace UnityEngine
 			copy.isDestroyed = false;
 			return copy;
 		}
+
+		/// <summary>How the object is kept out of saving and the inspector; the stand-in saves nothing.</summary>
+		public HideFlags hideFlags { get; set; }
 	}
 }

@@ -17,5 +17,19 @@ namespace UnityEngine
 
 		/// <summary>The upper right corner's offset from its anchor.</summary>
 		public Vector2 offsetMax { get; set; }
+
+		/// <summary>
+		/// The rect's four corners in the world (bottom left, top left, top right, bottom right): its
+		/// size (sizeDelta) centred on its pose.
+		/// </summary>
+		public void GetWorldCorners(Vector3[] fourCornersArray)
+		{
+			float x = sizeDelta.x / 2f;
+			float y = sizeDelta.y / 2f;
+			fourCornersArray[0] = TransformPoint(new Vector3(-x, -y, 0f));
+			fourCornersArray[1] = TransformPoint(new Vector3(-x, y, 0f));
+			fourCornersArray[2] = TransformPoint(new Vector3(x, y, 0f));
+			fourCornersArray[3] = TransformPoint(new Vector3(x, -y, 0f));
+		}
 	}
 }

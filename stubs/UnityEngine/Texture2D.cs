@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Texture2D: a texture's size; no pixels are kept and nothing is uploaded.
 namespace UnityEngine
 {
-	public class Texture2D : Object
+	public class Texture2D : Texture
 	{
 		public Texture2D(int width, int height)
 		{

@@ -23,9 +23,15 @@ namespace LANTARO
             public PlacementLocation Location;
 
             /// <summary>
-            /// Here this always returns the default placement, which is Right, Top, Outside.
+            /// The placement on the other side: right and left, top and bottom swap; centres and
+            /// the location stay.
             /// </summary>
-            public CanvasPositionerPlacement Opposite => default;
+            public CanvasPositionerPlacement Opposite => new CanvasPositionerPlacement
+            {
+                Horizontal = Horizontal == HorizontalAlignment.Right ? HorizontalAlignment.Left : Horizontal == HorizontalAlignment.Left ? HorizontalAlignment.Right : HorizontalAlignment.Center,
+                Vertical = Vertical == VerticalAlignment.Top ? VerticalAlignment.Bottom : Vertical == VerticalAlignment.Bottom ? VerticalAlignment.Top : VerticalAlignment.Center,
+                Location = Location
+            };
         }
 
         public enum HorizontalAlignment
@@ -78,20 +84,107 @@ namespace LANTARO
         /// <summary>
         /// Static, so one corners buffer is shared by every positioner.
         /// </summary>
-        private static readonly Vector3[] cornersBuffer;
+        private static readonly Vector3[] cornersBuffer = new Vector3[4];
         private CameraRig cameraRig;
 
         private void Awake()
         {
+            if (selfRectTransform == null)
+            {
+                selfRectTransform = GetComponent<RectTransform>();
+            }
+            canvas = GetComponentInParent<Canvas>(true);
+            canvasRectTransform = canvas != null ? canvas.GetComponent<RectTransform>() : null;
+            isInitialized = true;
         }
 
+        /// <summary>
+        /// Places this panel by the target as asked; on an axis where it would leave the canvas
+        /// (less its margins) it goes to the opposite side instead, and it is then kept on the
+        /// canvas (an inside placement only when clampToCanvasBounds is set).
+        /// </summary>
         public void UpdatePosition(RectTransform target, CanvasPositionerPlacement placement)
         {
+            if (!isInitialized)
+            {
+                Awake();
+            }
+            // Target, panel and canvas are measured by their corners in the world, where any canvas
+            // holds its rects, so no camera is needed to map between them.
+            Camera camera = null;
+            Vector3 scale = selfRectTransform.lossyScale;
+            Vector2 size = new Vector2(selfRectTransform.sizeDelta.x * scale.x, selfRectTransform.sizeDelta.y * scale.y);
+            Vector2 position = Place(target, camera, placement, size);
+            if (canvasRectTransform == null)
+            {
+                selfRectTransform.position = new Vector3(position.x, position.y, selfRectTransform.position.z);
+                return;
+            }
+            canvasRectTransform.GetWorldCorners(cornersBuffer);
+            Vector2 min = new Vector2(cornersBuffer[0].x + canvasMargins.x, cornersBuffer[0].y + canvasMargins.y);
+            Vector2 max = new Vector2(cornersBuffer[2].x - canvasMargins.x, cornersBuffer[2].y - canvasMargins.y);
+            Vector2 flipped = Place(target, camera, placement.Opposite, size);
+            if (position.x - size.x / 2f < min.x || position.x + size.x / 2f > max.x)
+            {
+                position.x = flipped.x;
+            }
+            if (position.y - size.y / 2f < min.y || position.y + size.y / 2f > max.y)
+            {
+                position.y = flipped.y;
+            }
+            if (placement.Location == PlacementLocation.Outside || clampToCanvasBounds)
+            {
+                position.x = Mathf.Clamp(position.x, min.x + size.x / 2f, Mathf.Max(min.x + size.x / 2f, max.x - size.x / 2f));
+                position.y = Mathf.Clamp(position.y, min.y + size.y / 2f, Mathf.Max(min.y + size.y / 2f, max.y - size.y / 2f));
+            }
+            selfRectTransform.position = new Vector3(position.x, position.y, selfRectTransform.position.z);
         }
 
+        /// <summary>
+        /// The centre of a panel of the size placed by the target.
+        /// </summary>
+        private Vector2 Place(RectTransform target, Camera camera, CanvasPositionerPlacement placement, Vector2 size)
+        {
+            Vector2 point = CalculatePosition(target, camera, placement, placementDistance);
+            float outside = placement.Location == PlacementLocation.Outside ? 1f : -1f;
+            // Outside goes across the target's side on the aligned axis (the horizontal one unless
+            // centred); on the other axis the panel's edge lines up with the target's.
+            bool acrossHorizontal = placement.Horizontal != HorizontalAlignment.Center;
+            float horizontalSign = placement.Horizontal == HorizontalAlignment.Right ? 1f : -1f;
+            float verticalSign = placement.Vertical == VerticalAlignment.Top ? 1f : -1f;
+            if (placement.Horizontal != HorizontalAlignment.Center)
+            {
+                point.x += horizontalSign * (acrossHorizontal ? outside : -1f) * size.x / 2f;
+            }
+            if (placement.Vertical != VerticalAlignment.Center)
+            {
+                point.y += verticalSign * (acrossHorizontal ? -1f : outside) * size.y / 2f;
+            }
+            return point;
+        }
+
+        /// <summary>
+        /// The point of the target that the placement goes by: its edge or centre on each axis,
+        /// moved by offset away from an outside edge (toward the inside for an inside one).
+        /// </summary>
         private static Vector2 CalculatePosition(RectTransform rectTransform, Camera camera, CanvasPositionerPlacement placement, float offset = 0)
         {
-            return default;
+            rectTransform.GetWorldCorners(cornersBuffer);
+            Vector3 min = cornersBuffer[0];
+            Vector3 max = cornersBuffer[2];
+            float direction = placement.Location == PlacementLocation.Outside ? offset : -offset;
+            bool acrossHorizontal = placement.Horizontal != HorizontalAlignment.Center;
+            float x = placement.Horizontal == HorizontalAlignment.Right ? max.x : placement.Horizontal == HorizontalAlignment.Left ? min.x : (min.x + max.x) / 2f;
+            float y = placement.Vertical == VerticalAlignment.Top ? max.y : placement.Vertical == VerticalAlignment.Bottom ? min.y : (min.y + max.y) / 2f;
+            if (acrossHorizontal)
+            {
+                x += placement.Horizontal == HorizontalAlignment.Right ? direction : -direction;
+            }
+            else if (placement.Vertical != VerticalAlignment.Center)
+            {
+                y += placement.Vertical == VerticalAlignment.Top ? direction : -direction;
+            }
+            return new Vector2(x, y);
         }
     }
 }

@@ -54,7 +54,8 @@ namespace LANTARO
 
         protected override float GetNotchPosition(int index)
         {
-            return values[index];
+            // The slider's value is an index into values, so the notch of a value sits at its index.
+            return index;
         }
     }
 }

@@ -58,6 +58,93 @@ namespace LANTARO
 
         private Dictionary<string, SkinVariationConfig> skinVariationLookup;
 
+        public static EmojiConfig Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = Resources.Load<EmojiConfig>(nameof(EmojiConfig));
+                }
+                return _instance;
+            }
+        }
+
+        public IReadOnlyList<GlyphConfig> Glyphs => glyphs;
+
+        /// <summary>
+        /// The main categories in their order.
+        /// </summary>
+        public IReadOnlyList<CategoryConfig> Categories
+        {
+            get
+            {
+                var ordered = new List<CategoryConfig>(categories);
+                ordered.Sort((a, b) => a.Order.CompareTo(b.Order));
+                return ordered;
+            }
+        }
+
+        public IReadOnlyList<SkinVariationConfig> SkinVariations => skinVariations;
+
+        public int MaxRecentlyUsedEmojis => maxRecentlyUsedEmojis;
+
+        public bool TryGetGlyph(string name, out GlyphConfig glyph)
+        {
+            BuildLookups();
+            return glyphLookup.TryGetValue(name, out glyph);
+        }
+
+        /// <summary>
+        /// The glyphs of a main category: those of its subcategories (or of its own name), by
+        /// their sort order; none for an unknown one.
+        /// </summary>
+        public IReadOnlyList<GlyphConfig> GetCategoryGlyphs(string categoryName)
+        {
+            BuildLookups();
+            return categoryGlyphsLookup.TryGetValue(categoryName, out List<GlyphConfig> found) ? found : new List<GlyphConfig>();
+        }
+
+        public bool TryGetSkinVariation(string skinTone, out SkinVariationConfig variation)
+        {
+            BuildLookups();
+            return skinVariationLookup.TryGetValue(skinTone, out variation);
+        }
+
+        private void BuildLookups()
+        {
+            if (glyphLookup != null)
+            {
+                return;
+            }
+            glyphLookup = new Dictionary<string, GlyphConfig>();
+            foreach (GlyphConfig glyph in glyphs)
+            {
+                glyphLookup[glyph.Name] = glyph;
+            }
+            categoryLookup = new Dictionary<string, CategoryConfig>();
+            categoryGlyphsLookup = new Dictionary<string, List<GlyphConfig>>();
+            foreach (CategoryConfig category in categories)
+            {
+                categoryLookup[category.Name] = category;
+                var members = new List<GlyphConfig>();
+                foreach (GlyphConfig glyph in glyphs)
+                {
+                    if (glyph.Category == category.Name || Array.IndexOf(category.SubCategories ?? Array.Empty<string>(), glyph.Category) >= 0)
+                    {
+                        members.Add(glyph);
+                    }
+                }
+                members.Sort((a, b) => a.SortOrder.CompareTo(b.SortOrder));
+                categoryGlyphsLookup[category.Name] = members;
+            }
+            skinVariationLookup = new Dictionary<string, SkinVariationConfig>();
+            foreach (SkinVariationConfig variation in skinVariations)
+            {
+                skinVariationLookup[variation.SkinTone] = variation;
+            }
+        }
+
         [Serializable]
         public class CategoryConfig
         {

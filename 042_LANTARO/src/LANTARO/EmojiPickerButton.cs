@@ -26,6 +26,7 @@ namespace LANTARO
 
         private void OnEnable()
         {
+            button.onClick.AddListener(HandleButtonClick);
         }
 
         /// <summary>
@@ -33,18 +34,24 @@ namespace LANTARO
         /// </summary>
         public void Initialize(string emoji, EmojiConfig.GlyphConfig glyph, Action onClick)
         {
+            Glyph = glyph;
+            this.onClick = onClick;
+            UpdateEmoji(emoji);
         }
 
         public void UpdateEmoji(string emoji)
         {
+            buttonLabelTextField.text = emoji;
         }
 
         private void HandleButtonClick()
         {
+            onClick?.Invoke();
         }
 
         private void OnDisable()
         {
+            button.onClick.RemoveListener(HandleButtonClick);
         }
     }
 }

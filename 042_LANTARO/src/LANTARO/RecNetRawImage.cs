@@ -63,11 +63,12 @@ namespace LANTARO
 			get
 			{
 				bool b;
-				b = default(bool);
+				b = isPendingReload;
 				return b;
 			}
 			set
 			{
+				isPendingReload = value;
 			}
 		}
 
@@ -75,50 +76,104 @@ namespace LANTARO
 		{
 			get
 			{
-				return null;
+				return textureSource ??= TextureSource.Shared;
 			}
 		}
 
+		/// <summary>
+		/// Whether the texture and colour the image had at first show while no picture is loaded.
+		/// </summary>
 		public bool ShowPlaceholder
 		{
 			set
 			{
+				showPlaceholder = value;
+				if (cachedImageHandle == null)
+				{
+					ClearImage();
+				}
 			}
 		}
 
+		/// <summary>
+		/// Setting another URL loads its picture, now when the image is active, else when it wakes.
+		/// </summary>
 		public string ImageUrl
 		{
 			get
 			{
-				return null;
+				return imageUrl;
 			}
 			set
 			{
+				if (imageUrl == value)
+				{
+					return;
+				}
+				imageUrl = value;
+				isPendingReload = true;
+				if (isActiveAndEnabled)
+				{
+					LoadImage();
+				}
 			}
 		}
 
 		private void LoadImage()
 		{
+			isPendingReload = false;
+			ClearImage();
+			if (string.IsNullOrEmpty(imageUrl))
+			{
+				return;
+			}
+			NPOKKIMLPEB.CachedImageHandle handle = NPOKKIMLPEB.Request(Source, imageUrl, (int)size, cropSquare, SetTexture, OnLoadFailed);
+			cachedImageHandle = handle.Texture != null ? handle : null;
 		}
 
 		private void ClearImage()
 		{
+			cachedImageHandle?.Release();
+			cachedImageHandle = null;
+			texture = showPlaceholder ? placeholderTexture : null;
+			color = showPlaceholder ? placeholderColor : new Color(0f, 0f, 0f, 0f);
 		}
 
 		protected override void Awake()
 		{
+			base.Awake();
+			placeholderTexture = texture;
+			placeholderColor = color;
+			showPlaceholder = true;
+			disabledAltRenderedObject = GetComponent<BelriTro.DisabledAltRenderedObject>();
+			if (isPendingReload)
+			{
+				LoadImage();
+			}
 		}
 
 		protected override void OnDestroy()
 		{
+			cachedImageHandle?.Release();
+			cachedImageHandle = null;
+			base.OnDestroy();
 		}
 
 		private void SetTexture(Texture2D texture)
 		{
+			texture.Apply(generateMipMaps, false);
+			this.texture = texture;
+			color = new Color(1f, 1f, 1f, 1f);
+			if (aspectRatioFitter != null)
+			{
+				aspectRatioFitter.aspectRatio = (float)texture.width / texture.height;
+			}
 		}
 
 		private void OnLoadFailed(NPOKKIMLPEB.CachedImageHandle handle, string error)
 		{
+			// The placeholder, if shown, stays.
+			Debug.LogWarning("[RecNetRawImage] " + error);
 		}
 	}
 }

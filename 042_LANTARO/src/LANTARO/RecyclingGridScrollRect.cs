@@ -25,9 +25,9 @@ namespace LANTARO
 		IGridScrollHost, IGridPlacementListener, IGridDataSource, IInitializePotentialDragHandler, IEventSystemHandler, IBeginDragHandler,
 		IDragHandler, IEndDragHandler, IScrollHandler
 	{
-		private readonly InstanceEvent<GameObject, int> prefabs;
+		private readonly InstanceEvent<GameObject, int> prefabs = new InstanceEvent<GameObject, int>();
 
-		private readonly PrefabCache<GameObject, int, bool> prefabCacheByIndex;
+		private readonly PrefabCache<GameObject, int, bool> prefabCacheByIndex = new PrefabCache<GameObject, int, bool>();
 
 		private ICollection data;
 
@@ -54,11 +54,11 @@ namespace LANTARO
 		/// <summary>
 		/// Observable, so listeners hear scroll position changes without polling.
 		/// </summary>
-		private readonly ObservableValue<float> scrollPosition;
+		private readonly ObservableValue<float> scrollPosition = new ObservableValue<float>();
 
 		private float lastScrollPosition;
 
-		private readonly ObservableValue<bool> isDragging;
+		private readonly ObservableValue<bool> isDragging = new ObservableValue<bool>();
 
 		/// <summary>
 		/// True while loading placeholders are shown in place of real items.
@@ -67,34 +67,35 @@ namespace LANTARO
 
 		private GameObject placeholderPrefab;
 
-		private readonly ChangeEventSource viewport;
+		private readonly ChangeEventSource viewport = new ChangeEventSource();
 
 		private Vector2 dragStartPosition;
 
-		public InstanceEvent<GameObject, int> Prefabs => null;
+		public InstanceEvent<GameObject, int> Prefabs => prefabs;
 
-		public PrefabCache<GameObject, int, bool> PrefabCacheByIndex => null;
+		public PrefabCache<GameObject, int, bool> PrefabCacheByIndex => prefabCacheByIndex;
 
-		public ObservableValue<float> ScrollPositionValue => null;
+		public ObservableValue<float> ScrollPositionValue => scrollPosition;
 
 		public float ItemSize
 		{
 			get
 			{
-				return default;
+				return itemSize;
 			}
 		}
 
-		public ObservableValue<bool> IsDraggingValue => null;
+		public ObservableValue<bool> IsDraggingValue => isDragging;
 
 		public bool IsRefreshing
 		{
 			get
 			{
-				return default;
+				return isSpawning;
 			}
 			private set
 			{
+				isSpawning = value;
 			}
 		}
 
@@ -102,46 +103,127 @@ namespace LANTARO
 		{
 			get
 			{
-				return default;
+				return data != null && data.Count > 0;
 			}
 		}
 
-		public ChangeEventSource Viewport => null;
+		/// <summary>
+		/// Raised after each placement of the cells, when the items in view may have changed.
+		/// </summary>
+		public ChangeEventSource Viewport => viewport;
 
 		private bool CanScroll
 		{
 			get
 			{
-				return default;
+				return ContentSize > ViewportSize;
 			}
 		}
 
+		/// <summary>
+		/// Items shown now: the placeholders while they stand in, else the count of the last spawn.
+		/// </summary>
+		int IGridDataSource.ItemCount
+		{
+			get
+			{
+				if (showingPlaceholders)
+				{
+					return CellsPerLine * (int)Math.Ceiling(ViewportSize / (Parameters.CellSize.y + Parameters.Spacing)) * (int)ScaleFactor;
+				}
+				return spawnResult != null ? spawnResult.ItemCount : 0;
+			}
+		}
+
+		void IGridPlacementListener.OnCellsPlaced(int firstItemIndex, int lastItemIndex)
+		{
+			viewport.Raise();
+		}
+
+		RectTransform IGridScrollHost.ViewportRect => Parameters.Viewport;
+
+		float IGridScrollHost.ContentLength => (float)ContentSize;
+
+		float IGridScrollHost.ViewportLength => (float)ViewportSize;
+
+		float IGridScrollHost.ScrollOffset
+		{
+			get => (float)ScrollPosition;
+			set => SetScrollPosition(value);
+		}
+
+		float IGridScrollHost.TargetScrollOffset { get; set; }
+
+		bool IGridScrollHost.ScrollEnabled
+		{
+			get => enabled;
+			set => enabled = value;
+		}
+
+		SpawnResult IGridScrollHost.CurrentSpawn => spawnResult;
+
 		public override void OnBeginDrag(PointerEventData eventData)
 		{
+			if (!CanScroll)
+			{
+				return;
+			}
+			base.OnBeginDrag(eventData);
+			dragStartPosition = eventData.position;
+			isDragging.Value = true;
 		}
 
 		public override void OnEndDrag(PointerEventData eventData)
 		{
+			base.OnEndDrag(eventData);
+			if (isDragging.Value)
+			{
+				isDragging.Value = false;
+			}
 		}
 
 		public void Clear()
 		{
+			ResetState();
+			RefreshItems();
 		}
 
 		private void ResetState()
 		{
+			data = null;
+			defaultPrefab = null;
+			prefabForIndex = null;
+			cachedPrefabForIndex = null;
+			prefabCacheByIndex.Clear();
+			spawnResult = null;
+			showingPlaceholders = false;
 		}
 
+		/// <summary>
+		/// Fills the view with the prefab until the next spawn brings the items.
+		/// </summary>
 		public void SpawnLoadingPlaceholders(GameObject prefab)
 		{
+			placeholderPrefab = prefab;
+			SetPlaceholdersVisible(true);
 		}
 
 		private void RefreshItems()
 		{
+			if (IsInitialized)
+			{
+				Refresh();
+			}
 		}
 
 		private void SetPlaceholdersVisible(bool visible)
 		{
+			if (showingPlaceholders == visible)
+			{
+				return;
+			}
+			showingPlaceholders = visible;
+			RefreshItems();
 		}
 
 		/// <summary>
@@ -149,7 +231,7 @@ namespace LANTARO
 		/// </summary>
 		public SpawnResult Spawn<T>([CanBeNull] IReadOnlyList<T> items, GameObject prefab)
 		{
-			return default;
+			return Spawn(items != null ? items.Count : 0, items, prefab);
 		}
 
 		/// <summary>
@@ -157,7 +239,8 @@ namespace LANTARO
 		/// </summary>
 		public SpawnResult Spawn<T>(int totalItemCount, [CanBeNull] IReadOnlyList<T> items, GameObject prefab)
 		{
-			return default;
+			Func<int, GameObject> noSelector = null;
+			return Spawn(totalItemCount, items, prefab, ref noSelector);
 		}
 
 		/// <summary>
@@ -166,13 +249,22 @@ namespace LANTARO
 		/// </summary>
 		public SpawnResult Spawn<T>([CanBeNull] IReadOnlyList<T> items, GameObject defaultPrefab, ref Func<int, GameObject> prefabForIndex)
 		{
-			return default;
+			return Spawn(items != null ? items.Count : 0, items, defaultPrefab, ref prefabForIndex);
 		}
 
+		/// <summary>
+		/// The caller's selector comes back as the cached one, which asks the given selector once
+		/// per item.
+		/// </summary>
 		public SpawnResult Spawn<T>(int totalItemCount, [CanBeNull] IReadOnlyList<T> items, GameObject defaultPrefab,
 			ref Func<int, GameObject> prefabForIndex)
 		{
-			return default;
+			SpawnInternal(totalItemCount, items, defaultPrefab, prefabForIndex);
+			if (prefabForIndex != null)
+			{
+				prefabForIndex = cachedPrefabForIndex;
+			}
+			return spawnResult;
 		}
 
 		/// <summary>
@@ -181,35 +273,92 @@ namespace LANTARO
 		public void SpawnInternal<T>(int totalItemCount, [CanBeNull] IReadOnlyList<T> items, GameObject defaultPrefab,
 			Func<int, GameObject> prefabForIndex)
 		{
+			IsRefreshing = true;
+			ResetState();
+			data = items as ICollection;
+			this.defaultPrefab = defaultPrefab;
+			this.prefabForIndex = prefabForIndex;
+			cachedPrefabForIndex = GetPrefabForIndex;
+			itemSize = Parameters.CellSize.y;
+			spawnResult = new SpawnResult(Parameters.Content != null ? Parameters.Content.gameObject : gameObject, totalItemCount);
+			RefreshItems();
+			IsRefreshing = false;
+			if (IsInitialized)
+			{
+				spawnResult.Resolve();
+			}
+		}
+
+		/// <summary>
+		/// The prefab of the item: the placeholder while they stand in, else the selector's choice
+		/// (asked once per item), else the default.
+		/// </summary>
+		private GameObject GetPrefabForIndex(int index)
+		{
+			if (showingPlaceholders)
+			{
+				return placeholderPrefab;
+			}
+			if (prefabCacheByIndex.TryGet(index, out GameObject prefab, out bool fromSelector))
+			{
+				return prefab;
+			}
+			prefab = prefabForIndex != null ? prefabForIndex(index) : null;
+			fromSelector = prefab != null;
+			prefab = fromSelector ? prefab : defaultPrefab;
+			prefabCacheByIndex.Set(index, prefab, fromSelector);
+			return prefab;
 		}
 
 		protected override void Start()
 		{
+			base.Start();
+			if (spawnResult != null && spawnResult.IsPending)
+			{
+				spawnResult.Resolve();
+			}
 		}
 
 		protected override void OnEnable()
 		{
+			base.OnEnable();
+			RefreshItems();
 		}
 
 		protected override void HandleScrollPositionChanged(double position, double previousPosition)
 		{
+			lastScrollPosition = (float)previousPosition;
+			scrollPosition.Value = (float)position;
 		}
 
+		/// <summary>
+		/// A reused cell whose item wants another prefab gets an instance of that one; then the
+		/// listeners of Prefabs fill the instance for its item.
+		/// </summary>
 		protected override void BindCellViewHolder(GridCellView cell, bool isNew)
 		{
+			GameObject prefab = GetPrefabForIndex(cell.ItemIndex);
+			if (!isNew && cell.Holder.Prefab != prefab)
+			{
+				InitializeCellViewHolder(cell, cell.Holder);
+			}
+			prefabs.Invoke(cell.Instance, cell.ItemIndex);
 		}
 
 		protected override void PrepareCellViewHolder(GridCellView cell, CellHolderBase<GridCellView> holder)
 		{
+			InitializeCellViewHolder(cell, holder);
 		}
 
 		protected override CellHolderBase<GridCellView> CreateViewHolder()
 		{
-			return default;
+			return new GridCellHolder();
 		}
 
 		private void InitializeCellViewHolder(GridCellView cell, CellHolderBase<GridCellView> holder)
 		{
+			cell.Holder = holder;
+			holder.Initialize(GetPrefabForIndex(cell.ItemIndex), Parameters.Content, cell);
 		}
 	}
 }
@@ -221,12 +370,19 @@ public class GridCellHolder : CellHolderBase<GridCellView>
 {
 	private IGridScrollHost scrollHost;
 
+	/// <summary>
+	/// An instance of the prefab under the content, as a rect.
+	/// </summary>
 	protected override RectTransform CreateRootTransform(GameObject prefab, RectTransform parent)
 	{
-		return default;
+		scrollHost = parent.GetComponentInParent<IGridScrollHost>(true);
+		GameObject instance = Object.Instantiate(prefab, parent.transform);
+		RectTransform root = instance.GetComponent<RectTransform>();
+		return root != null ? root : instance.AddComponent<RectTransform>();
 	}
 
 	protected override void InitializeCell(GridCellView cell)
 	{
+		cell.ScrollHost = scrollHost;
 	}
 }

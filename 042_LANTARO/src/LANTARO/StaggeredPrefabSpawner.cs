@@ -13,38 +13,111 @@ namespace LANTARO
 	[ExecuteAlways]
 	public class StaggeredPrefabSpawner : MonoBehaviour, ILayoutElement, ILayoutGroup, ILayoutController
 	{
+		/// <summary>
+		/// The component's preferred height: the largest its other layout elements give, else its
+		/// rect's height.
+		/// </summary>
 		private static float GetComponentSize(Component component)
 		{
-			return 0f;
+			float size = GetElementValue(component, element => element.preferredHeight);
+			RectTransform rect = component.GetComponent<RectTransform>();
+			return size >= 0f ? size : rect != null ? rect.sizeDelta.y : 0f;
+		}
+
+		/// <summary>
+		/// The largest value that the component's layout elements (other than a spawner) set, or
+		/// -1 when none sets one.
+		/// </summary>
+		private static float GetElementValue(Component component, Func<ILayoutElement, float> value)
+		{
+			component.GetComponents(sharedLayoutHelper.Elements);
+			float result = -1f;
+			foreach (ILayoutElement element in sharedLayoutHelper.Elements)
+			{
+				if (!(element is StaggeredPrefabSpawner))
+				{
+					result = Math.Max(result, value(element));
+				}
+			}
+			sharedLayoutHelper.Elements.Clear();
+			return result;
 		}
 
 		protected void OnEnable()
 		{
+			canRefreshHideableOffscreen = prefab != null && IsHideable(prefab);
+			UpdatePreferredSize(false);
+			RefreshInstance();
+			if (instance == null && visibilityChecker != null)
+			{
+				visibilityChecker.Watch(OwnRectTransform, RefreshInstance);
+			}
 		}
 
 		private void OnDisable()
 		{
+			if (visibilityChecker != null)
+			{
+				visibilityChecker.Unwatch(OwnRectTransform);
+			}
 		}
 
 		private void UpdatePreferredSize(bool evenIfInactive)
 		{
+			if (evenIfInactive || isActiveAndEnabled)
+			{
+				UpdatePreferredSizeInternal();
+			}
 		}
 
+		/// <summary>
+		/// Keeps the instance's sizes as the edit-time ones, so they hold while there is no
+		/// instance; true when they changed.
+		/// </summary>
 		private bool UpdatePreferredSizeInternal()
 		{
-			return false;
+			if (instance == null)
+			{
+				return false;
+			}
+			float minWidth = MinWidth, preferredWidth = PreferredWidth, flexibleWidth = FlexibleWidth;
+			float minHeight = MinHeight, preferredHeight = PreferredHeight, flexibleHeight = FlexibleHeight;
+			bool changed = minWidth != editTimeMinWidth || preferredWidth != editTimePreferredWidth || flexibleWidth != editTimeFlexibleWidth
+				|| minHeight != editTimeMinHeight || preferredHeight != editTimePreferredHeight || flexibleHeight != editTimeFlexibleHeight;
+			editTimeMinWidth = minWidth;
+			editTimePreferredWidth = preferredWidth;
+			editTimeFlexibleWidth = flexibleWidth;
+			editTimeMinHeight = minHeight;
+			editTimePreferredHeight = preferredHeight;
+			editTimeFlexibleHeight = flexibleHeight;
+			LogDebugMessage("preferred size " + preferredWidth + "x" + preferredHeight);
+			return changed;
 		}
 
 		private void EditTimeUpdatePreferredSize()
 		{
+			UpdatePreferredSize(true);
 		}
 
 		private void SpawnInstance()
 		{
+			DestroyInstance();
+			GameObject spawned = Instantiate(prefab.gameObject, transform);
+			instance = spawned.GetComponent<RectTransform>();
+			HandleChildObjectChanged(spawned);
+			UpdatePreferredSize(true);
+			LogDebugState();
 		}
 
+		/// <summary>
+		/// Spawns the instance once it should be there (in view, or allowed off screen).
+		/// </summary>
 		private void RefreshInstance()
 		{
+			if (ShouldSpawn)
+			{
+				SpawnInstance();
+			}
 		}
 
 		protected virtual void HandleChildObjectChanged(GameObject instance)
@@ -53,15 +126,24 @@ namespace LANTARO
 
 		private void SetInstanceParent(RectTransform newParent)
 		{
+			if (instance != null)
+			{
+				instance.gameObject.transform.SetParent(newParent != null ? newParent.gameObject.transform : null, false);
+			}
 		}
 
 		private void DestroyInstance()
 		{
+			if (instance != null)
+			{
+				Destroy(instance.gameObject);
+				instance = null;
+			}
 		}
 
 		private static bool IsHideable(Transform target)
 		{
-			return false;
+			return target.GetComponentInChildren<Hideable>(true) != null;
 		}
 
 		/// <summary>
@@ -81,27 +163,40 @@ namespace LANTARO
 		{
 		}
 
+		/// <summary>
+		/// The instance takes this object's width and height.
+		/// </summary>
 		public void SetLayoutHorizontal()
 		{
+			if (instance != null)
+			{
+				instance.sizeDelta = new Vector2(OwnRectTransform.sizeDelta.x, instance.sizeDelta.y);
+			}
 		}
 
 		public void SetLayoutVertical()
 		{
+			if (instance != null)
+			{
+				instance.sizeDelta = new Vector2(instance.sizeDelta.x, OwnRectTransform.sizeDelta.y);
+			}
 		}
 
 		public void CalculateLayoutInputHorizontal()
 		{
+			UpdatePreferredSize(false);
 		}
 
 		public void CalculateLayoutInputVertical()
 		{
+			UpdatePreferredSize(false);
 		}
 
 		public float MinWidth
 		{
 			get
 			{
-				return 0f;
+				return GetLayoutValue(rect => Math.Max(0f, GetElementValue(rect, element => element.minWidth)), true, () => editTimeMinWidth);
 			}
 		}
 
@@ -109,7 +204,11 @@ namespace LANTARO
 		{
 			get
 			{
-				return 0f;
+				return GetLayoutValue(rect =>
+				{
+					float width = GetElementValue(rect, element => element.preferredWidth);
+					return width >= 0f ? width : rect.sizeDelta.x;
+				}, true, () => editTimePreferredWidth);
 			}
 		}
 
@@ -117,7 +216,7 @@ namespace LANTARO
 		{
 			get
 			{
-				return 0f;
+				return GetLayoutValue(rect => Math.Max(0f, GetElementValue(rect, element => element.flexibleWidth)), true, () => editTimeFlexibleWidth);
 			}
 		}
 
@@ -125,7 +224,7 @@ namespace LANTARO
 		{
 			get
 			{
-				return 0f;
+				return GetLayoutValue(rect => Math.Max(0f, GetElementValue(rect, element => element.minHeight)), true, () => editTimeMinHeight);
 			}
 		}
 
@@ -133,7 +232,7 @@ namespace LANTARO
 		{
 			get
 			{
-				return 0f;
+				return GetLayoutValue(rect => GetComponentSize(rect), true, () => editTimePreferredHeight);
 			}
 		}
 
@@ -141,10 +240,9 @@ namespace LANTARO
 		{
 			get
 			{
-				return 0f;
+				return GetLayoutValue(rect => Math.Max(0f, GetElementValue(rect, element => element.flexibleHeight)), true, () => editTimeFlexibleHeight);
 			}
 		}
-
 		/// <summary>
 		/// The explicit ILayoutElement members forward to the public properties, so layout code and
 		/// callers always read the same values.
@@ -197,16 +295,19 @@ namespace LANTARO
 			}
 		}
 
+		/// <summary>
+		/// The instance's value while there is one to use, else the edit-time one.
+		/// </summary>
 		private float GetLayoutValue(Func<RectTransform, float> instanceValue, bool useInstance, Func<float> editTimeValue)
 		{
-			return 0f;
+			return useInstance && instance != null ? instanceValue(instance) : editTimeValue();
 		}
 
 		public int LayoutPriority
 		{
 			get
 			{
-				return 0;
+				return 1;
 			}
 		}
 
@@ -222,7 +323,11 @@ namespace LANTARO
 		{
 			get
 			{
-				return null;
+				if (_canvas == null)
+				{
+					_canvas = GetComponentInParent<Canvas>(true);
+				}
+				return _canvas;
 			}
 		}
 
@@ -230,15 +335,31 @@ namespace LANTARO
 		{
 			get
 			{
-				return null;
+				return GetComponent<RectTransform>();
 			}
 		}
 
+		/// <summary>
+		/// No instance yet, and one may be there: always, off screen when the prefab is hideable
+		/// and the mode allows it, else when a canvas shows this object in view (or nothing checks).
+		/// </summary>
 		private bool ShouldSpawn
 		{
 			get
 			{
-				return false;
+				if (instance != null || prefab == null)
+				{
+					return false;
+				}
+				switch (offscreenSpawnBehavior)
+				{
+					case OffscreenSpawnMode.Always:
+						return true;
+					case OffscreenSpawnMode.IfHideable when canRefreshHideableOffscreen:
+						return true;
+					default:
+						return RootCanvas != null && (visibilityChecker == null || visibilityChecker.IsVisible(OwnRectTransform));
+				}
 			}
 		}
 

@@ -39,20 +39,36 @@ namespace LANTARO
         private Func<Color> colorGetter;
         private Action<Color> colorSetter;
         
+        /// <summary>
+        /// Fades the colour's alpha to 1 or 0.
+        /// </summary>
         public void SetTargetIsVisible(bool isVisible)
         {
+            Color color = colorGetter();
+            color.a = isVisible ? 1f : 0f;
+            SetTargetColor(color);
         }
 
         public void SetTargetPositionWorldSpace(Vector3 worldPosition)
         {
+            positionTween?.Cancel();
+            Vector3 start = rectTransform.position;
+            positionTween = new Animation.AnimationRoutine(positionTweenSettings.duration,
+                t => rectTransform.position = Vector3.LerpUnclamped(start, worldPosition, t));
         }
 
         public void SetTargetColor(Color color)
         {
+            colorTween?.Cancel();
+            Color start = colorGetter();
+            colorTween = new Animation.AnimationRoutine(colorTweenSettings.duration,
+                t => colorSetter(Color.LerpUnclamped(start, color, t)));
         }
 
         private void Awake()
         {
+            colorGetter = () => graphic.color;
+            colorSetter = color => graphic.color = color;
         }
     }
 }

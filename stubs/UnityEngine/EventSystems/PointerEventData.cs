@@ -14,5 +14,8 @@ namespace UnityEngine.EventSystems
 
 		/// <summary>The clicks in a row: 2 for a double click.</summary>
 		public int clickCount { get; set; }
+
+		/// <summary>The pointer's position on the screen.</summary>
+		public Vector2 position { get; set; }
 	}
 }

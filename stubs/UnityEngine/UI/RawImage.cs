@@ -3,5 +3,6 @@ namespace UnityEngine.UI
 {
 	public class RawImage : MaskableGraphic
 	{
+		public Texture texture { get; set; }
 	}
 }

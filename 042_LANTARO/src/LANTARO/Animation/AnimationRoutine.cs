@@ -8,7 +8,7 @@ namespace LANTARO.Animation
 	/// A running transition's handle: a step driven once a frame by the player loop over its
 	/// duration, or several routines run together. Cancel stops it where it is.
 	/// </summary>
-	public class AnimationRoutine : ITaskHandle
+	public class AnimationRoutine : ITaskHandle, ITweenTarget
 	{
 		private readonly AnimationRoutine[] parts;
 
