@@ -54,7 +54,16 @@ namespace LANTARO
             Inside
         }
 
-        private static readonly CanvasPositionerPlacement[] PlacementNavigationOrder;
+        /// <summary>
+        /// The placements tried in turn when neither the one asked for nor its opposite fits.
+        /// </summary>
+        private static readonly CanvasPositionerPlacement[] PlacementNavigationOrder =
+        {
+            new CanvasPositionerPlacement { Horizontal = HorizontalAlignment.Right, Vertical = VerticalAlignment.Center },
+            new CanvasPositionerPlacement { Horizontal = HorizontalAlignment.Left, Vertical = VerticalAlignment.Center },
+            new CanvasPositionerPlacement { Horizontal = HorizontalAlignment.Center, Vertical = VerticalAlignment.Top },
+            new CanvasPositionerPlacement { Horizontal = HorizontalAlignment.Center, Vertical = VerticalAlignment.Bottom }
+        };
 
         [SerializeField]
         private RectTransform selfRectTransform;
@@ -100,7 +109,8 @@ namespace LANTARO
 
         /// <summary>
         /// Places this panel by the target as asked; on an axis where it would leave the canvas
-        /// (less its margins) it goes to the opposite side instead, and it is then kept on the
+        /// (less its margins) it goes to the opposite side instead, then to the first placement
+        /// of PlacementNavigationOrder that fits if it still does not, and it is then kept on the
         /// canvas (an inside placement only when clampToCanvasBounds is set).
         /// </summary>
         public void UpdatePosition(RectTransform target, CanvasPositionerPlacement placement)
@@ -132,12 +142,26 @@ namespace LANTARO
             {
                 position.y = flipped.y;
             }
+            for (int i = 0; i < PlacementNavigationOrder.Length && !Fits(position, size, min, max); i++)
+            {
+                Vector2 next = Place(target, camera, PlacementNavigationOrder[i], size);
+                if (Fits(next, size, min, max))
+                {
+                    position = next;
+                }
+            }
             if (placement.Location == PlacementLocation.Outside || clampToCanvasBounds)
             {
                 position.x = Mathf.Clamp(position.x, min.x + size.x / 2f, Mathf.Max(min.x + size.x / 2f, max.x - size.x / 2f));
                 position.y = Mathf.Clamp(position.y, min.y + size.y / 2f, Mathf.Max(min.y + size.y / 2f, max.y - size.y / 2f));
             }
             selfRectTransform.position = new Vector3(position.x, position.y, selfRectTransform.position.z);
+        }
+
+        private static bool Fits(Vector2 position, Vector2 size, Vector2 min, Vector2 max)
+        {
+            return position.x - size.x / 2f >= min.x && position.x + size.x / 2f <= max.x
+                && position.y - size.y / 2f >= min.y && position.y + size.y / 2f <= max.y;
         }
 
         /// <summary>
