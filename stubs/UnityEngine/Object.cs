@@ -134,6 +134,9 @@ namespace UnityEngine
 				copyRect.offsetMin = rect.offsetMin;
 				copyRect.offsetMax = rect.offsetMax;
 			}
+			copy.transform.localPosition = source.transform.localPosition;
+			copy.transform.localRotation = source.transform.localRotation;
+			copy.transform.localScale = source.transform.localScale;
 			copy.activeSelfValue = source.activeSelf;
 			copy.tag = source.tag;
 			map[source] = copy;
@@ -183,5 +186,8 @@ namespace UnityEngine
 			copy.isDestroyed = false;
 			return copy;
 		}
+
+		/// <summary>How the object is kept out of saving and the inspector; the stand-in saves nothing.</summary>
+		public HideFlags hideFlags { get; set; }
 	}
 }

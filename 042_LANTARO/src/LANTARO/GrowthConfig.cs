@@ -19,7 +19,7 @@ namespace LANTARO
 
         [SerializeField] private List<Sprite> referralRewardSprites;
 
-        private TextureSource _platformManager;
+        private PlatformManager _platformManager;
 
         /// <summary>
         /// The asset shipped as Resources/GrowthConfig, loaded when first asked for.
@@ -61,9 +61,9 @@ namespace LANTARO
             get => referralRewardSprites;
         }
 
-        private TextureSource platformManager
+        private PlatformManager platformManager
         {
-            get => _platformManager ??= new TextureSource();
+            get => _platformManager ??= new PlatformManager();
         }
 
         private bool EnableSMSInvites => false;
