@@ -5,6 +5,7 @@ using BelriTro.ObjectModel.Systems;
 using Unity.Collections;
 using Unity.Entities;
 using Unity.Mathematics;
+using Unity.Properties;
 using UnityEngine;
 using Xunit;
 
@@ -172,5 +173,33 @@ public class ObjectModelRuntimeTests : IDisposable
 		Assert.True(lookup.TryMap(default(EntityKey), new BindingKey(1)));
 		Assert.False(lookup.TryMap(default(EntityKey), new BindingKey(1)));
 		Assert.False(lookup.TryMap(default(EntityKey), new BindingKey(1)));
+	}
+
+	[Fact]
+	public void EntityCachesReadTheirWorldReleaseOnDisposeAndHashUnderTheKey()
+	{
+		var host = context.GetService<EntityCacheHost>();
+		Entity posed = manager.CreateEntity(typeof(PoseComponent));
+		ArchetypeChunk chunk = manager.GetChunk(posed);
+		Assert.True(chunk.DidChange(host.PoseHandle.Handle, 0));
+		Assert.False(chunk.DidChange(host.ScaleHandle.Handle, 0));
+		host.PendingEntities.Add(posed);
+		host.Dispose();
+		Assert.Equal(0, host.PendingEntities.Count);
+
+		var parent = (Property<ParentLinkComponent, ComponentValue>)Assert.Single(new EntityPropertyBag().Properties);
+		var link = new ParentLinkComponent();
+		parent.SetValue(ref link, new ComponentValue(posed));
+		Assert.Equal(posed, (Entity)parent.GetValue(ref link).Value);
+
+		QueryDescription missing = QueryDescription.ForMissing<PoseInput, PoseComponent, TransformTrackingTag>(this);
+		Assert.Equal((ComponentType.ReadOnly<PoseInput>(), ComponentType.ReadOnly<TransformTrackingTag>()), (missing.RequiredComponent, missing.AllComponents.Value));
+		Assert.Equal(new ComponentType(typeof(PoseComponent), ComponentType.AccessMode.Subtractive), missing.AnyComponents.Value);
+		Assert.Null(QueryDescription.ForRequired<PoseInput, TransformTrackingTag>(this).AnyComponents);
+		new SystemQueryBundle(world.GetExistingSystem<RegisterTransforms>()).ReleaseQueries();
+
+		// HMAC-SHA256 of the classic test message under "key".
+		Assert.Equal("f7bc83f430538424b13298e6aa6fb143ef4d59a14946175997479dbc2d1a3cd8",
+			BinaryHashing.HashBytesToString(System.Text.Encoding.ASCII.GetBytes("The quick brown fox jumps over the lazy dog"), System.Text.Encoding.ASCII.GetBytes("key")));
 	}
 }
