@@ -1,3 +1,4 @@
+using BelriTro.Imposters;
 using UnityEngine;
 
 /// <summary>

@@ -122,4 +122,29 @@ public class LANTAROModelTests
 		dialog.OnConfirm();
 		Assert.True(confirmed);
 	}
+
+	[Fact]
+	public void ListControllerHidesItsViewsByTheListsCount()
+	{
+		EngineHost.Boot(typeof(Program).Assembly);
+		var list = new GameObject("List").AddComponent<ColorList>();
+		var items = new GameObject("Items").AddComponent<Hideable>();
+		var noItems = new GameObject("NoItems").AddComponent<Hideable>();
+		var controller = new GameObject("Controller").AddComponent<ListModelController>();
+		string Piece(int rid, string name, string data) => "{\"rid\": " + rid + ", \"type\": {\"class\": \"ListModelController/" + name
+			+ "\", \"ns\": \"LANTARO.Data\", \"asm\": \"Game\"}, \"data\": " + data + "}";
+		JsonUtility.FromJsonOverwrite("{\"implementations\": [{\"rid\": 1}, {\"rid\": 2}], \"references\": {\"version\": 2, \"RefIds\": ["
+			+ Piece(1, "HideIfEmptyImpl", "{\"hideable\": {\"instanceID\": " + items.GetInstanceID() + "}, \"canHideBeforeRefresh\": true}") + ", "
+			+ Piece(2, "HideIfNotEmptyImpl", "{\"hideable\": {\"instanceID\": " + noItems.GetInstanceID() + "}}") + "]}}", controller);
+
+		controller.Model = list;
+		EngineHost.Tick();
+		Assert.True(items.gameObject.activeSelf);
+		Assert.False(noItems.gameObject.activeSelf);
+
+		list.Search("zz");
+		EngineHost.Tick();
+		Assert.False(items.gameObject.activeSelf);
+		Assert.True(noItems.gameObject.activeSelf);
+	}
 }

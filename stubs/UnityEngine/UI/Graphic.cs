@@ -11,5 +11,10 @@ namespace UnityEngine.UI
 
 		/// <summary>The material it is drawn with; nothing is drawn.</summary>
 		public virtual Material material { get; set; }
+
+		/// <summary>Fills the graphic's mesh; nothing is drawn, so the stand-in builds none.</summary>
+		protected virtual void OnPopulateMesh(VertexHelper vh)
+		{
+		}
 	}
 }

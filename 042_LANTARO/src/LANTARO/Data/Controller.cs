@@ -39,6 +39,28 @@ public abstract class Controller<T> : ControllerBase, IViewHandle where T : clas
 
     bool IViewHandle.IsBound => IsModelSet;
 
+    private Action<PageWrapper> pageChanged;
+
+    event Action<PageWrapper> IViewHandle.OnModelChanged
+    {
+        add => pageChanged += value;
+        remove => pageChanged -= value;
+    }
+
+    public U GetModel<U>() where U : class
+    {
+        if (model is U own)
+        {
+            return own;
+        }
+        IModelHub hub = model as IModelHub ?? (model != null ? model.RootObject : gameObject).GetComponentInParent<IModelHub>(true);
+        if (hub == null)
+        {
+            return null;
+        }
+        return hub.Browser as U ?? hub.DialogList as U ?? hub.ToastList as U;
+    }
+
     protected abstract void OnModelChanged(IViewComponent model);
 
     protected virtual bool ShouldAutoInitialize => false;
@@ -144,6 +166,7 @@ public abstract class Controller<T> : ControllerBase, IViewHandle where T : clas
     {
         if (initialized)
         {
+            pageChanged?.Invoke(new PageWrapper(this.model));
             OnModelChanged(this.model);
         }
     }
@@ -168,6 +191,7 @@ public abstract class Controller<T> : ControllerBase, IViewHandle where T : clas
         if (IsModelSet)
         {
             InitializeModelReference(ref this.model);
+            pageChanged?.Invoke(new PageWrapper(typed));
             OnModelChanged(typed);
         }
     }

@@ -552,7 +552,7 @@ namespace LANTARO.Data
     /// A type-safe filterable list model.
     /// <see cref="FilterableListModel{TId,TItem,TFilter}"/>
     /// </summary>
-    public abstract class FilterableListModel : ListModel<FetchSource>, ISearchable, IAvailability, IViewComponent, IEntityState
+    public abstract class FilterableListModel : ListModel<FetchSource>, ISearchable, IAvailability, IListModel, IViewComponent, IEntityState
     {
         /// <summary>
         /// Abstract in this non-generic base so callers can read counts and state without knowing
@@ -584,6 +584,11 @@ namespace LANTARO.Data
         /// a model with items but nothing further to fetch reports unavailable.
         /// </summary>
         bool IAvailability.IsAvailable => CanLoadMore;
+
+        /// <summary>
+        /// A list's count is the items it shows now.
+        /// </summary>
+        int IListModel.Count => ItemCount;
 
         /// <inheritdoc cref="FilterableListModel{TId,TItem,TFilter}.Search"/>
         public abstract void Search(string query);

@@ -1,5 +1,6 @@
 namespace LANTARO.Data
 {
+using LANTARO.Core;
 using UnityEngine;
 
 /// <summary>
@@ -22,6 +23,16 @@ public abstract class InfiniteListCardSpawnerControllerImpl<TListModel, TFromMod
     /// </summary>
     protected sealed override void BindItem2(GameObject cardInstance, int cardIndex)
     {
+        // Binds only when the list model is a TFromModel and the card has a controller provider.
+        IDialogHost2 context = GetContext(cardInstance);
+        if (Model is TFromModel model && context != null)
+        {
+            BindItem2(cardInstance, cardIndex, model, context);
+        }
+        else
+        {
+            Debug.LogError(GetType().FormatExceptionMessage($"Could not bind card {cardIndex} because the configuration for ModelType {typeof(TFromModel)} and {typeof(TListModel)} is invalid."));
+        }
     }
     protected abstract void BindItem2(GameObject cardInstance, int cardIndex, TFromModel model, IDialogHost2 context);
     /// <summary>
@@ -29,7 +40,21 @@ public abstract class InfiniteListCardSpawnerControllerImpl<TListModel, TFromMod
     /// </summary>
     protected sealed override void RecycleItem(GameObject cardInstance)
     {
+        IDialogHost2 context = GetContext(cardInstance);
+        if (Model is TFromModel model && context != null)
+        {
+            RecycleItem(cardInstance, model, context);
+        }
     }
     protected abstract void RecycleItem(GameObject cardInstance, TFromModel model, IDialogHost2 context);
+
+    /// <summary>
+    /// The host the card's controller provider routes to; null when the card has no provider.
+    /// </summary>
+    private static IDialogHost2 GetContext(GameObject cardInstance)
+    {
+        TToCardControllerProvider provider = cardInstance.GetComponentInChildren<TToCardControllerProvider>(true);
+        return provider != null ? provider.GetToCardController() : null;
+    }
 }
 }

@@ -4,6 +4,7 @@ namespace LANTARO.Data
 {
     public abstract class PrefabCardSpawnerControllerImpl<TListModel, TFromModel, TToCardControllerProvider> : PrefabSpawnerControllerImpl<TListModel> where TListModel : ModelBase where TFromModel : ModelBase where TToCardControllerProvider : ControllerBase, IViewHandle, ICardControllerProvider
     {
+        [SerializeField]
         private GameObject defaultCardPrefab;
 
         protected abstract void BindCard(GameObject cardObject, int index, TFromModel model, IDialogHost2 host);
