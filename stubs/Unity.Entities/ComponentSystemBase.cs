@@ -99,7 +99,7 @@ namespace Unity.Entities
 		{
 		}
 
-		private void StopRunning()
+		internal void StopRunning()
 		{
 			if (running)
 			{

@@ -60,6 +60,11 @@ namespace Unity.Entities
 			{
 				return;
 			}
+			// As the engine does: every system stops running first, then each is destroyed, last made first.
+			for (int i = systems.Count - 1; i >= 0; i--)
+			{
+				systems[i].StopRunning();
+			}
 			for (int i = systems.Count - 1; i >= 0; i--)
 			{
 				systems[i].Destroy();
