@@ -1,4 +1,5 @@
 using BelriTro.Datastructures.Singletons.Runtime;
+using UnityEngine;
 
 namespace BelriTro.Audio
 {
@@ -8,11 +9,17 @@ namespace BelriTro.Audio
 	public class AudioManager : SingletonMonoBehaviour<AudioManager>
 	{
 		/// <summary>
-		/// Plays a clip of the cue's pool. The pool's clips and the audio service that sounds them
-		/// come with part 008 (not yet in the build); until then no clip is played.
+		/// Plays one clip of the cue's pool, picked at random, through the game's audio service; a cue
+		/// with no clips plays nothing.
 		/// </summary>
 		public void Play(BelriTroAudioClipPoolConfig config)
 		{
+			BelriTroAudioClip[] clips = config?.audioClips;
+			if (clips == null || clips.Length == 0)
+			{
+				return;
+			}
+			Service.Audio.PlayOneShotAudio(clips[Random.Range(0, clips.Length)], Service.Audio.Source);
 		}
 	}
 }
