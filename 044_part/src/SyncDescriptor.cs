@@ -26,13 +26,7 @@ public struct SyncDescriptor
     /// </summary>
     public SyncDescriptor(SyncDescriptor other) : this()
     {
-        Target = other.Target;
-        Host = other.Host;
-        MemberName = other.MemberName;
-        Access = other.Access;
-        IsPersistent = other.IsPersistent;
-        OnChanged = other.OnChanged;
-        Scope = other.Scope;
+        this = other;
     }
 
     /// <summary>
