@@ -51,7 +51,6 @@ namespace BelriTro.Core.Creation.Shapes
             batchesByMaterial = new Dictionary<Material, List<MeshBatch>>();
             batches = new List<MeshBatch>();
             renderers = new List<MeshRenderer>();
-            pendingBuilds = new List<(MeshBatch, (MeshBuffers, Mesh, JobHandle))>();
             floatProperties = new Dictionary<int, float>();
             colorProperties = new Dictionary<int, Color>();
             vectorProperties = new Dictionary<int, Vector4>();
@@ -92,11 +91,6 @@ namespace BelriTro.Core.Creation.Shapes
 
         public void ClearAllBatchedMeshes()
         {
-            foreach ((MeshBatch batch, (MeshBuffers, Mesh, JobHandle) build) in pendingBuilds)
-            {
-                batch.CompleteBuild(build);
-            }
-            pendingBuilds.Clear();
             foreach (MeshBatch batch in batches)
             {
                 batch.Clear();
@@ -177,15 +171,10 @@ namespace BelriTro.Core.Creation.Shapes
         }
 
         /// <summary>
-        /// Completes the pending builds, then rebuilds the batches if anything changed.
+        /// Rebuilds the batches if anything changed; each batch's build completes within it.
         /// </summary>
         public void ForceUpdateBatchedMeshOnGPU()
         {
-            foreach ((MeshBatch batch, (MeshBuffers, Mesh, JobHandle) build) in pendingBuilds)
-            {
-                batch.CompleteBuild(build);
-            }
-            pendingBuilds.Clear();
             if (!isDirty)
             {
                 return;
