@@ -4,6 +4,7 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static TestSupport;
 
 public class DynamicElementsTests
 {
@@ -16,8 +17,6 @@ public class DynamicElementsTests
 			+ "\"data\": " + data + "}]}}", controller);
 		return controller;
 	}
-
-	private static string Ref(Object target) => "{\"instanceID\": " + target.GetInstanceID() + "}";
 
 	/// <summary>A controller of the type given, with one piece per pair of nested class and JSON fields.</summary>
 	private static T MakeController<T>(GameObject go, params (string Piece, string Data)[] pieces) where T : Component

@@ -6,11 +6,10 @@ using LANTARO.Toasts;
 using UnityEngine;
 using Xunit;
 using AvatarItemFilter = LANTARO.CustomAvatarItemsConfig.CustomAvatarItemFilter;
+using static TestSupport;
 
 public class LANTAROConfigTests
 {
-	private static string Ref(Object target) => "{\"instanceID\": " + target.GetInstanceID() + "}";
-
 	[Fact]
 	public void TheAvatarItemsConfigLoadsSortsItsOptionsByCriteriaAndMarksTheActiveFilter()
 	{

@@ -5,11 +5,10 @@ using TMPro;
 using UnityEngine;
 using Xunit;
 using Placement = LANTARO.CanvasPositioner.CanvasPositionerPlacement;
+using static TestSupport;
 
 public class PlacementTests
 {
-	private static string Ref(UnityEngine.Object target) => "{\"instanceID\": " + target.GetInstanceID() + "}";
-
 	private static RectTransform Rect(string name, Vector2 size, Vector3 position)
 	{
 		var rect = new GameObject(name).AddComponent<RectTransform>();

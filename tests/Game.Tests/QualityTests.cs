@@ -3,14 +3,10 @@ using BelriTro.Core.Quality;
 using UnityEngine;
 using UnityEngine.Rendering.Universal;
 using Xunit;
+using static TestSupport;
 
 public class QualityTests
 {
-	private static string Ref(Object target)
-	{
-		return "{\"instanceID\":" + target.GetInstanceID() + "}";
-	}
-
 	[Fact]
 	public void AlphaClippedObjectFollowsTheQualityProvider()
 	{

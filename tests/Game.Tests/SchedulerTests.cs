@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using static TestSupport;
 
 public class SchedulerTests
 {
@@ -13,14 +14,6 @@ public class SchedulerTests
 	{
 		EngineHost.Boot(typeof(Program).Assembly);
 		return new GameObject("host").AddComponent<Host>();
-	}
-
-	private static void Tick(int frames)
-	{
-		for (int i = 0; i < frames; i++)
-		{
-			EngineHost.Tick();
-		}
 	}
 
 	[Fact]

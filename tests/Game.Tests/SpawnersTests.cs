@@ -6,11 +6,10 @@ using LANTARO.Data;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
+using static TestSupport;
 
 public class SpawnersTests
 {
-	private static string Ref(Object target) => "{\"instanceID\": " + target.GetInstanceID() + "}";
-
 	[Fact]
 	public void SpawningForACountRaisesSpawnedPerInstanceAndClearReturnsThemToThePool()
 	{

@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static TestSupport;
 
 public class ThemeTests : IDisposable
 {
@@ -50,8 +51,6 @@ public class ThemeTests : IDisposable
 		JsonUtility.FromJsonOverwrite(json, component);
 		return component;
 	}
-
-	private static string Ref(UnityEngine.Object obj) => "{\"instanceID\": " + obj.GetInstanceID() + "}";
 
 	private static GameObject Root(Palette palette, bool useDepth = false)
 	{

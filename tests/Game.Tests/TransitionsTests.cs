@@ -3,6 +3,7 @@ using LANTARO.Animation;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static TestSupport;
 
 public class TransitionsTests
 {
@@ -40,14 +41,6 @@ public class TransitionsTests
 		var transition = JsonUtility.FromJson<Transition>("{\"implementation\": {\"rid\": 1}, " + References(steps) + "}");
 		transition.InitializeWith(host);
 		return transition;
-	}
-
-	private static void Tick(int frames)
-	{
-		for (int i = 0; i < frames; i++)
-		{
-			EngineHost.Tick();
-		}
 	}
 
 	[Fact]

@@ -7,11 +7,10 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static TestSupport;
 
 public class WidgetsTests
 {
-	private static string Ref(UnityEngine.Object target) => "{\"instanceID\": " + target.GetInstanceID() + "}";
-
 	private static void Click(Button button) => button.OnPointerClick(new PointerEventData(null));
 
 	[Fact]
