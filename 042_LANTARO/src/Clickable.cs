@@ -18,26 +18,26 @@ public class Clickable : MonoBehaviour, IPointerClickHandler, IPointerDownHandle
 
 	public void OnPointerClick(PointerEventData eventData)
 	{
-		Clicked.Raise(eventData);
+		Clicked.Invoke(eventData);
 	}
 
 	public void OnPointerDown(PointerEventData eventData)
 	{
-		PointerDown.Raise(eventData);
+		PointerDown.Invoke(eventData);
 	}
 
 	public void OnPointerUp(PointerEventData eventData)
 	{
-		PointerUp.Raise(eventData);
+		PointerUp.Invoke(eventData);
 	}
 
 	public void OnPointerEnter(PointerEventData eventData)
 	{
-		PointerEntered.Raise(eventData);
+		PointerEntered.Invoke(eventData);
 	}
 
 	public void OnPointerExit(PointerEventData eventData)
 	{
-		PointerExited.Raise(eventData);
+		PointerExited.Invoke(eventData);
 	}
 }

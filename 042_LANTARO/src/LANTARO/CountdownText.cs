@@ -68,7 +68,7 @@ namespace LANTARO
             countdownText.text = alternativeText;
             tickSubscription?.Dispose();
             tickSubscription = null;
-            ChangeEvent.Raise();
+            ChangeEvent.Invoke();
         }
 
         private void OnEnable()

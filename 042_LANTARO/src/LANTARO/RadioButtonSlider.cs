@@ -94,7 +94,7 @@ namespace LANTARO
             {
                 currentValueLabel.text = textConvert(value);
             }
-            changeEvents.Raise();
+            changeEvents.Invoke();
         }
 
         /// <summary>

@@ -137,7 +137,7 @@ namespace LANTARO
 
 		void IGridPlacementListener.OnCellsPlaced(int firstItemIndex, int lastItemIndex)
 		{
-			viewport.Raise();
+			viewport.Invoke();
 		}
 
 		RectTransform IGridScrollHost.ViewportRect => Parameters.Viewport;

@@ -1,6 +1,6 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.Events;
 
 namespace LANTARO.Data
 {
@@ -18,7 +18,7 @@ namespace LANTARO.Data
         /// <summary>
         /// Raised after the controllers of this group heard a change.
         /// </summary>
-        public event Action OnModelChanged
+        public event UnityAction OnModelChanged
         {
             add => Footer.AddListener(value);
             remove => Footer.RemoveListener(value);

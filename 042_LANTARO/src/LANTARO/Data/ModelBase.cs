@@ -43,9 +43,9 @@ namespace LANTARO.Data
         /// </summary>
         protected void NotifyChanged()
         {
-            Header.Raise();
+            Header.Invoke();
             ModelSource.Value = this;
-            Footer.Raise();
+            Footer.Invoke();
         }
     }
 }

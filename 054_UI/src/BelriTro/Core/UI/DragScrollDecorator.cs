@@ -63,12 +63,12 @@ namespace BelriTro.Core.UI
 		/// </summary>
 		public void OnDrag(PointerEventData eventData)
 		{
-			DragEvent.Raise(FilterScrollAxes(eventData.delta));
+			DragEvent.Invoke(FilterScrollAxes(eventData.delta));
 		}
 
 		public void OnScroll(PointerEventData eventData)
 		{
-			ScrollEvent.Raise(FilterScrollAxes(eventData.scrollDelta));
+			ScrollEvent.Invoke(FilterScrollAxes(eventData.scrollDelta));
 		}
 
 		/// <summary>

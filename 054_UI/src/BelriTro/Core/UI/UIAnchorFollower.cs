@@ -81,7 +81,7 @@ namespace BelriTro.Core.UI
 			{
 				follower.SyncTransform();
 			}
-			OnUIAnchorsUpdated.Raise();
+			OnUIAnchorsUpdated.Invoke();
 		}
 
 		public UIAnchor Anchor
@@ -206,7 +206,7 @@ namespace BelriTro.Core.UI
 			transform.position = lastPosition;
 			transform.rotation = lastRotation;
 			transform.localScale = lastScale;
-			OnSyncTransform.Raise();
+			OnSyncTransform.Invoke();
 		}
 
 		private void CacheTransform()
