@@ -95,20 +95,9 @@ namespace LANTARO.Data
         }
 
         /// <summary>
-        /// Builds the element's view from the prefab DynamicUIConfig lists for its type, under
-        /// this model, and binds this model to it.
+        /// What the subclasses that build a view (DynamicSliderModel) override; nothing here.
         /// </summary>
-        protected virtual BrowserSnapshot CreateDescriptor()
-        {
-            GameObject prefab = DynamicUIConfig.Instance != null ? DynamicUIConfig.Instance.GetPrefab(GetType()) : null;
-            var snapshot = new BrowserSnapshot(prefab, transform);
-            if (snapshot.WCJJFDGPMCP is DKKLGPLMJCB view)
-            {
-                view.BGNOAFHEAAD = transform;
-                view.TKCIJNLKBDK(this);
-            }
-            return snapshot;
-        }
+        protected virtual BrowserSnapshot CreateDescriptor() => null;
 
         private void LateUpdate()
         {
