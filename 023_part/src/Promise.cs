@@ -128,33 +128,27 @@ public class Promise : IPromise2
 
 	public IPromise<TNew> Then<TNew>(Func<IPromise<TNew>> onResolved, Func<string, IPromise<TNew>> onRejected = null)
 	{
-		var result = new GenericPromise<TNew>();
-		Subscribe(
-			() => Forward(onResolved(), result),
-			e =>
-			{
-				if (onRejected != null)
-				{
-					Forward(onRejected(e), result);
-				}
-				else
-				{
-					result.Reject(e);
-				}
-			});
-		return result;
+		return Chain(new GenericPromise<TNew>(), onResolved, onRejected, Forward);
 	}
 
 	public IPromise2 Then(Func<IPromise2> onResolved, Func<string, IPromise2> onRejected = null)
 	{
-		var result = new Promise();
+		return Chain(new Promise(), onResolved, onRejected, Forward);
+	}
+
+	/// <summary>
+	/// Settles result as the promise onResolved (or onRejected) returns settles; without onRejected
+	/// a rejection passes on as it is.
+	/// </summary>
+	private TResult Chain<TNext, TResult>(TResult result, Func<TNext> onResolved, Func<string, TNext> onRejected, Action<TNext, TResult> forward) where TResult : Promise
+	{
 		Subscribe(
-			() => Forward(onResolved(), result),
+			() => forward(onResolved(), result),
 			e =>
 			{
 				if (onRejected != null)
 				{
-					Forward(onRejected(e), result);
+					forward(onRejected(e), result);
 				}
 				else
 				{
