@@ -77,8 +77,9 @@ public class TypedPoolEntry<T> : PooledEntry where T : Component
 		{
 			Debug.LogError("Released objects must be deactivated: " + PrefabName);
 		}
-		// Any T is taken back, subclasses too: a prefilled entry's T is Component.
-		if (!(component is T))
+		// Exact type match with the original, not with T: a prefilled entry's T is Component, yet
+		// only instances of its prefab's component type come back.
+		if (component.GetType() != _original.GetType())
 		{
 			return false;
 		}
