@@ -17,9 +17,7 @@ public class ClampDataProtobufConverter : ComponentSerializerBase<BelriTro.Compo
     /// </summary>
     protected override bool TrySerialize(ReadOnlySpan<BelriTro.Components.ClampData> values, SerializationContext context, out ReadOnlySpan<byte> bytes)
     {
-        byte[] buffer = context.GetBuffer(values.Length * 32);
-        var output = new CodedOutputStream(buffer);
-        foreach (var value in values)
+        bytes = WriteMessage(values, context, (output, value) =>
         {
             output.WriteTag(1, WireFormat.WireType.Varint);
             output.WriteInt32(value.target.Index);
@@ -27,9 +25,7 @@ public class ClampDataProtobufConverter : ComponentSerializerBase<BelriTro.Compo
             output.WriteInt32(value.target.Version);
             output.WriteTag(3, WireFormat.WireType.Varint);
             output.WriteBool(value.isClamped);
-        }
-        output.Flush();
-        bytes = new ReadOnlySpan<byte>(buffer, 0, (int)output.Position);
+        });
         return true;
     }
 
@@ -39,35 +35,21 @@ public class ClampDataProtobufConverter : ComponentSerializerBase<BelriTro.Compo
     /// </summary>
     protected override bool TryDeserialize(int index, Span<BelriTro.Components.ClampData> values, in ReadOnlySpan<byte> bytes)
     {
-        var value = DefaultValue;
-        try
+        return TryReadMessage(index, values, bytes, (CodedInputStream input, int field, ref BelriTro.Components.ClampData value) =>
         {
-            var input = new CodedInputStream(bytes.ToArray());
-            uint tag;
-            while ((tag = input.ReadTag()) != 0)
+            switch (field)
             {
-                switch (WireFormat.GetTagFieldNumber(tag))
-                {
-                    case 1:
-                        value.target.Index = input.ReadInt32();
-                        break;
-                    case 2:
-                        value.target.Version = input.ReadInt32();
-                        break;
-                    case 3:
-                        value.isClamped = input.ReadBool();
-                        break;
-                    default:
-                        input.SkipLastField();
-                        break;
-                }
+                case 1:
+                    value.target.Index = input.ReadInt32();
+                    return true;
+                case 2:
+                    value.target.Version = input.ReadInt32();
+                    return true;
+                case 3:
+                    value.isClamped = input.ReadBool();
+                    return true;
             }
-        }
-        catch (InvalidProtocolBufferException)
-        {
             return false;
-        }
-        values[index] = value;
-        return true;
+        });
     }
 }

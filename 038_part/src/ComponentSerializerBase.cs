@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using Google.Protobuf;
 
 /// <summary>
 /// Base of the generated component serializers. A component's values go over the network as one
@@ -22,6 +23,53 @@ public abstract class ComponentSerializerBase<T> : IComponentSerializer where T 
 	/// Decodes one value from the bytes into values at index.
 	/// </summary>
 	protected abstract bool TryDeserialize(int index, Span<T> values, in ReadOnlySpan<byte> bytes);
+
+	/// <summary>
+	/// Reads one field of a message into value; false for a field it does not know.
+	/// </summary>
+	protected delegate bool FieldReader(CodedInputStream input, int fieldNumber, ref T value);
+
+	/// <summary>
+	/// Writes the values, each through writeFields, as one protobuf message in the context's buffer.
+	/// </summary>
+	protected static ReadOnlySpan<byte> WriteMessage(ReadOnlySpan<T> values, SerializationContext context, Action<CodedOutputStream, T> writeFields)
+	{
+		byte[] buffer = context.GetBuffer(values.Length * 32);
+		var output = new CodedOutputStream(buffer);
+		foreach (T value in values)
+		{
+			writeFields(output, value);
+		}
+		output.Flush();
+		return new ReadOnlySpan<byte>(buffer, 0, (int)output.Position);
+	}
+
+	/// <summary>
+	/// Reads one protobuf message, from DefaultValue on, into values at index: readField reads the
+	/// fields it knows, the others are skipped. False when the bytes hold no such message.
+	/// </summary>
+	protected bool TryReadMessage(int index, Span<T> values, ReadOnlySpan<byte> bytes, FieldReader readField)
+	{
+		T value = DefaultValue;
+		try
+		{
+			var input = new CodedInputStream(bytes.ToArray());
+			uint tag;
+			while ((tag = input.ReadTag()) != 0)
+			{
+				if (!readField(input, WireFormat.GetTagFieldNumber(tag), ref value))
+				{
+					input.SkipLastField();
+				}
+			}
+		}
+		catch (InvalidProtocolBufferException)
+		{
+			return false;
+		}
+		values[index] = value;
+		return true;
+	}
 
 	public Type ComponentType => typeof(T);
 

@@ -17,15 +17,11 @@ public class GizmoProtobufConverter : ComponentSerializerBase<BelriTro.Component
     /// </summary>
     protected override bool TrySerialize(ReadOnlySpan<BelriTro.Components.GizmoData> values, SerializationContext context, out ReadOnlySpan<byte> bytes)
     {
-        byte[] buffer = context.GetBuffer(values.Length * 32);
-        var output = new CodedOutputStream(buffer);
-        foreach (var value in values)
+        bytes = WriteMessage(values, context, (output, value) =>
         {
             output.WriteTag(1, WireFormat.WireType.Varint);
             output.WriteEnum((int)value.gizmoType);
-        }
-        output.Flush();
-        bytes = new ReadOnlySpan<byte>(buffer, 0, (int)output.Position);
+        });
         return true;
     }
 
@@ -35,29 +31,15 @@ public class GizmoProtobufConverter : ComponentSerializerBase<BelriTro.Component
     /// </summary>
     protected override bool TryDeserialize(int index, Span<BelriTro.Components.GizmoData> values, in ReadOnlySpan<byte> bytes)
     {
-        var value = DefaultValue;
-        try
+        return TryReadMessage(index, values, bytes, (CodedInputStream input, int field, ref BelriTro.Components.GizmoData value) =>
         {
-            var input = new CodedInputStream(bytes.ToArray());
-            uint tag;
-            while ((tag = input.ReadTag()) != 0)
+            switch (field)
             {
-                switch (WireFormat.GetTagFieldNumber(tag))
-                {
-                    case 1:
-                        value.gizmoType = (BelriTro.Components.GizmoType)input.ReadEnum();
-                        break;
-                    default:
-                        input.SkipLastField();
-                        break;
-                }
+                case 1:
+                    value.gizmoType = (BelriTro.Components.GizmoType)input.ReadEnum();
+                    return true;
             }
-        }
-        catch (InvalidProtocolBufferException)
-        {
             return false;
-        }
-        values[index] = value;
-        return true;
+        });
     }
 }

@@ -17,15 +17,11 @@ public class LocalUniformScaleProtobufConverter : ComponentSerializerBase<BelriT
     /// </summary>
     protected override bool TrySerialize(ReadOnlySpan<BelriTro.Components.LocalUniformScaleData> values, SerializationContext context, out ReadOnlySpan<byte> bytes)
     {
-        byte[] buffer = context.GetBuffer(values.Length * 32);
-        var output = new CodedOutputStream(buffer);
-        foreach (var value in values)
+        bytes = WriteMessage(values, context, (output, value) =>
         {
             output.WriteTag(1, WireFormat.WireType.Fixed32);
             output.WriteFloat(value.localUniformScale);
-        }
-        output.Flush();
-        bytes = new ReadOnlySpan<byte>(buffer, 0, (int)output.Position);
+        });
         return true;
     }
 
@@ -35,29 +31,15 @@ public class LocalUniformScaleProtobufConverter : ComponentSerializerBase<BelriT
     /// </summary>
     protected override bool TryDeserialize(int index, Span<BelriTro.Components.LocalUniformScaleData> values, in ReadOnlySpan<byte> bytes)
     {
-        var value = DefaultValue;
-        try
+        return TryReadMessage(index, values, bytes, (CodedInputStream input, int field, ref BelriTro.Components.LocalUniformScaleData value) =>
         {
-            var input = new CodedInputStream(bytes.ToArray());
-            uint tag;
-            while ((tag = input.ReadTag()) != 0)
+            switch (field)
             {
-                switch (WireFormat.GetTagFieldNumber(tag))
-                {
-                    case 1:
-                        value.localUniformScale = input.ReadFloat();
-                        break;
-                    default:
-                        input.SkipLastField();
-                        break;
-                }
+                case 1:
+                    value.localUniformScale = input.ReadFloat();
+                    return true;
             }
-        }
-        catch (InvalidProtocolBufferException)
-        {
             return false;
-        }
-        values[index] = value;
-        return true;
+        });
     }
 }

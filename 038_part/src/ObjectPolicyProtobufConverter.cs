@@ -18,9 +18,7 @@ public class ObjectPolicyProtobufConverter : ComponentSerializerBase<BelriTro.Co
     /// </summary>
     protected override bool TrySerialize(ReadOnlySpan<BelriTro.Components.DEPRECATED_ObjectPolicyV1Data> values, SerializationContext context, out ReadOnlySpan<byte> bytes)
     {
-        byte[] buffer = context.GetBuffer(values.Length * 32);
-        var output = new CodedOutputStream(buffer);
-        foreach (var value in values)
+        bytes = WriteMessage(values, context, (output, value) =>
         {
             output.WriteTag(1, WireFormat.WireType.Varint);
             output.WriteEnum((int)value.flags);
@@ -28,9 +26,7 @@ public class ObjectPolicyProtobufConverter : ComponentSerializerBase<BelriTro.Co
             output.WriteEnum((int)value.scaleRestriction);
             output.WriteTag(3, WireFormat.WireType.Varint);
             output.WriteBool(value.isFrozen);
-        }
-        output.Flush();
-        bytes = new ReadOnlySpan<byte>(buffer, 0, (int)output.Position);
+        });
         return true;
     }
 
@@ -40,35 +36,21 @@ public class ObjectPolicyProtobufConverter : ComponentSerializerBase<BelriTro.Co
     /// </summary>
     protected override bool TryDeserialize(int index, Span<BelriTro.Components.DEPRECATED_ObjectPolicyV1Data> values, in ReadOnlySpan<byte> bytes)
     {
-        var value = DefaultValue;
-        try
+        return TryReadMessage(index, values, bytes, (CodedInputStream input, int field, ref BelriTro.Components.DEPRECATED_ObjectPolicyV1Data value) =>
         {
-            var input = new CodedInputStream(bytes.ToArray());
-            uint tag;
-            while ((tag = input.ReadTag()) != 0)
+            switch (field)
             {
-                switch (WireFormat.GetTagFieldNumber(tag))
-                {
-                    case 1:
-                        value.flags = (BelriTro.Components.ObjectPolicyEnumFlags)input.ReadEnum();
-                        break;
-                    case 2:
-                        value.scaleRestriction = (BelriTro.Components.ScaleRestrictionMode)input.ReadEnum();
-                        break;
-                    case 3:
-                        value.isFrozen = input.ReadBool();
-                        break;
-                    default:
-                        input.SkipLastField();
-                        break;
-                }
+                case 1:
+                    value.flags = (BelriTro.Components.ObjectPolicyEnumFlags)input.ReadEnum();
+                    return true;
+                case 2:
+                    value.scaleRestriction = (BelriTro.Components.ScaleRestrictionMode)input.ReadEnum();
+                    return true;
+                case 3:
+                    value.isFrozen = input.ReadBool();
+                    return true;
             }
-        }
-        catch (InvalidProtocolBufferException)
-        {
             return false;
-        }
-        values[index] = value;
-        return true;
+        });
     }
 }
