@@ -35,8 +35,6 @@ namespace Unity.Entities
 	internal unsafe struct CachedChunk
 	{
 		public Chunk* Chunk;
-		/// <summary>How many entities the chunks before this one in the list hold.</summary>
-		public int CachedCount;
 		public MatchingArchetype* Archetype;
 	}
 
@@ -106,7 +104,7 @@ namespace Unity.Entities
 			}
 		}
 
-		/// <summary>Every chunk of the matching archetypes, as they are now, each with the count before it.</summary>
+		/// <summary>Every chunk of the matching archetypes, as they are now.</summary>
 		public UnsafeCachedChunkList GetMatchingChunkCache()
 		{
 			if (m_Cache.Ptr != null)
@@ -120,15 +118,13 @@ namespace Unity.Entities
 			}
 			m_Cache.Ptr = (CachedChunk*)UnsafeUtility.Malloc(sizeof(CachedChunk) * Math.Max(chunkCount, 1), 16, Allocator.Persistent);
 			m_Cache.Length = 0;
-			int entityCount = 0;
 			for (int i = 0; i < MatchingArchetypes.Length; i++)
 			{
 				MatchingArchetype* match = MatchingArchetypes.Ptr[i];
 				for (int c = 0; c < match->Archetype->ChunkCount; c++)
 				{
 					Chunk* chunk = match->Archetype->GetChunk(c);
-					m_Cache.Ptr[m_Cache.Length++] = new CachedChunk { Chunk = chunk, CachedCount = entityCount, Archetype = match };
-					entityCount += chunk->Count;
+					m_Cache.Ptr[m_Cache.Length++] = new CachedChunk { Chunk = chunk, Archetype = match };
 				}
 			}
 			return m_Cache;
