@@ -124,11 +124,7 @@ public class LocalTransformSyncSystem2 : GameSystemBase, IReferenceInitializer
 			}
 		}
 		targetTransforms.SetTransforms(transforms.ToArray());
-		var entities = new NativeArray<Entity>(gathered.Length, Allocator.TempJob);
-		for (int i = 0; i < gathered.Length; i++)
-		{
-			entities[i] = gathered[i];
-		}
+		var entities = new NativeArray<Entity>(gathered.AsArray(), Allocator.TempJob);
 		gathered.Dispose();
 		return entities;
 	}
