@@ -152,7 +152,7 @@ public class SplineEntitySystem : GameSystemBase
 				continue;
 			}
 			float3 step = position - positionLookup[points[i - 1]].localPosition;
-			data.Length += (float)Math.Sqrt(step.x * step.x + step.y * step.y + step.z * step.z);
+			data.Length += math.length(step);
 			data.BoundsMin = new float3(Math.Min(data.BoundsMin.x, min.x), Math.Min(data.BoundsMin.y, min.y), Math.Min(data.BoundsMin.z, min.z));
 			data.BoundsMax = new float3(Math.Max(data.BoundsMax.x, max.x), Math.Max(data.BoundsMax.y, max.y), Math.Max(data.BoundsMax.z, max.z));
 		}
