@@ -23,6 +23,12 @@ namespace UnityEngine
 
 		private static readonly List<Coroutine> coroutines = new List<Coroutine>();
 
+		/// <summary>
+		/// The behaviours there are as the frame starts, gathered once for all its phases; a phase
+		/// sends its message to those of them that are enabled (OnEnable sent) and started.
+		/// </summary>
+		private static readonly List<MonoBehaviour> frameBehaviours = new List<MonoBehaviour>();
+
 		private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
 		private static readonly Dictionary<Type, Action> engineSteps = new Dictionary<Type, Action>
@@ -92,7 +98,12 @@ namespace UnityEngine
 		public static void Tick()
 		{
 			Time.Advance(FrameTime);
-			foreach (MonoBehaviour behaviour in Behaviours())
+			frameBehaviours.Clear();
+			foreach (GameObject go in gameObjects)
+			{
+				frameBehaviours.AddRange(go.components.OfType<MonoBehaviour>());
+			}
+			foreach (MonoBehaviour behaviour in frameBehaviours)
 			{
 				if (!behaviour.started && behaviour.onEnableSent)
 				{
@@ -343,7 +354,7 @@ namespace UnityEngine
 
 		private static void SendToEnabled(string message)
 		{
-			foreach (MonoBehaviour behaviour in Behaviours())
+			foreach (MonoBehaviour behaviour in frameBehaviours)
 			{
 				if (behaviour.onEnableSent && behaviour.started)
 				{
