@@ -16,13 +16,10 @@ namespace UnityEngine
 				return null;
 			}
 			// As the engine does, the asset gets Awake and OnEnable once its data is in.
-			var asset = (T)Activator.CreateInstance(typeof(T), true);
+			var asset = (ScriptableObject)Activator.CreateInstance(typeof(T), true);
 			asset.name = Path.GetFileName(path);
 			JsonUtility.FromJsonOverwrite(File.ReadAllText(file), asset);
-			EngineHost.Register((ScriptableObject)(Object)asset);
-			EngineHost.Send(asset, "Awake");
-			EngineHost.Send(asset, "OnEnable");
-			return asset;
+			return (T)(Object)ScriptableObject.Enable(asset);
 		}
 	}
 }

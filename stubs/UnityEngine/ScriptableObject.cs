@@ -23,7 +23,8 @@ namespace UnityEngine
 			return Enable(copy);
 		}
 
-		private static ScriptableObject Enable(ScriptableObject asset)
+		/// <summary>Registers a made asset and sends it Awake and OnEnable.</summary>
+		internal static ScriptableObject Enable(ScriptableObject asset)
 		{
 			EngineHost.Register(asset);
 			EngineHost.Send(asset, "Awake");
