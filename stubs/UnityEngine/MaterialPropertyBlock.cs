@@ -24,11 +24,7 @@ namespace UnityEngine
 
 		internal void CopyFrom(MaterialPropertyBlock source)
 		{
-			colors.Clear();
-			foreach (KeyValuePair<int, Color> pair in source?.colors ?? new Dictionary<int, Color>())
-			{
-				colors[pair.Key] = pair.Value;
-			}
+			CopyAll(source?.colors, colors);
 			CopyAll(source?.floats, floats);
 			CopyAll(source?.vectors, vectors);
 			CopyAll(source?.matrices, matrices);
