@@ -13,8 +13,6 @@ namespace UnityEngine.Jobs
 			m_Transforms = new List<Transform>(capacity);
 		}
 
-		public bool isCreated => m_Transforms != null;
-
 		public int length => m_Transforms.Count;
 
 		public Transform this[int index]

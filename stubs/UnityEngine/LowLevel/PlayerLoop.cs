@@ -8,11 +8,6 @@ namespace UnityEngine.LowLevel
 			return EngineHost.CurrentLoop;
 		}
 
-		public static PlayerLoopSystem GetDefaultPlayerLoop()
-		{
-			return EngineHost.DefaultLoop();
-		}
-
 		public static void SetPlayerLoop(PlayerLoopSystem loop)
 		{
 			EngineHost.CurrentLoop = loop;

@@ -7,8 +7,6 @@ namespace UnityEngine.UI
 	{
 		public virtual Color color { get; set; } = new Color(1f, 1f, 1f, 1f);
 
-		public virtual bool raycastTarget { get; set; } = true;
-
 		/// <summary>The material it is drawn with; nothing is drawn.</summary>
 		public virtual Material material { get; set; }
 
