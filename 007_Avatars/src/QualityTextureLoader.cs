@@ -49,6 +49,11 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 
 	public GenericPromise<Texture2D> RequestTexture(TextureRequest request, StateContainer state = default(StateContainer))
 	{
+		// After a quality change the cached textures are of the old level: drop them first.
+		if (this.isDirty)
+		{
+			this.ReleaseTextures();
+		}
 		uint num = this.GetRequestKey(request, state);
 		Action<Texture2D> action = delegate(Texture2D t)
 		{

@@ -1,5 +1,6 @@
 using BelriTro.Avatars;
 using BelriTro.Avatars.Face;
+using BelriTro.Core.Quality;
 using UnityEngine;
 using Xunit;
 
@@ -78,7 +79,8 @@ public class AvatarsTests
 		var source = new QualityConfigSource { Level = QualityLevel.Ultra };
 		source.Levels[QualityLevel.Fastest] = new[] { low };
 		source.Levels[QualityLevel.Ultra] = new[] { high };
-		var loader = new QualityTextureLoader(source, null);
+		var quality = new QualityProvider { CurrentQuality = QualityLevel.Ultra };
+		var loader = new QualityTextureLoader(source, quality);
 		var request = new TextureRequest { text = new KEMIMCLKDHK<Texture2D>(low, null) };
 
 		Texture2D loaded = null;
@@ -88,6 +90,10 @@ public class AvatarsTests
 
 		Assert.Same(high, loaded);
 		Assert.Same(high, again);
+		quality.CurrentQuality = QualityLevel.Fastest;
+		loader.Refresh();
+		loader.RequestTexture(request).Done(t => loaded = t);
+		Assert.Same(low, loaded);
 	}
 
 	[Fact]
