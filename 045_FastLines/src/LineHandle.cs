@@ -21,6 +21,11 @@ public class LineHandle : System.IDisposable
 
 	private int count;
 
+	/// <summary>
+	/// A segment's owner; the segment's firstIndex is then its index in the owner's span.
+	/// </summary>
+	private LineHandle owner;
+
 	private static int nextHandleId;
 
 	private delegate void Edit(ref LineData data);
@@ -43,7 +48,8 @@ public class LineHandle : System.IDisposable
 	{
 		manager = owner.manager;
 		handleId = owner.handleId;
-		firstIndex = owner.firstIndex + index;
+		this.owner = owner;
+		firstIndex = index;
 		count = 1;
 	}
 
@@ -63,7 +69,12 @@ public class LineHandle : System.IDisposable
 		manager = null;
 	}
 
-	private LineData First => count > 0 ? LineInstances[firstIndex] : default(LineData);
+	/// <summary>
+	/// Where the instances lie now: a segment follows its owner's span, which moves as it grows.
+	/// </summary>
+	private int Start => owner != null ? owner.Start + firstIndex : firstIndex;
+
+	private LineData First => count > 0 ? LineInstances[Start] : default(LineData);
 
 	/// <summary>
 	/// Changes every line of the handle.
@@ -72,7 +83,7 @@ public class LineHandle : System.IDisposable
 	{
 		for (int i = 0; i < count; i++)
 		{
-			edit(ref LineInstances[firstIndex + i]);
+			edit(ref LineInstances[Start + i]);
 		}
 		return this;
 	}
@@ -216,7 +227,7 @@ public class LineHandle : System.IDisposable
 		Resize(other.count);
 		for (int i = 0; i < count; i++)
 		{
-			LineData data = other.LineInstances[other.firstIndex + i];
+			LineData data = other.LineInstances[other.Start + i];
 			data.Handle = handleId;
 			LineInstances[firstIndex + i] = data;
 		}

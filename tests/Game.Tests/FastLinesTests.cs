@@ -27,6 +27,14 @@ public class FastLinesTests
 		Assert.DoesNotContain(batch.Instances, d => d.Visible);
 		new LineHandle(material).AddLine(b, a, red);
 		Assert.Equal(index, Array.FindIndex(batch.Instances, d => d.Visible));
+		var owner = new LineHandle(material);
+		LineHandle kept = owner.AddLine(a, b, red);
+		owner.AddLine(b, a, red);
+		var bystander = new LineHandle(material);
+		bystander.AddLine(a, b, red);
+		kept.StartPoint = new Vector3(-1f, -1f, -1f);
+		Assert.Equal(a, bystander.StartPoint);
+		Assert.Equal(new Vector3(-1f, -1f, -1f), owner.StartPoint);
 	}
 
 	[Fact]
