@@ -72,6 +72,11 @@ public class ClusterLODsTests
 		Assert.True(lod.UpdateVisibility());
 
 		Assert.Equal(new[] { group.Levels[1] }, lod.GetOutlineRenderers().Select(renderer => renderer.GetComponent<MeshFilter>().sharedMesh));
+		ClusterGroup2 coarser = new ClusterGroup2 { Levels = { new Mesh(), new Mesh() } };
+		Assert.Same(lod, ClusterMeshRenderer.Create(coarser, lod, filter, new ClusterQuery { MinDistance = 0f, MaxDistance = 90f }, LodCell.Detail));
+		EngineHost.Tick();
+		Assert.Equal(new[] { "Cluster LOD1" }, cluster.transform.Cast<Transform>().Select(child => child.name));
+		Assert.Same(coarser.Levels[1], cluster.transform.GetChild(0).GetComponent<MeshFilter>().sharedMesh);
 	}
 
 	[Fact]

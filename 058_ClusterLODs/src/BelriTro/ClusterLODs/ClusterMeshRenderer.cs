@@ -68,7 +68,15 @@ namespace BelriTro.ClusterLODs
         public void Init(ClusterGroup2 source, MeshFilter meshFilter)
         {
             Data = source;
-            MeshFilters = new List<MeshFilter> { meshFilter };
+            if (MeshFilters != null && MeshFilters.Count > 0)
+            {
+                // A reused renderer keeps its old levels listed, so GenerateLOD destroys them.
+                MeshFilters[0] = meshFilter;
+            }
+            else
+            {
+                MeshFilters = new List<MeshFilter> { meshFilter };
+            }
             if (source.Renderer == null)
             {
                 source.Renderer = meshFilter.GetComponent<Renderer>();
