@@ -18,8 +18,12 @@ public class ImposterTests
 		Task task = DeferredImposterRenderer.QueueRenderPreMadeImposterToTexture(statue, output, config, new AssetHandle(1f), CancellationToken.None);
 		Assert.False(task.IsCompleted);
 		Assert.Same(task, DeferredImposterRenderer.QueueRenderPreMadeImposterToTexture(statue, output, config, new AssetHandle(1f), CancellationToken.None));
+		var cancel = new CancellationTokenSource();
+		Task cancelled = DeferredImposterRenderer.QueueRenderPreMadeImposterToTexture(new GameObject("Bust"), output, config, new AssetHandle(1f), cancel.Token);
+		cancel.Cancel();
 		new GameObject("Imposter Renderer").AddComponent<DeferredImposterRenderer>();
 		Assert.True(task.IsCompletedSuccessfully);
+		Assert.True(cancelled.IsCanceled);
 		Assert.Same(output, ((Task<RenderTexture>)task).Result);
 	}
 

@@ -37,7 +37,7 @@ public class DeferredImposterRenderer : SingletonMonoBehaviour<DeferredImposterR
     /// Static, so every instance shares one pending list, and the list outlives the destruction of
     /// any single component.
     /// </summary>
-    private static readonly List<ImposterRenderRequest> _pendingRequests = [];
+    private static readonly List<(ImposterRenderRequest Request, CancellationToken Token)> _pendingRequests = [];
     /// <summary>
     /// Renders the requests that waited for a renderer.
     /// </summary>
@@ -48,11 +48,11 @@ public class DeferredImposterRenderer : SingletonMonoBehaviour<DeferredImposterR
         {
             return;
         }
-        ImposterRenderRequest[] pending = _pendingRequests.ToArray();
+        (ImposterRenderRequest Request, CancellationToken Token)[] pending = _pendingRequests.ToArray();
         _pendingRequests.Clear();
-        foreach (ImposterRenderRequest request in pending)
+        foreach ((ImposterRenderRequest request, CancellationToken token) in pending)
         {
-            _textureCache.Complete(request, RenderRequestAsync(request, CancellationToken.None));
+            _textureCache.Complete(request, RenderRequestAsync(request, token));
         }
     }
 
@@ -74,7 +74,7 @@ public class DeferredImposterRenderer : SingletonMonoBehaviour<DeferredImposterR
         {
             if (Instance == null && allowDeferral)
             {
-                _pendingRequests.Add(request);
+                _pendingRequests.Add((request, cancellationToken));
             }
             else
             {
