@@ -65,6 +65,8 @@ public class UnityEntitiesTests
 		{
 			manager.SetComponentData(originals[i], IntValueData.FromInt(100 + i));
 			manager.SetComponentData(originals[i], new ParentEntityData { Parent = originals[0] });
+			manager.AddBuffer<EntityBufferElement2>(originals[i]).Add(new EntityBufferElement2(originals[0]));
+			manager.AddAndSetComponentObject(originals[i], new Label { Text = "L" + i });
 		}
 
 		destination.EntityManager.CopyEntitiesFrom(manager, manager.CreateEntityQuery(typeof(IntValueData)), out NativeArray<Entity> sources, out NativeArray<Entity> copies);
@@ -75,6 +77,8 @@ public class UnityEntitiesTests
 			Assert.Equal(manager.GetComponentData<IntValueData>(sources[i]).Value, destination.EntityManager.GetComponentData<IntValueData>(copies[i]).Value);
 			Assert.Equal(copies[System.Array.IndexOf(sources.ToArray(), originals[0])], destination.EntityManager.GetComponentData<ParentEntityData>(copies[i]).Parent);
 			Assert.True(destination.EntityManager.HasComponent<PropSubscena.EntityCopiedTag>(copies[i]));
+			Assert.Equal(new[] { copies[System.Array.IndexOf(sources.ToArray(), originals[0])] }, destination.EntityManager.GetBuffer<EntityBufferElement2>(copies[i]).AsNativeArray().Select(b => b.Entity));
+			Assert.Equal(manager.GetComponentObject<Label>(sources[i]).Text, destination.EntityManager.GetComponentObject<Label>(copies[i]).Text);
 		}
 		sources.Dispose();
 		copies.Dispose();

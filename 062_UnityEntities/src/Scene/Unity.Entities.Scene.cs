@@ -141,16 +141,17 @@ namespace Unity.Entities
     }
 
     /// <summary>
-    /// Values combine by bitwise OR, one bit each; All sets every bit.
+    /// Values combine by bitwise OR. All equals CopyManagedComponents | CopyBufferComponents, and
+    /// CopyNativeArrayComponents is zero, so it adds no bit.
     /// </summary>
     [Flags]
 	public enum CopyFlags
 	{
-	    CopyNativeArrayComponents = 1,
-		CopyManagedComponents = 2,
-		CopyBufferComponents = 4,
-		RemapEntityRefs = 8,
-		All = 15,
+	    CopyNativeArrayComponents = 0,
+		CopyManagedComponents = 1,
+		CopyBufferComponents = 2,
+		RemapEntityRefs = 3,
+		All = 3,
 	}
 
 	public interface IChunkChangeFilter
