@@ -3,7 +3,7 @@ using System.Collections.Generic;
 public class LookupTable<TKey, TVal>
 {
 	/// <summary>
-	/// Values sit beside their key's hash code.
+	/// Values sit beside their key's hash code; lookups scan all entries comparing hashes only.
 	/// </summary>
 	internal readonly Dictionary<TKey, (TVal, int)> Entries = new Dictionary<TKey, (TVal, int)>();
 	private readonly int _capacity;
@@ -17,12 +17,14 @@ public class LookupTable<TKey, TVal>
 	{
 		int hash = key.GetHashCode();
 
-		// An existing key keeps its stored item unless replace is set.
+		// A hash match keeps the stored item: replace makes this throw, otherwise the call does
+		// nothing.
 		if(TryGetValue(key, out TVal _))
 		{
 			if(replace)
-				Entries[key] = (item, hash);
-			return;
+				throw new System.Exception($"{nameof(LookupTable<TKey, TVal>.Add)} overwrote data for '{key}' with a different instance");
+			else
+				return;
 		}
 
 
@@ -34,9 +36,19 @@ public class LookupTable<TKey, TVal>
 	}
 	public bool TryGetValue(TKey key, out TVal item)
 	{
-		bool found = Entries.TryGetValue(key, out (TVal, int) entry);
-		item = entry.Item1;
-		return found;
+		int hash = key.GetHashCode();
+
+		foreach((_, (TVal iItem, int oHash)) in Entries)
+		{
+			if(hash == oHash)
+			{
+				item = iItem;
+				return true;
+			}
+		}
+
+		item = default(TVal);
+		return false;
 	}
 
 	private void AddEntry(TKey key, TVal item, int hash)
@@ -63,6 +75,12 @@ public class LookupTable<TKey, TVal>
 	}
 	private bool ContainsEntry(TKey key)
 	{
-		return Entries.ContainsKey(key);
+		int hash = key.GetHashCode();
+
+		foreach((_, (_, int oHash)) in Entries)
+			if(hash == oHash)
+				return true;
+
+		return false;
 	}
 }

@@ -30,7 +30,7 @@ public class UtilitiesTests
 	}
 
 	[Fact]
-	public void LookupTableFindsWhatItStoredAndReplacesOnRequest()
+	public void LookupTableFindsWhatItStoredAndThrowsOnReplace()
 	{
 		var table = new LookupTable<string, int>();
 		table.Add("a", 1);
@@ -38,9 +38,9 @@ public class UtilitiesTests
 		Assert.True(table.TryGetValue("a", out int kept));
 		Assert.Equal(1, kept);
 
-		table.Add("a", 3, replace: true);
-		Assert.True(table.TryGetValue("a", out int replaced));
-		Assert.Equal(3, replaced);
+		Assert.Throws<System.Exception>(() => table.Add("a", 3, replace: true));
+		Assert.True(table.TryGetValue("a", out int still));
+		Assert.Equal(1, still);
 		Assert.False(table.ContainsKey("b"));
 		Assert.Equal(1, table.Count);
 	}
