@@ -45,10 +45,12 @@ public class AvatarsTests
 		set.EyeBrows[0].name = "Arched";
 		set.Mouths = new FaceFeature[] { nose };
 
+		Assert.Throws<System.ArgumentException>(() => set.GetFeature(FaceFeatureType.EyeBrows, "Round"));
+		eyes.name = "Almond";
 		Assert.Same(brows, set.GetFeature(FaceFeatureType.EyeBrows, "Round"));
-		Assert.Same(eyes, set.GetFeature(FaceFeatureType.Eyes, "Round"));
+		Assert.Same(eyes, set.GetFeature(FaceFeatureType.Eyes, "Almond"));
 		Assert.Equal(0, set.GetFeatureIndex("Arched"));
-		Assert.Same(brows, set.GetFeatureSelection((int)FaceFeatureType.EyeBrows, 1, 0));
+		Assert.Same(brows, set.GetFeatureSelection(1, 1, 0));
 		Assert.Equal("Eye Brows", set.GetFeatureLabel(FaceFeatureType.EyeBrows));
 	}
 

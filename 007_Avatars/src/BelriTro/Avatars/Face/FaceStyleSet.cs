@@ -48,15 +48,15 @@ namespace BelriTro.Avatars.Face
 		// Token: 0x060000ED RID: 237
 		public FaceFeatureBase GetFeatureSelection(int featureType, int featureIndex, int variantIndex)
 		{
-			// featureType is a FaceFeatureType value selecting Eyes, EyeBrows or Mouths; any other
-			// value returns null. featureIndex is not range checked, and variantIndex is ignored.
+			// featureType 0, 1 and 2 select Eyes, EyeBrows and Mouths; any other value returns
+			// null. featureIndex is not range checked, and variantIndex is ignored.
 			switch (featureType)
 			{
-			case (int)FaceFeatureType.Eyes:
+			case 0:
 				return Eyes[featureIndex];
-			case (int)FaceFeatureType.EyeBrows:
+			case 1:
 				return EyeBrows[featureIndex];
-			case (int)FaceFeatureType.Mouth:
+			case 2:
 				return Mouths[featureIndex];
 			default:
 				return null;
@@ -125,13 +125,13 @@ namespace BelriTro.Avatars.Face
 					throw new ArgumentNullException("InArray contains an element that is null.");
 				}
 				// Names must be unique within one array. featureToIndexMap is shared by all three
-				// arrays, so a name in two arrays keeps the index of the later one.
+				// arrays, so the same name in two arrays throws from its Add.
 				if (dictionary.ContainsKey(val.Name))
 				{
 					throw new ArgumentException("InArray contains an element ('" + val.Name + "') with a duplicate name.");
 				}
 				dictionary.Add(val.Name, val);
-				featureToIndexMap[val.Name] = i;
+				featureToIndexMap.Add(val.Name, i);
 			}
 		}
 
