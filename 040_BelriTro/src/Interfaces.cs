@@ -110,7 +110,7 @@ public interface IForceApplier
 
     void AddForceAtPoint(Vector3 force, Vector3 position, ForceMode mode);
 
-    void AddVelocityChange(Vector3 value, ForceMode mode = ForceMode.VelocityChange);
+    void AddVelocityChange(Vector3 value, ForceMode mode = ForceMode.Force);
 
     void AddTorque(Vector3 value, ForceMode mode = ForceMode.Force);
 }
