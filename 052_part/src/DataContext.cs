@@ -1,8 +1,9 @@
 using System;
 
 /// <summary>
-/// A data context over one value of ItemType kept in a ValueSource: Write stores a value and raises
-/// Changed, Read gives the value as the type the key asks for (an enum as its number or back).
+/// A data context over one value of ItemType: Write stores a value and raises Changed, Read puts
+/// the value in Source as the type the key asks for (an enum as its number or back), or null when
+/// it can't be had as that type.
 /// </summary>
 public sealed class DataContext : IDataContext
 {
@@ -24,23 +25,29 @@ public sealed class DataContext : IDataContext
 
     public Type ItemType { get; }
 
-    public StoreValue Read(StoreKey key)
+    private object value;
+
+    public void Read(StoreKey key)
     {
-        object value = Source.Value;
+        Source.Value = null;
         if (value == null || key.Type.IsInstanceOfType(value))
         {
-            return new StoreValue(value);
+            Source.Value = value;
+            return;
         }
-        if (key.Type.IsEnum)
+        try
         {
-            return new StoreValue(Enum.ToObject(key.Type, value));
+            Source.Value = key.Type.IsEnum ? Enum.ToObject(key.Type, value) : Convert.ChangeType(value, key.Type);
         }
-        return new StoreValue(Convert.ChangeType(value, key.Type));
+        catch (Exception e) when (e is InvalidCastException || e is ArgumentException || e is FormatException || e is OverflowException)
+        {
+            // Not to be had as the key's type: Source stays null, so callers fall back to their default.
+        }
     }
 
     public void Write(StoreValue value)
     {
-        Source.Value = value.Value;
+        this.value = value.Value;
         Changed?.Invoke();
     }
 

@@ -15,7 +15,7 @@ public interface IDataContext : IDisposable
 
     Type ItemType { get; }
 
-    StoreValue Read(StoreKey key);
+    void Read(StoreKey key);
 
     void Write(StoreValue value);
 }

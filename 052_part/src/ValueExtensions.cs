@@ -7,7 +7,8 @@ public static partial class ValueExtensions
     /// </summary>
     public static T GetStruct<T>(this IDataContext context) where T : struct
     {
-        return context.Read(new StoreKey(typeof(T))).Value is T value ? value : default(T);
+        context.Read(new StoreKey(typeof(T)));
+        return context.Source.Value is T value ? value : default(T);
     }
 
     public static void SetStruct<T>(this IDataContext context, T value) where T : struct
@@ -17,7 +18,8 @@ public static partial class ValueExtensions
 
     public static T GetEnum<T>(this IDataContext context) where T : Enum
     {
-        return context.Read(new StoreKey(typeof(T))).Value is T value ? value : default(T);
+        context.Read(new StoreKey(typeof(T)));
+        return context.Source.Value is T value ? value : default(T);
     }
 
     public static void SetEnum<T>(this IDataContext context, T value) where T : Enum
@@ -30,7 +32,8 @@ public static partial class ValueExtensions
     /// </summary>
     public static Enum GetEnum(this IDataContext context)
     {
-        return (Enum)context.Read(new StoreKey(context.ItemType)).Value;
+        context.Read(new StoreKey(context.ItemType));
+        return (Enum)context.Source.Value;
     }
 
     public static void SetEnumValue(this IDataContext context, Enum value)

@@ -1,5 +1,5 @@
 /// <summary>
-/// Where a data context keeps its value; contexts made on one source share it.
+/// Where a data context's Read puts the value it was asked for.
 /// </summary>
 public sealed class ValueSource
 {

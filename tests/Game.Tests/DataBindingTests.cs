@@ -12,5 +12,6 @@ public class DataBindingTests
 		Assert.Equal(InitPhase.PostInit, context.GetEnum<InitPhase>());
 		Assert.Equal(InitPhase.PostInit, context.GetEnum());
 		Assert.Equal(8, context.GetStruct<int>());
+		Assert.Equal(default(UnityEngine.Quaternion), context.GetStruct<UnityEngine.Quaternion>());
 	}
 }
