@@ -5,10 +5,8 @@ using System.Collections.Generic;
 /// Untyped promise: settles once, as resolved or as rejected with an error text, and calls the
 /// handlers given before or after that. Yielded from a coroutine, it waits while pending.
 /// </summary>
-public class Promise : IPromise2
-{
-	private enum PromiseState
-	{
+public class Promise : IPromise2 {
+	private enum PromiseState {
 		Pending,
 		Fulfilled,
 		Rejected
@@ -32,24 +30,19 @@ public class Promise : IPromise2
 
 	public object Current => null;
 
-	public void Resolve()
-	{
+	public void Resolve() {
 		Settle(PromiseState.Fulfilled, null);
 	}
 
-	public void Reject(string error)
-	{
+	public void Reject(string error) {
 		Settle(PromiseState.Rejected, error);
 	}
 
-	private void Settle(PromiseState settled, string errorText)
-	{
+	private void Settle(PromiseState settled, string errorText) {
 		Action[] onResolved;
 		Action<string>[] onRejected;
-		lock (gate)
-		{
-			if (state != PromiseState.Pending)
-			{
+		lock (gate) {
+			if (state != PromiseState.Pending) {
 				throw new InvalidOperationException("The promise is already " + state + ".");
 			}
 			error = errorText;
@@ -59,80 +52,62 @@ public class Promise : IPromise2
 			resolveHandlers.Clear();
 			rejectHandlers.Clear();
 		}
-		if (settled == PromiseState.Fulfilled)
-		{
+		if (settled == PromiseState.Fulfilled) {
 			Array.ForEach(onResolved, handler => handler());
-		}
-		else
-		{
+		} else {
 			Array.ForEach(onRejected, handler => handler(errorText));
 		}
 	}
 
 	/// <summary>Adds handlers for the outcome; one already reached calls its handler at once.</summary>
-	protected void Subscribe(Action onResolved, Action<string> onRejected)
-	{
-		lock (gate)
-		{
-			if (state == PromiseState.Pending)
-			{
-				if (onResolved != null)
-				{
+	protected void Subscribe(Action onResolved, Action<string> onRejected) {
+		lock (gate) {
+			if (state == PromiseState.Pending) {
+				if (onResolved != null) {
 					resolveHandlers.Add(onResolved);
 				}
-				if (onRejected != null)
-				{
+				if (onRejected != null) {
 					rejectHandlers.Add(onRejected);
 				}
 				return;
 			}
 		}
-		if (state == PromiseState.Fulfilled)
-		{
+		if (state == PromiseState.Fulfilled) {
 			onResolved?.Invoke();
-		}
-		else
-		{
+		} else {
 			onRejected?.Invoke(error);
 		}
 	}
 
 	/// <summary>Settles the target as the source settles.</summary>
-	protected static void Forward(IPromise2 source, Promise target)
-	{
+	protected static void Forward(IPromise2 source, Promise target) {
 		source.Done(target.Resolve).Catch(target.Reject);
 	}
 
-	protected static void Forward<T>(IPromise<T> source, GenericPromise<T> target)
-	{
+	protected static void Forward<T>(IPromise<T> source, GenericPromise<T> target) {
 		source.Done(value => target.Resolve(value)).Catch(target.Reject);
 	}
 
-	public IPromise2 Done(Action onResolved)
-	{
+	public IPromise2 Done(Action onResolved) {
 		Subscribe(onResolved, null);
 		return this;
 	}
 
-	public IPromise2 Catch(Action<string> onRejected)
-	{
+	public IPromise2 Catch(Action<string> onRejected) {
 		Subscribe(null, onRejected);
 		return this;
 	}
 
-	public IPromise2 Finally(Action onComplete)
-	{
+	public IPromise2 Finally(Action onComplete) {
 		Subscribe(onComplete, _ => onComplete());
 		return this;
 	}
 
-	public IPromise<TNew> Then<TNew>(Func<IPromise<TNew>> onResolved, Func<string, IPromise<TNew>> onRejected = null)
-	{
+	public IPromise<TNew> Then<TNew>(Func<IPromise<TNew>> onResolved, Func<string, IPromise<TNew>> onRejected = null) {
 		return Chain(new GenericPromise<TNew>(), onResolved, onRejected, Forward);
 	}
 
-	public IPromise2 Then(Func<IPromise2> onResolved, Func<string, IPromise2> onRejected = null)
-	{
+	public IPromise2 Then(Func<IPromise2> onResolved, Func<string, IPromise2> onRejected = null) {
 		return Chain(new Promise(), onResolved, onRejected, Forward);
 	}
 
@@ -140,45 +115,36 @@ public class Promise : IPromise2
 	/// Settles result as the promise onResolved (or onRejected) returns settles; without onRejected
 	/// a rejection passes on as it is.
 	/// </summary>
-	private TResult Chain<TNext, TResult>(TResult result, Func<TNext> onResolved, Func<string, TNext> onRejected, Action<TNext, TResult> forward) where TResult : Promise
-	{
+	private TResult Chain<TNext, TResult>(TResult result, Func<TNext> onResolved, Func<string, TNext> onRejected, Action<TNext, TResult> forward) where TResult : Promise {
 		Subscribe(
 			() => forward(onResolved(), result),
-			e =>
-			{
-				if (onRejected != null)
-				{
+			e => {
+				if (onRejected != null) {
 					forward(onRejected(e), result);
-				}
-				else
-				{
+				} else {
 					result.Reject(e);
 				}
 			});
 		return result;
 	}
 
-	public IPromise<TNew> Select<TNew>(Func<TNew> onResolved)
-	{
+	public IPromise<TNew> Select<TNew>(Func<TNew> onResolved) {
 		var result = new GenericPromise<TNew>();
 		Subscribe(() => result.Resolve(onResolved()), result.Reject);
 		return result;
 	}
 
-	public IPromise2 Recover(Func<string, string> onResolved)
-	{
+	public IPromise2 Recover(Func<string, string> onResolved) {
 		var result = new Promise();
 		Subscribe(result.Resolve, e => result.Reject(onResolved(e)));
 		return result;
 	}
 
 	/// <summary>True while pending, so a coroutine that yields the promise waits for it.</summary>
-	public virtual bool MoveNext()
-	{
+	public virtual bool MoveNext() {
 		return IsPending;
 	}
 
-	public void Reset()
-	{
+	public void Reset() {
 	}
 }

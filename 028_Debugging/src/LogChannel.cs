@@ -124,54 +124,108 @@ public struct LogChannel : IEquatable<LogChannel>
      public static readonly LogChannel Channel104;
 
     // Methods
-     internal LogChannel(PackedValue handle) : this() { Handle = handle; }
+     internal LogChannel(PackedValue handle) : this()
+     {
+         Handle = handle;
+     }
 
      internal LogChannel(LogCategory category) : this(ToPackedValue(category)) { }
 
-     public static LogChannel FromSource(LogCategory category) { return new LogChannel(category); }
+     public static LogChannel FromSource(LogCategory category)
+     {
+         return new LogChannel(category);
+     }
 
      /// <summary>
      /// Operands are passed with in, meaning by read-only reference, so the callee cannot reassign
      /// the caller's values.
      /// </summary>
-     public static LogChannel Combine(in LogChannel left, in LogChannel right) { return new LogChannel(left.Handle | right.Handle); }
+     public static LogChannel Combine(in LogChannel left, in LogChannel right)
+     {
+         return new LogChannel(left.Handle | right.Handle);
+     }
 
-     public static LogChannel Exclude(in LogChannel left, in LogChannel right) { return new LogChannel(left.Handle & ~right.Handle); }
+     public static LogChannel Exclude(in LogChannel left, in LogChannel right)
+     {
+         return new LogChannel(left.Handle & ~right.Handle);
+     }
 
-     public static LogChannel Intersect(in LogChannel left, in LogChannel right) { return new LogChannel(left.Handle & right.Handle); }
+     public static LogChannel Intersect(in LogChannel left, in LogChannel right)
+     {
+         return new LogChannel(left.Handle & right.Handle);
+     }
 
-     public static LogChannel Invert(in LogChannel channel) { return new LogChannel(~channel.Handle); }
+     public static LogChannel Invert(in LogChannel channel)
+     {
+         return new LogChannel(~channel.Handle);
+     }
 
-     public static bool IsSameAs(in LogChannel first, in LogChannel second) { return first.Handle.Equals(second.Handle); }
+     public static bool IsSameAs(in LogChannel first, in LogChannel second)
+     {
+         return first.Handle.Equals(second.Handle);
+     }
 
-     public static bool IsDifferentFrom(in LogChannel first, in LogChannel second) { return !first.Handle.Equals(second.Handle); }
+     public static bool IsDifferentFrom(in LogChannel first, in LogChannel second)
+     {
+         return !first.Handle.Equals(second.Handle);
+     }
 
-     public bool Equals(LogChannel other) { return Handle.Equals(other.Handle); }
+     public bool Equals(LogChannel other)
+     {
+         return Handle.Equals(other.Handle);
+     }
 
-     public override bool Equals(object other) { return other is LogChannel channel && Equals(channel); }
+     public override bool Equals(object other)
+     {
+         return other is LogChannel channel && Equals(channel);
+     }
 
      /// <summary>
      /// Must stay consistent with both Equals overloads. Channels that compare equal have to
      /// produce the same hash, or dictionary and set lookups will miss them.
      /// </summary>
-     public override int GetHashCode() { return Handle.GetHashCode(); }
+     public override int GetHashCode()
+     {
+         return Handle.GetHashCode();
+     }
 
-     public bool Contains(in LogChannel channel) { return (Handle & channel.Handle).Equals(channel.Handle); }
+     public bool Contains(in LogChannel channel)
+     {
+         return (Handle & channel.Handle).Equals(channel.Handle);
+     }
 
-     public override string ToString() { return LogFormatter.FormatMessage(this); }
+     public override string ToString()
+     {
+         return LogFormatter.FormatMessage(this);
+     }
 
-     public LoadResult GetFilter() { return new LoadResult(Handle); }
+     public LoadResult GetFilter()
+     {
+         return new LoadResult(Handle);
+     }
 
-     internal static string FormatMessage(string message, LogType logType, LogChannel channel, LogFlags flags) { return LogWriter.FormatLine(message, logType, channel, flags); }
+     internal static string FormatMessage(string message, LogType logType, LogChannel channel, LogFlags flags)
+     {
+         return LogWriter.FormatLine(message, logType, channel, flags);
+     }
 
-     public static LogChannel FromName(string name) { return new LogChannel(LogFilterParser.ParseFilter(name)); }
+     public static LogChannel FromName(string name)
+     {
+         return new LogChannel(LogFilterParser.ParseFilter(name));
+     }
 
-     public string FormatPrefix(string message) { return LogFormatter.FormatEntry(this, message); }
+     public string FormatPrefix(string message)
+     {
+         return LogFormatter.FormatEntry(this, message);
+     }
 
      /// <summary>
      /// logType is nullable, so callers may pass null for it as well as a LogType value.
      /// </summary>
-     public ValueTuple<LogChannel, string> PrepareLog(LogType? logType, string message, LogFlags flags) { return LogFormatter.BuildSegment(this, logType, message, flags); }
+     public ValueTuple<LogChannel, string> PrepareLog(LogType? logType, string message, LogFlags flags)
+     {
+         return LogFormatter.BuildSegment(this, logType, message, flags);
+     }
 
      private static PackedValue ToPackedValue(LogCategory category)
      {
@@ -300,7 +354,10 @@ public struct LogChannel : IEquatable<LogChannel>
      /// <summary>
      /// Logs an error under this channel's prefix.
      /// </summary>
-     public void Error(string message) { Debug.LogError(FormatPrefix(message)); }
+     public void Error(string message)
+     {
+         Debug.LogError(FormatPrefix(message));
+     }
 
     // Nested Types
 

@@ -11,13 +11,13 @@ public abstract class ValueTween<T> : ITweener
 
 	private bool _started;
 
-	public Func<T> Getter { get; init; }
+	public Func<T> Getter { get; set; }
 
-	public Action<T> Setter { get; init; }
+	public Action<T> Setter { get; set; }
 
-	public T EndValue { get; init; }
+	public T EndValue { get; set; }
 
-	public float Duration { get; init; }
+	public float Duration { get; set; }
 
 	protected abstract T ReadValue();
 
