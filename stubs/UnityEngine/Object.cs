@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Object: identity, names, the engine's fake null, Instantiate and Destroy.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
@@ -165,9 +166,9 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (field.GetValue(target) is Object value && map.TryGetValue(value, out Object mapped))
+					if (field.GetValue(target) is object value && CopyValue(value, map) is var copied && copied != value)
 					{
-						field.SetValue(target, mapped);
+						field.SetValue(target, copied);
 					}
 					else if (field.GetValue(target) is Events.UnityEventBase unityEvent)
 					{
@@ -176,6 +177,36 @@ namespace UnityEngine
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// The copy's own value: a reference into the copied hierarchy points at the copy's object, and a
+		/// list or array is the copy's own, its elements mapped alike.
+		/// </summary>
+		private static object CopyValue(object value, Dictionary<Object, Object> map)
+		{
+			if (value is Object o)
+			{
+				return map.TryGetValue(o, out Object mapped) ? mapped : o;
+			}
+			if (value is Array { Rank: 1 } array)
+			{
+				value = array.Clone();
+			}
+			else if (value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>))
+			{
+				value = Activator.CreateInstance(value.GetType(), value);
+			}
+			else
+			{
+				return value;
+			}
+			var list = (IList)value;
+			for (int i = 0; i < list.Count; i++)
+			{
+				list[i] = CopyValue(list[i], map);
+			}
+			return list;
 		}
 
 		/// <summary>A shallow copy with an identity of its own, as the engine's clone.</summary>

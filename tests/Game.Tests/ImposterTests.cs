@@ -12,6 +12,10 @@ public class ImposterTests
 	{
 		EngineHost.Boot(typeof(Program).Assembly);
 		var statue = new GameObject("Statue");
+		var material = new Material();
+		var renderer = statue.AddComponent<MeshRenderer>();
+		renderer.sharedMaterial = material;
+		JsonUtility.FromJsonOverwrite("{\"imposterRenderers\":[{\"instanceID\":" + renderer.GetInstanceID() + "}]}", statue.AddComponent<ImposterBehaviorMaterialAlpha>());
 		var output = new RenderTexture(128, 128, 0);
 		var config = new ImposterRenderConfig { OrthographicSize = 2f };
 
@@ -21,6 +25,7 @@ public class ImposterTests
 		new GameObject("Imposter Renderer").AddComponent<DeferredImposterRenderer>();
 		Assert.True(task.IsCompletedSuccessfully);
 		Assert.Same(output, ((Task<RenderTexture>)task).Result);
+		Assert.Same(material, renderer.sharedMaterial);
 	}
 
 	[Fact]

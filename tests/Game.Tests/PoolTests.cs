@@ -13,13 +13,22 @@ public class PoolTests
 		public GameObject Prefab => prefab;
 	}
 
+	public class Trail : MonoBehaviour
+	{
+		public List<Transform> points;
+	}
+
 	[Fact]
 	public void ReleasedInstanceIsTheNextAcquired()
 	{
 		EngineHost.Boot(typeof(Program).Assembly);
 		Transform original = new GameObject("Bullet").transform;
+		var trail = original.gameObject.AddComponent<Trail>();
+		trail.points = new List<Transform> { original };
 
 		Transform taken = GlobalPool.Shared.Acquire(original);
+		Assert.Same(taken, taken.GetComponent<Trail>().points[0]);
+		Assert.Same(original, trail.points[0]);
 		Assert.True(taken.gameObject.activeSelf);
 		Assert.Same(GlobalPool.Shared.transform, taken.parent);
 		taken.gameObject.SetActive(false);
