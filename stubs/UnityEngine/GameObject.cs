@@ -119,6 +119,7 @@ namespace UnityEngine
 				}
 			}
 			var component = (Component)Activator.CreateInstance(componentType, true);
+			JsonUtility.FillNullFields(component);
 			component.gameObject = this;
 			if (component is RectTransform rect && !(transform is RectTransform))
 			{

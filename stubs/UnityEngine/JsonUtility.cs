@@ -42,7 +42,40 @@ namespace UnityEngine
 					field.SetValue(target, Read(value, field.FieldType, field.GetValue(target)));
 				}
 			}
+			FillNullFields(target);
 			(target as ISerializationCallbackReceiver)?.OnAfterDeserialize();
+		}
+
+		/// <summary>
+		/// Gives each null serialized array, list and [Serializable] class field an empty array or list
+		/// or a new instance (filled alike, ten deep at most), as the engine does for a made or read object.
+		/// </summary>
+		internal static void FillNullFields(object target, int depth = 0)
+		{
+			foreach (FieldInfo field in SerializedFields(target.GetType()))
+			{
+				Type type = field.FieldType;
+				if (field.GetValue(target) != null || depth >= 10 || field.IsDefined(typeof(SerializeReference)))
+				{
+					continue;
+				}
+				if (type.IsArray)
+				{
+					field.SetValue(target, Array.CreateInstance(type.GetElementType(), 0));
+				}
+				else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+				{
+					field.SetValue(target, Activator.CreateInstance(type));
+				}
+				else if ((type.Attributes & TypeAttributes.Serializable) != 0 && !type.IsAbstract && !typeof(Object).IsAssignableFrom(type)
+					&& type.Namespace?.StartsWith("System") != true
+					&& type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+				{
+					object value = Activator.CreateInstance(type, true);
+					FillNullFields(value, depth + 1);
+					field.SetValue(target, value);
+				}
+			}
 		}
 
 		private static IEnumerable<FieldInfo> SerializedFields(Type type)

@@ -13,6 +13,7 @@ namespace UnityEngine
 		public static ScriptableObject CreateInstance(Type type)
 		{
 			var asset = (ScriptableObject)Activator.CreateInstance(type, true);
+			JsonUtility.FillNullFields(asset);
 			return Enable(asset);
 		}
 

@@ -15,5 +15,9 @@ public class KeepsakesConfigTests
 		Assert.Equal("B", found.Id);
 		Assert.False(config.Value.TryGetTheme("C", out KeepsakeTheme missing));
 		Assert.Null(missing);
+
+		var empty = ScriptableObject.CreateInstance<KeepsakesConfig>();
+		JsonUtility.FromJsonOverwrite("{\"options\":{}}", empty);
+		Assert.False(empty.Value.TryGetTheme("A", out _));
 	}
 }
