@@ -135,7 +135,7 @@ namespace UnityEngine
 			}
 			if (type.IsPrimitive || type == typeof(decimal))
 			{
-				return Convert.ChangeType(element.GetDouble(), type);
+				return Convert.ChangeType(element.TryGetInt64(out long whole) ? whole : (object)element.GetDouble(), type);
 			}
 			if (type.IsArray)
 			{

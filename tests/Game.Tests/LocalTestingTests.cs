@@ -31,13 +31,13 @@ public class LocalTestingTests
 
 		HttpResponseMessage bad = await client.PostAsync(url, new StringContent("{\"RoomId\":", Encoding.UTF8));
 		HttpResponseMessage good = await client.PostAsync(url, new StringContent(
-			"{\"RoomId\":7,\"SubRoomId\":3,\"SubRoomAssetBundleFullPath\":\"/rooms/b\",\"SubRoomDataFullPath\":\"" + dataPath + "\"}", Encoding.UTF8));
+			"{\"RoomId\":9007199254740993,\"SubRoomId\":3,\"SubRoomAssetBundleFullPath\":\"/rooms/b\",\"SubRoomDataFullPath\":\"" + dataPath + "\"}", Encoding.UTF8));
 		cancel.Cancel();
 		await serving;
 
 		Assert.Equal(HttpStatusCode.BadRequest, bad.StatusCode);
 		Assert.Equal(HttpStatusCode.OK, good.StatusCode);
-		Assert.Equal(7, received.RoomId);
+		Assert.Equal(9007199254740993, received.RoomId);
 		Assert.Equal(3, received.SubRoomId);
 		Assert.Equal("/rooms/b", received.SubRoomAssetBundleFullPath);
 		Assert.Equal(dataPath, received.SubRoomDataFullPath);
