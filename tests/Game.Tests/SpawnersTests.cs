@@ -5,6 +5,7 @@ using LANTARO;
 using LANTARO.Data;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 using static TestSupport;
 
@@ -71,5 +72,22 @@ public class SpawnersTests
 		Assert.Equal(new[] { 4, 5, 6, 7 }, bound.OrderBy(i => i));
 		Assert.Equal(4, contentObject.transform.childCount);
 		Assert.All(contentObject.transform.Cast<Transform>(), cell => Assert.True(cell.gameObject.activeSelf));
+	}
+
+	[Fact]
+	public void TheStaggeredSpawnerMeasuresItsInstanceByTheLayoutElement()
+	{
+		EngineHost.Boot(typeof(Program).Assembly);
+		var prefab = new GameObject("row").AddComponent<RectTransform>();
+		prefab.sizeDelta = new Vector2(100f, 40f);
+		prefab.gameObject.AddComponent<LayoutElement>().preferredHeight = 55f;
+		var slot = new GameObject("slot");
+		slot.SetActive(false);
+		slot.AddComponent<RectTransform>();
+		var spawner = slot.AddComponent<StaggeredPrefabSpawner>();
+		JsonUtility.FromJsonOverwrite("{\"offscreenSpawnBehavior\": 100, \"prefab\": " + Ref(prefab) + "}", spawner);
+
+		slot.SetActive(true);
+		Assert.Equal(55f, spawner.PreferredHeight);
 	}
 }
