@@ -12,6 +12,10 @@ public class ImposterTests
 	{
 		EngineHost.Boot(typeof(Program).Assembly);
 		var statue = new GameObject("Statue");
+		var material = new Material();
+		var renderer = statue.AddComponent<MeshRenderer>();
+		renderer.sharedMaterial = material;
+		JsonUtility.FromJsonOverwrite("{\"imposterRenderers\":[{\"instanceID\":" + renderer.GetInstanceID() + "}]}", statue.AddComponent<ImposterBehaviorMaterialAlpha>());
 		var output = new RenderTexture(128, 128, 0);
 		var config = new ImposterRenderConfig { OrthographicSize = 2f };
 
@@ -25,6 +29,7 @@ public class ImposterTests
 		Assert.True(task.IsCompletedSuccessfully);
 		Assert.True(cancelled.IsCanceled);
 		Assert.Same(output, ((Task<RenderTexture>)task).Result);
+		Assert.Same(material, renderer.sharedMaterial);
 	}
 
 	[Fact]
