@@ -11,6 +11,11 @@ namespace LANTARO.Data
         [SerializeField]
         protected Button button;
 
+        /// <summary>
+        /// The button (or toggle) shows the model's state, so the piece hears its changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents => true;
+
         protected virtual void OnButtonClicked() { }
 
         protected override void OnInitialize()

@@ -40,11 +40,10 @@ namespace LANTARO.Data
         public virtual bool OnModelChangedCanBeQueued => false;
 
         /// <summary>
-        /// A piece hears its model's changes unless it overrides this to false (to listen to
-        /// another source instead). The two refreshes below are opt-in: a piece receives them only
-        /// when it overrides the flag to true.
+        /// Defaults are opt-in: a piece receives these extra refreshes only when it overrides the
+        /// flag to true.
         /// </summary>
-        public virtual bool SubscribeToDefaultModelEvents => true;
+        public virtual bool SubscribeToDefaultModelEvents => false;
         public virtual bool RefreshWhileInactiveOrHidden => false;
         public virtual bool RefreshOnShow => false;
         

@@ -10,6 +10,11 @@ namespace LANTARO.Data
     {
         [SerializeField] protected Image image;
 
+        /// <summary>
+        /// The image shows the model, so the piece hears its changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents => true;
+
         private BelriTro.LANTARO.Core.Runtime.Theme cachedTheme;
 
         /// <summary>

@@ -23,6 +23,11 @@ public class DynamicLayoutElementModelController : InterfaceModelController<ICon
         private uint lastRefreshVersion;
 
         /// <summary>
+        /// The element takes the context's settings again when the model changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents => true;
+
+        /// <summary>
         /// Copies the context's overrides when the model's version changed; an unset value leaves
         /// the element's own.
         /// </summary>

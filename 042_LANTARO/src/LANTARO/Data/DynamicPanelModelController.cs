@@ -26,6 +26,11 @@ public class DynamicPanelModelController : InterfaceModelController<ILayoutSetti
         private uint lastRefreshVersion;
 
         /// <summary>
+        /// The group takes the model's settings again when it changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents => true;
+
+        /// <summary>
         /// Applies padding, spacing and alignment when the model's version changed; an unset value
         /// leaves the group's own.
         /// </summary>

@@ -10,6 +10,17 @@ namespace LANTARO.Data
         protected Hideable hideable;
 
         /// <summary>
+        /// Whether the view is shown follows the model, so the piece hears its changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
         /// Model change notifications are never queued for hideable views.
         /// </summary>
         public override bool OnModelChangedCanBeQueued

@@ -22,6 +22,11 @@ namespace LANTARO.Data
 
         private bool listening;
 
+        /// <summary>
+        /// The grid follows the list, so the piece hears its changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents => true;
+
         protected abstract GameObject EmptyPlaceholder { get; }
 
         protected abstract void BindItem2(GameObject instance, int index);

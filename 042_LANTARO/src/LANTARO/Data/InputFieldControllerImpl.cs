@@ -12,6 +12,11 @@ namespace LANTARO.Data
         protected TMP_InputField inputField;
 
         /// <summary>
+        /// The field shows the model's text, so the piece hears its changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents => true;
+
+        /// <summary>
         /// Sets the text without telling the field's listeners, so a refresh does not echo back.
         /// </summary>
         protected virtual void SetText(string text)

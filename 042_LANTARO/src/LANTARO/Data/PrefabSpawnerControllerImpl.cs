@@ -11,6 +11,11 @@ namespace LANTARO.Data
         [SerializeField]
         protected PrefabSpawner spawner;
 
+        /// <summary>
+        /// The cards follow the list, so the piece hears its changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents => true;
+
         protected abstract GameObject CardPrefab { get; }
 
         /// <summary>

@@ -14,6 +14,11 @@ public abstract class SliderControllerImpl<TTarget> : ControllerImplementation<T
     protected Slider slider;
 
     /// <summary>
+    /// The slider shows the model's value, so the piece hears its changes.
+    /// </summary>
+    public override bool SubscribeToDefaultModelEvents => true;
+
+    /// <summary>
     /// Kept so the same pointer-up entry can be removed again on dispose.
     /// </summary>
     private EventTrigger.Entry pointerUpTrigger;

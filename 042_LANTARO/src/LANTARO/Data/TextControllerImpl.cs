@@ -10,5 +10,10 @@ namespace LANTARO.Data
     {
         [SerializeField]
         protected TMP_Text label;
+
+        /// <summary>
+        /// The label shows the model, so the piece hears its changes.
+        /// </summary>
+        public override bool SubscribeToDefaultModelEvents => true;
     }
 }
