@@ -34,7 +34,7 @@ public class LANTAROConfigTests
 		Assert.NotNull(IdentityFlagsConfig.Instance);
 		Assert.NotNull(ToastsConfig.Instance);
 		Assert.NotNull(TitleScreenConfig.Instance);
-		Assert.False(GrowthConfig.Instance.CanInvitePlatformFriendsOrContacts);
+		Assert.False(GrowthConfig.Instance.FriendFestPrommosActive);
 	}
 
 	[Fact]

@@ -63,14 +63,15 @@ namespace LANTARO
 
         private PlatformManager platformManager
         {
-            get => _platformManager ??= new PlatformManager();
+            get => _platformManager;
         }
 
         private bool EnableSMSInvites => false;
 
         public bool CanInvitePlatformFriendsOrContacts
         {
-            // With EnableSMSInvites fixed at false the result depends only on platformManager.
+            // With EnableSMSInvites fixed at false the result depends only on platformManager, and
+            // a null platformManager throws here, unlike the null-tolerant checks below.
             get => EnableSMSInvites || platformManager.CKHKMNPLFMK;
         }
 
