@@ -126,9 +126,9 @@ public class PickerDialog : DialogData, INavigable, IItemListLayout, IDisposable
         }, delegate (string value, int index)
         {
             // An empty or null filter text matches every row. Otherwise the match is a
-            // case-insensitive substring test on the label the row shows.
-            string label = (nameGetter != null) ? nameGetter((TEnum)Enum.GetValues(enumType).GetValue(index)) : names[index];
-            return string.IsNullOrEmpty(value) || label.IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
+            // case-insensitive substring test on the member name, even when nameGetter shows a
+            // different label, so typing "ed" matches "Red" but not a display label "Crimson".
+            return string.IsNullOrEmpty(value) || names[index].IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
         }, null, null, items, alignment);
     }
 

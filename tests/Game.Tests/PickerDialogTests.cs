@@ -13,7 +13,7 @@ public class PickerDialogTests
 	}
 
 	[Fact]
-	public void EnumPickerFillsRowsCallsBackAndFiltersByLabel()
+	public void EnumPickerFillsRowsCallsBackAndFiltersByName()
 	{
 		EngineHost.Boot(typeof(Program).Assembly);
 		var row = new GameObject("Row");
@@ -28,9 +28,10 @@ public class PickerDialogTests
 		button.onClick.Invoke();
 		Assert.Equal(Letter.B, picked);
 
-		PickerDialog labelled = PickerDialog.CreateEnumDialog<Letter>(row, null, nameGetter: letter => letter == Letter.B ? "Blue" : letter.ToString());
-		Assert.True(labelled.FilterMatch("lu", 1));
-		Assert.False(labelled.FilterMatch("B", 0));
+		// The filter reads the member name, not the label the row shows.
+		PickerDialog labelled = PickerDialog.CreateEnumDialog<Letter>(row, null, nameGetter: letter => "Row " + (int)letter);
+		Assert.True(labelled.FilterMatch("b", 1));
+		Assert.False(labelled.FilterMatch("row", 1));
 
 		// Showing runs the shown step, then disposes the dialog.
 		bool shown = false;
