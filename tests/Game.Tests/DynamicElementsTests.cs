@@ -105,6 +105,21 @@ public class DynamicElementsTests
 		Assert.Equal(10, field.characterLimit);
 		field.text = "typed";
 		Assert.Equal("typed", text);
+
+		// Typing reaches a tag field's model and a multi-select field's model too.
+		TMP_InputField tagField = new GameObject("Tags").AddComponent<TMP_InputField>();
+		var tags = tagField.gameObject.AddComponent<DynamicTagInputFieldModel>();
+		tags.Element = new TextInputSettings { ValueGetter = () => text, OnValueChanged = t => text = t };
+		MakeController<DynamicTagInputFieldModelController>(tagField.gameObject, "ConfigureImpl", "{\"inputField\": " + Ref(tagField) + "}").Model = tags;
+		tagField.text = "red,blue";
+		Assert.Equal("red,blue", text);
+		TMP_InputField multiField = new GameObject("Multi").AddComponent<TMP_InputField>();
+		var multi = multiField.gameObject.AddComponent<DynamicInputFieldModel_MultiSelectConfig>();
+		multi.Element = new TextInputSettings { ValueGetter = () => text, OnValueChanged = t => text = t };
+		MakeController<DynamicInputFieldModelController_MultiSelectConfig>(multiField.gameObject, "ConfigureImpl", "{\"inputField\": " + Ref(multiField) + "}").Model = multi;
+		Assert.Equal("red,blue", multiField.text);
+		multiField.text = "7";
+		Assert.Equal("7", text);
 	}
 
 	[Fact]

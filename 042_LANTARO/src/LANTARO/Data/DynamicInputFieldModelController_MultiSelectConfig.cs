@@ -75,6 +75,21 @@ namespace LANTARO.Data
             {
                 base.SetPlaceholder(placeholder);
             }
+
+            protected override void OnInitialize()
+            {
+                inputField.onValueChanged.AddListener(OnValueChanged);
+            }
+
+            protected override void OnDispose()
+            {
+                inputField.onValueChanged.RemoveListener(OnValueChanged);
+            }
+
+            private void OnValueChanged(string text)
+            {
+                Model?.Change(text);
+            }
         }
 
         /// <summary>

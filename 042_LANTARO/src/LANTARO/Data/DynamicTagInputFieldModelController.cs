@@ -28,6 +28,21 @@ namespace LANTARO.Data
                 SetText(Model.Object?.CurrentValue);
                 SetPlaceholder(Model.Placeholder);
             }
+
+            protected override void OnInitialize()
+            {
+                inputField.onValueChanged.AddListener(OnValueChanged);
+            }
+
+            protected override void OnDispose()
+            {
+                inputField.onValueChanged.RemoveListener(OnValueChanged);
+            }
+
+            private void OnValueChanged(string text)
+            {
+                Model?.Change(text);
+            }
         }
     }
 }
