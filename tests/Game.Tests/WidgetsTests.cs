@@ -107,6 +107,35 @@ public class WidgetsTests
 	}
 
 	[Fact]
+	public void AnImageLoadsAUrlSetWhileItWasDisabledWhenEnabledAgain()
+	{
+		EngineHost.Boot(typeof(Program).Assembly);
+		string folder = Path.Combine(Path.GetTempPath(), "recnet-images-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		// A PNG's signature and IHDR header: 64 by 32 pixels.
+		File.WriteAllBytes(Path.Combine(folder, "pic.png"), new byte[] { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 64, 0, 0, 0, 32 });
+		string root = TextureSource.Shared.Root;
+		TextureSource.Shared.Root = folder;
+		try
+		{
+			var image = new GameObject("image").AddComponent<RecNetRawImage>();
+			JsonUtility.FromJsonOverwrite("{\"size\": 512}", image);
+
+			image.enabled = false;
+			image.ImageUrl = "https://img.example/pic.png";
+			Assert.Null(image.texture);
+			image.enabled = true;
+			Assert.Equal(64, Assert.IsType<Texture2D>(image.texture).width);
+			Assert.False(image.IsPendingReload);
+		}
+		finally
+		{
+			TextureSource.Shared.Root = root;
+			Directory.Delete(folder, true);
+		}
+	}
+
+	[Fact]
 	public void ANotchedSliderPutsItsNotchesInsideItsTrack()
 	{
 		EngineHost.Boot(typeof(Program).Assembly);

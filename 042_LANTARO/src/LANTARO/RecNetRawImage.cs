@@ -96,7 +96,7 @@ namespace LANTARO
 		}
 
 		/// <summary>
-		/// Setting another URL loads its picture, now when the image is active, else when it wakes.
+		/// Setting another URL loads its picture, now when the image is active, else when it is enabled.
 		/// </summary>
 		public string ImageUrl
 		{
@@ -146,6 +146,14 @@ namespace LANTARO
 			placeholderColor = color;
 			showPlaceholder = true;
 			disabledAltRenderedObject = GetComponent<BelriTro.DisabledAltRenderedObject>();
+		}
+
+		/// <summary>
+		/// A URL set while the image was asleep or disabled is loaded when it is enabled.
+		/// </summary>
+		protected override void OnEnable()
+		{
+			base.OnEnable();
 			if (isPendingReload)
 			{
 				LoadImage();
