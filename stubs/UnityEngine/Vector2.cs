@@ -34,6 +34,8 @@ namespace UnityEngine
 
 		public static Vector2 zero => new Vector2(0f, 0f);
 
+		public float magnitude => MathF.Sqrt(x * x + y * y);
+
 		/// <summary>True when the two are closer than 1e-5, as the engine compares them.</summary>
 		public static bool operator ==(Vector2 a, Vector2 b)
 		{

@@ -39,7 +39,20 @@ public class UITests
 		Vector2 relayed = default;
 		decorator.DragEvent.AddListener(delta => relayed = delta);
 
+		decorator.OnBeginDrag(new PointerEventData(null));
 		decorator.OnDrag(new PointerEventData(null) { delta = new Vector2(3f, 4f) });
 		Assert.Equal(new Vector2(0f, 4f), relayed);
+		Assert.True(decorator.IsDragActive);
+		decorator.OnEndDrag(new PointerEventData(null));
+		Assert.False(decorator.IsDragActive);
+
+		// A scroll is active in the frame it is relayed, at its filtered length a second.
+		EngineHost.Tick();
+		decorator.OnScroll(new PointerEventData(null) { scrollDelta = new Vector2(3f, 4f) });
+		Assert.True(decorator.IsScrollActive);
+		Assert.Equal(4f / EngineHost.FrameTime, decorator.ScrollVelocity, 3);
+		EngineHost.Tick();
+		Assert.False(decorator.IsScrollActive);
+		Assert.Equal(0f, decorator.ScrollVelocity);
 	}
 }

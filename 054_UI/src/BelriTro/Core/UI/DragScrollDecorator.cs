@@ -5,9 +5,9 @@ namespace BelriTro.Core.UI
 {
 	/// <summary>
 	/// Relays drag and scroll input from the EventSystem, which calls OnDrag and OnScroll on this
-	/// component.
+	/// component (and OnBeginDrag and OnEndDrag around a drag).
 	/// </summary>
-	public class DragScrollDecorator : MonoBehaviour, IScrollHandler, IEventSystemHandler, IDragHandler
+	public class DragScrollDecorator : MonoBehaviour, IScrollHandler, IEventSystemHandler, IDragHandler, IBeginDragHandler, IEndDragHandler
 	{
 		[SerializeField]
 		private RectTransform rectTransform;
@@ -26,27 +26,46 @@ namespace BelriTro.Core.UI
 
 		public readonly EventSignal<Vector2> ScrollEvent = new EventSignal<Vector2>();
 
+		private bool isDragging;
+
+		/// <summary>
+		/// The frame of the last relayed scroll and its delta.
+		/// </summary>
+		private int lastScrollFrame = -1;
+
+		private Vector2 lastScrollDelta;
+
+		/// <summary>
+		/// True between a begin-drag and its end-drag.
+		/// </summary>
 		public bool IsDragActive
 		{
 			get
 			{
-				return default(bool);
+				return isDragging;
 			}
 		}
 
+		/// <summary>
+		/// True in a frame in which a scroll was relayed.
+		/// </summary>
 		public bool IsScrollActive
 		{
 			get
 			{
-				return default(bool);
+				return lastScrollFrame == Time.frameCount;
 			}
 		}
 
+		/// <summary>
+		/// The speed of this frame's relayed scroll, in scroll units a second; 0 in a frame without
+		/// one.
+		/// </summary>
 		public float ScrollVelocity
 		{
 			get
 			{
-				return 0f;
+				return IsScrollActive ? lastScrollDelta.magnitude / Time.unscaledDeltaTime : 0f;
 			}
 		}
 
@@ -68,7 +87,19 @@ namespace BelriTro.Core.UI
 
 		public void OnScroll(PointerEventData eventData)
 		{
-			ScrollEvent.Invoke(FilterScrollAxes(eventData.scrollDelta));
+			lastScrollFrame = Time.frameCount;
+			lastScrollDelta = FilterScrollAxes(eventData.scrollDelta);
+			ScrollEvent.Invoke(lastScrollDelta);
+		}
+
+		public void OnBeginDrag(PointerEventData eventData)
+		{
+			isDragging = true;
+		}
+
+		public void OnEndDrag(PointerEventData eventData)
+		{
+			isDragging = false;
 		}
 
 		/// <summary>
