@@ -38,13 +38,6 @@ public class WidgetsTests
 		Assert.False(heard);
 	}
 
-	private const string EmojiConfigJson = "{\"glyphs\": ["
-		+ "{\"Name\": \"grinning face\", \"Category\": \"Smileys\", \"Emoji\": \"G\", \"SortOrder\": 1, \"ShortNames\": [\"grinning\"]},"
-		+ "{\"Name\": \"grimacing face\", \"Category\": \"Smileys\", \"Emoji\": \"M\", \"SortOrder\": 2, \"ShortNames\": [\"grimacing\"]},"
-		+ "{\"Name\": \"thumbs up\", \"Category\": \"People\", \"Emoji\": \"T\", \"SortOrder\": 3, \"ShortNames\": [\"thumbsup\"]}],"
-		+ "\"categories\": [{\"Name\": \"Recent\", \"Type\": 1, \"Order\": 0}, {\"Name\": \"All\", \"Type\": 0, \"SubCategories\": [\"Smileys\", \"People\"], \"Order\": 1}],"
-		+ "\"skinVariations\": [], \"maxRecentlyUsedEmojis\": 5}";
-
 	/// <summary>A picker over a grid of emoji buttons, awake.</summary>
 	private static (EmojiPicker Picker, TMP_InputField Search, Transform Cells) MakePicker()
 	{
@@ -79,31 +72,24 @@ public class WidgetsTests
 	public void TheEmojiPickerFindsAnEmojiBySearchAndRemembersItAsRecent()
 	{
 		EngineHost.Boot(typeof(Program).Assembly);
-		string resources = Path.Combine(AppContext.BaseDirectory, "Resources");
-		Directory.CreateDirectory(resources);
-		File.WriteAllText(Path.Combine(resources, "EmojiConfig.json"), EmojiConfigJson);
 		PlayerPrefs.DeleteKey("RecentlyUsedEmojis");
-		try
-		{
-			var (picker, search, cells) = MakePicker();
-			string picked = null;
-			picker.Show(new AnchoredPopup { OnSelected = emoji => picked = emoji });
+		// The picker wakes on the shipped EmojiConfig and lists a category's emoji.
+		var (picker, search, cells) = MakePicker();
+		picker.SelectCategory("People");
+		Assert.Equal(new[] { "thumbs up", "waving hand" }, picker.ShownGlyphs.Select(glyph => glyph.Name));
+		string picked = null;
+		picker.Show(new AnchoredPopup { OnSelected = emoji => picked = emoji });
 
-			search.text = "grin";
-			Assert.Equal(new[] { "grinning face" }, picker.ShownGlyphs.Select(glyph => glyph.Name));
-			EmojiPickerButton shown = cells.Cast<Transform>().Select(cell => cell.GetComponent<EmojiPickerButton>())
-				.Single(button => button.gameObject.activeSelf);
-			Click(shown.GetComponent<Button>());
-			Assert.Equal("G", picked);
+		search.text = "grin";
+		Assert.Equal(new[] { "grinning face" }, picker.ShownGlyphs.Select(glyph => glyph.Name));
+		EmojiPickerButton shown = cells.Cast<Transform>().Select(cell => cell.GetComponent<EmojiPickerButton>())
+			.Single(button => button.gameObject.activeSelf);
+		Click(shown.GetComponent<Button>());
+		Assert.Equal("\U0001F600", picked);
 
-			var (another, _, _) = MakePicker();
-			Assert.Equal(new[] { "grinning face" }, another.RecentEmojiKeys);
-			Assert.Equal(new[] { "grinning face" }, another.ShownGlyphs.Select(glyph => glyph.Name));
-		}
-		finally
-		{
-			File.Delete(Path.Combine(resources, "EmojiConfig.json"));
-		}
+		var (another, _, _) = MakePicker();
+		Assert.Equal(new[] { "grinning face" }, another.RecentEmojiKeys);
+		Assert.Equal(new[] { "grinning face" }, another.ShownGlyphs.Select(glyph => glyph.Name));
 	}
 
 	[Fact]
