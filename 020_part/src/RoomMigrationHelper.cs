@@ -49,8 +49,8 @@ public static class RoomMigrationHelper
         if (entityState.Bag != null)
         {
             var validCurrencies = new HashSet<ByteString>(entityState.Bag.GetValidRoomCurrencies());
+            validCurrencies.UnionWith(entityState.Bag.GetValidRoomConsumables());
             var allCurrencies = new HashSet<ByteString>(validCurrencies);
-            allCurrencies.UnionWith(entityState.Bag.GetValidRoomConsumables());
             ConvertRoomKeyReplicationIds(context, ref entityState, validCurrencies, new HashSet<ByteString>(entityState.Bag.GetValidRoomKeyReplicationIds()), allCurrencies);
         }
         Dictionary<Guid, IPersistenceView> persistenceViews = ClonePayloadModuleStates(context);

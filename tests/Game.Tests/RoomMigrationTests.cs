@@ -15,18 +15,31 @@ public class RoomMigrationTests
 		}
 	}
 
+	private sealed class Bag : IRoomDataProvider
+	{
+		public IEnumerable<ByteString> GetValidRoomKeyReplicationIds() => new[] { ByteString.CopyFromUtf8("key") };
+
+		public IEnumerable<ByteString> GetValidRoomCurrencies() => new[] { ByteString.CopyFromUtf8("gold") };
+
+		public IEnumerable<ByteString> GetValidRoomConsumables() => new[] { ByteString.CopyFromUtf8("potion") };
+	}
+
 	[Fact]
 	public void AMigrationMapsOldViewIdsToNewOnesAndPointsTheItemsAtThem()
 	{
 		Guid a = Guid.NewGuid(), b = Guid.NewGuid(), c = Guid.NewGuid();
 		var first = new EntryItem { ViewId = a, IsActive = true, Request = new RequestPayload { TargetId = b } };
+		foreach (string id in new[] { "potion", "gold", "key", "stale" })
+		{
+			first.Currencies.Add(ByteString.CopyFromUtf8(id));
+		}
 		var second = new EntryItem { ViewId = b, IsActive = true };
 		var inactive = new EntryItem { ViewId = c };
 		var payloads = new[] { new Wrapper<Payload> { Id = a, Value = new Payload { ViewId = a } } };
 		var envelope = new DataEnvelope(new Header(), new[] { first, second, inactive }, new EntryItem[0], payloads, ByteString.Empty);
 		RoomContext context = RoomMigrationHelper.CreateContext(envelope);
 
-		Assert.True(RoomMigrationHelper.TryLoadSnapshot(context, new EntityState(), out PersistenceSnapshot snapshot, out string error));
+		Assert.True(RoomMigrationHelper.TryLoadSnapshot(context, new EntityState { Bag = new Bag() }, out PersistenceSnapshot snapshot, out string error));
 
 		Assert.Null(error);
 		Assert.Equal(2, snapshot.MergedView.Count);
@@ -37,6 +50,7 @@ public class RoomMigrationTests
 		Assert.Equal(second.ViewId, first.Request.TargetId);
 		Assert.Equal(first.ViewId, first.View.ViewId);
 		Assert.Equal(a, payloads[0].Value.ViewId);
+		Assert.Equal(new[] { "potion", "gold", "key" }, first.Currencies.ConvertAll(id => id.ToStringUtf8()));
 
 		var failing = new EntityState { Attributes = new FailingMigrator() };
 		Assert.False(RoomMigrationHelper.TryLoadSnapshot(RoomMigrationHelper.CreateContext(envelope), failing, out snapshot, out error));
