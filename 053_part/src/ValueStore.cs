@@ -46,9 +46,10 @@ public class ValueStore<TKey, T> : IValueStore<TKey, T> where T : struct
 
 	public void Set(TKey key, in ComponentValue obj)
 	{
-		values.TryGetValue(key, out T previous);
-		values[key] = (T)obj.Value;
-		KeyChanged.SetValue(key, previous, values[key]);
+		if (!TryUpdate(key, (T)obj.Value))
+		{
+			TryAdd(key, (T)obj.Value);
+		}
 	}
 
 	public bool TryAdd(TKey key, in ComponentHandle handle)

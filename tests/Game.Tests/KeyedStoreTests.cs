@@ -17,9 +17,10 @@ public class KeyedStoreTests
 		Assert.Equal(1, found);
 		Assert.True(store.TryUpdate("a", 2));
 		Assert.False(store.TryUpdate("b", 3));
+		store.Set("b", new ComponentValue(3));
 
 		Assert.Equal(2, store.GetValue<string, int>("a"));
-		Assert.Equal(new[] { "a:->1", "a:1->2" }, changes);
+		Assert.Equal(new[] { "a:->1", "a:1->2", "b:->3" }, changes);
 		Assert.Equal(new ComponentKey(typeof(int), "a"), ComponentKeyOf<int>.ToComponentKey(new ComponentKeyOf<int>(typeof(int), "a")));
 	}
 
