@@ -9,7 +9,7 @@ internal sealed class QueryProcessor : ProcessorBase, IMatcher, IComponent
 	/// </summary>
 	public int CountMatches(EntityQuery query)
 	{
-		return 0;
+		return query.CalculateEntityCount();
 	}
 
 	public void Execute(ExecutionContext context, JobHandle jobHandle)

@@ -1,3 +1,4 @@
+using System.Linq;
 using Unity.Entities;
 using Unity.Jobs;
 using Xunit;
@@ -56,6 +57,14 @@ public class JobSchedulerTests
 
 		Assert.Equal(6f, world.HPFPIPGNFLK<Distance>(root).Value);
 		Assert.Equal(2.5f, world.HPFPIPGNFLK<float>(root));
+
+		using var entities = new Unity.Entities.World("Matches");
+		for (int i = 0; i < 3; i++)
+		{
+			entities.EntityManager.CreateEntity(typeof(IntValueData));
+		}
+		entities.EntityManager.CreateEntity(typeof(FloatValueData));
+		Assert.Equal(3, scheduler.Handlers.OfType<QueryProcessor>().Single().CountMatches(entities.EntityManager.CreateEntityQuery(typeof(IntValueData))));
 	}
 
 	[Fact]
