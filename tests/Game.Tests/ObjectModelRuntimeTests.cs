@@ -78,6 +78,12 @@ public class ObjectModelRuntimeTests : IDisposable
 		manager.RemoveComponent<TransformTrackingTag>(entity);
 		EngineHost.Tick();
 		Assert.Equal(-1, manager.GetComponentData<PoseInput>(entity).Index);
+
+		manager.AddComponent(entity, typeof(TransformTrackingTag));
+		EngineHost.Tick();
+		index = manager.GetComponentData<PoseInput>(entity).Index;
+		Assert.True(index >= 0);
+		Assert.Same(transform, context.GetService<ResourceScope>().Transforms.Transforms[index]);
 	}
 
 	[Fact]

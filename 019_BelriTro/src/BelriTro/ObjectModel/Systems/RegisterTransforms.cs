@@ -171,6 +171,15 @@ namespace BelriTro.ObjectModel.Systems
 			// This is not in a finally block. If RemoveOldTransforms throws, the TempJob array is
 			// not disposed, and the exception reaches the caller's catch.
 			chunkComponentDataArray.Dispose();
+			// Their slots are released, so the entities lose RegisteredTransformTag and are registered
+			// again once addNewTransforms matches them.
+			using (NativeArray<Entity> entities = query.ToEntityArray(Allocator.TempJob))
+			{
+				foreach (Entity entity in entities)
+				{
+					EntityManager.RemoveComponent<RegisteredTransformTag>(entity);
+				}
+			}
 		}
 
 		protected override void OnStopRunning()
