@@ -1,9 +1,11 @@
 using Unity.Entities;
 
 /// <summary>
-/// An assembly's object-model entry, made by its world. When it starts running it starts the
+/// An assembly's object-model entry, made by its world. When it first starts running it starts the
 /// world's object-model services (SystemUpdateContext) and hands them to OnStart; OnStop when it
-/// stops. It updates in the initialization group, ahead of the systems it hands references to.
+/// stops. The services are disposed when the world destroys it, after every system has stopped, so
+/// the systems it hands references to still have them when they stop. It updates in the
+/// initialization group, ahead of those systems.
 /// </summary>
 [UpdateInGroup(typeof(InitializationSystemGroup))]
 public abstract class ComponentSystemBase2 : Unity.Entities.SystemBase
@@ -16,14 +18,18 @@ public abstract class ComponentSystemBase2 : Unity.Entities.SystemBase
 
 	protected override void OnStartRunning()
 	{
-		Context = SystemUpdateContext.Start(World);
+		Context = Context ?? SystemUpdateContext.Start(World);
 		OnStart(Context);
 	}
 
 	protected override void OnStopRunning()
 	{
 		OnStop();
-		Context.Dispose();
+	}
+
+	protected override void OnDestroy()
+	{
+		Context?.Dispose();
 		Context = null;
 	}
 

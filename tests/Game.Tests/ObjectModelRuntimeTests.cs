@@ -87,6 +87,32 @@ public class ObjectModelRuntimeTests : IDisposable
 	}
 
 	[Fact]
+	public void ShutdownReleasesTheTrackedTransformsWithoutAnError()
+	{
+		Entity entity = TrackedEntity(out Transform transform);
+		EngineHost.Tick();
+		int index = manager.GetComponentData<PoseInput>(entity).Index;
+		// A handle on the batch's slots that outlives the batch's own disposal at the end.
+		UnityEngine.Jobs.TransformAccessArray slots = context.GetService<ResourceScope>().Transforms.Transforms;
+		Assert.Same(transform, slots[index]);
+
+		System.IO.TextWriter console = Console.Error;
+		var errors = new System.IO.StringWriter();
+		Console.SetError(errors);
+		try
+		{
+			EngineHost.Quit();
+			Unity.Entities.World.DisposeAllWorlds();
+		}
+		finally
+		{
+			Console.SetError(console);
+		}
+		Assert.True(errors.ToString() == "", errors.ToString());
+		Assert.Null(slots[index]);
+	}
+
+	[Fact]
 	public void SyncedTransformTakesItsEntitysPoseAndScale()
 	{
 		Entity entity = TrackedEntity(out Transform transform);
