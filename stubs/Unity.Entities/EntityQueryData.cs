@@ -11,6 +11,9 @@ namespace Unity.Entities
 	internal unsafe struct MatchingArchetype
 	{
 		public Archetype* Archetype;
+
+		/// <summary>In a chunk cache's entry, the one chunk of the archetype the entry stands for.</summary>
+		public Chunk* Chunk;
 	}
 
 	internal unsafe struct UnsafeMatchingArchetypePtrList
@@ -36,6 +39,9 @@ namespace Unity.Entities
 	{
 		public Chunk* Chunk;
 		public MatchingArchetype* Archetype;
+
+		/// <summary>What Archetype points to: the entry's archetype narrowed to its chunk.</summary>
+		internal MatchingArchetype Match;
 	}
 
 	internal unsafe struct UnsafeCachedChunkList
@@ -124,7 +130,9 @@ namespace Unity.Entities
 				for (int c = 0; c < match->Archetype->ChunkCount; c++)
 				{
 					Chunk* chunk = match->Archetype->GetChunk(c);
-					m_Cache.Ptr[m_Cache.Length++] = new CachedChunk { Chunk = chunk, Archetype = match };
+					CachedChunk* entry = m_Cache.Ptr + m_Cache.Length++;
+					*entry = new CachedChunk { Chunk = chunk, Match = new MatchingArchetype { Archetype = match->Archetype, Chunk = chunk } };
+					entry->Archetype = &entry->Match;
 				}
 			}
 			return m_Cache;

@@ -224,6 +224,13 @@ public class UnityEntitiesTests
 			Assert.Equal(new[] { inB }, found.Complete());
 		}
 		Assert.Equal(3, query.CalculateEntityCount());
+		using (query.FilterToScene(new SceneTag { SceneEntity = sceneA }))
+		using (NativeArray<Entity> inJob = query.UseInJob().ToEntityArray(manager.GetEntityTypeHandle()))
+		using (NativeArray<IntValueData> valuesInJob = query.UseInJob().ToComponentDataArray(manager.GetComponentTypeHandle<IntValueData>(true)))
+		{
+			Assert.Equal(inA, inJob.ToArray());
+			Assert.Equal(2, valuesInJob.Length);
+		}
 
 		DynamicBuffer<LinkedEntityGroup> group = manager.AddBuffer<LinkedEntityGroup>(sceneA);
 		foreach (Entity entity in new[] { sceneA, inA[0], inA[1] })
