@@ -29,6 +29,22 @@ public class ProfilingTests
 	}
 
 	[Fact]
+	public void TheRandomDriverSamplesBetweenItsMinAndMax()
+	{
+		EngineHost.Boot(typeof(Program).Assembly);
+		var graph = new GameObject("Random");
+		graph.SetActive(false);
+		var driver = graph.AddComponent<RandomMetricGraphDriver>();
+		JsonUtility.FromJsonOverwrite("{\"framesToAccumulate\":20,\"accumulateModeToUse\":\"Average\",\"randomMin\":100,\"randomMax\":110}", driver);
+		graph.SetActive(true);
+
+		TestSupport.Tick(20);
+
+		Assert.Equal(20, driver.Series.Samples.Count);
+		Assert.All(driver.Series.Samples, sample => Assert.InRange(sample, 100.0, 110.0));
+	}
+
+	[Fact]
 	public void ThePipelineDriverTakesMetricsOfItsModeOnly()
 	{
 		EngineHost.Boot(typeof(Program).Assembly);

@@ -57,4 +57,12 @@ public class RandomMetricGraphDriver : SingleMetricGraphDriver
 	{
 		return MetricSampleData.Generic_Random;
 	}
+
+	/// <summary>
+	/// Samples between randomMin and randomMax.
+	/// </summary>
+	protected override double NextRandomSample(System.Random random)
+	{
+		return this.randomMin + random.NextDouble() * (this.randomMax - this.randomMin);
+	}
 }

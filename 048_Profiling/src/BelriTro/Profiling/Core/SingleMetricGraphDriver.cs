@@ -67,8 +67,16 @@ public abstract class SingleMetricGraphDriver : MonoBehaviour
 		}
 		else if (this.series.Unit == MetricSampleData.Generic_Random)
 		{
-			this.AddSample(this.random.NextDouble() * 1000.0);
+			this.AddSample(this.NextRandomSample(this.random));
 		}
+	}
+
+	/// <summary>
+	/// A random series' next sample: between 0 and 1000 unless the graph sets its own range.
+	/// </summary>
+	protected virtual double NextRandomSample(System.Random random)
+	{
+		return random.NextDouble() * 1000.0;
 	}
 
 	protected void AddSample(double value)
