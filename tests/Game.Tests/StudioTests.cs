@@ -64,6 +64,7 @@ public class StudioTests
 	{
 		EngineHost.Boot(typeof(Program).Assembly);
 		var asset = ScriptableObject.CreateInstance<MaterialMapAsset>();
+		asset.name = "Materials";
 		var accessor = new BelriTroObjectPropertyAccessor { target = asset };
 		JsonUtility.FromJsonOverwrite("{\"targetAssemblyTypeName\":\"BelriTro.Core.Studio.MaterialMapAsset, Game\",\"propertyMethodName\":\"RebuildEntries\"}", accessor);
 
@@ -72,5 +73,6 @@ public class StudioTests
 
 		Assert.Equal(nameof(MaterialMapAsset.RebuildEntries), method.Name);
 		Assert.True(asset.IsDirty);
+		Assert.Equal("Materials: BelriTro.Core.Studio.MaterialMapAsset, Game.RebuildEntries()", accessor.GetTargetAssemblyTypeName());
 	}
 }

@@ -160,9 +160,15 @@ namespace BelriTro.Core.Studio
             return FormattedPropertyName + ": " + targetAssemblyTypeName + "." + propertyMethodName + "()";
         }
 
+        /// <summary>
+        /// The name of the target object the member is read on.
+        /// </summary>
         private string FormattedPropertyName
         {
-            get;
+            get
+            {
+                return target != null ? target.name : null;
+            }
         }
     }
 }
