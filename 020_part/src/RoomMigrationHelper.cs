@@ -89,8 +89,6 @@ public static class RoomMigrationHelper
     /// <summary>
     /// The id-to-index map and error are always assigned on return, including when the method
     /// returns false.
-    /// </summary>
-    /// <summary>
     /// Runs the entity's graph migrator, if it has one: the pre-initialization migration, then a
     /// new graph. A migrator that throws fails the load with its message.
     /// </summary>
@@ -140,8 +138,6 @@ public static class RoomMigrationHelper
 
     /// <summary>
     /// lastPose is nullable, so callers can omit a pose.
-    /// </summary>
-    /// <summary>
     /// The item takes a copy of the persisted view of its old id, under its (new) id and pose.
     /// </summary>
     private static void AssignViewId(EntryItem item, Guid oldViewId, Nullable<PoseTransform> lastPose, Dictionary<Guid, IPersistenceView> persistenceViews)

@@ -3,8 +3,6 @@ public static class SessionValidator
     /// <summary>
     /// This public overload takes only the session; the private overload also needs a persistence
     /// view.
-    /// </summary>
-    /// <summary>
     /// Valid when ready, with a client and a view cache whose views are all valid.
     /// </summary>
     public static bool IsSessionValid(SessionSnapshot session)
@@ -26,8 +24,6 @@ public static class SessionValidator
     /// <summary>
     /// The session is passed by reference, so this check sees the caller's own struct and not a
     /// copy.
-    /// </summary>
-    /// <summary>
     /// A view is valid when the session's mapping gives its id (it was remapped on load).
     /// </summary>
     private static bool IsSessionValid(IPersistenceView persistenceView, ref SessionSnapshot session)
