@@ -78,6 +78,38 @@ public class ObjectModelRuntimeTests : IDisposable
 		manager.RemoveComponent<TransformTrackingTag>(entity);
 		EngineHost.Tick();
 		Assert.Equal(-1, manager.GetComponentData<PoseInput>(entity).Index);
+
+		manager.AddComponent(entity, typeof(TransformTrackingTag));
+		EngineHost.Tick();
+		index = manager.GetComponentData<PoseInput>(entity).Index;
+		Assert.True(index >= 0);
+		Assert.Same(transform, context.GetService<ResourceScope>().Transforms.Transforms[index]);
+	}
+
+	[Fact]
+	public void ShutdownReleasesTheTrackedTransformsWithoutAnError()
+	{
+		Entity entity = TrackedEntity(out Transform transform);
+		EngineHost.Tick();
+		int index = manager.GetComponentData<PoseInput>(entity).Index;
+		// A handle on the batch's slots that outlives the batch's own disposal at the end.
+		UnityEngine.Jobs.TransformAccessArray slots = context.GetService<ResourceScope>().Transforms.Transforms;
+		Assert.Same(transform, slots[index]);
+
+		System.IO.TextWriter console = Console.Error;
+		var errors = new System.IO.StringWriter();
+		Console.SetError(errors);
+		try
+		{
+			EngineHost.Quit();
+			Unity.Entities.World.DisposeAllWorlds();
+		}
+		finally
+		{
+			Console.SetError(console);
+		}
+		Assert.True(errors.ToString() == "", errors.ToString());
+		Assert.Null(slots[index]);
 	}
 
 	[Fact]
