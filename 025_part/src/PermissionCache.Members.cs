@@ -28,15 +28,12 @@ internal partial class PermissionCache
     }
 
     /// <summary>
-    /// Registers a codec for values of the hashed type, once per permission, and then runs the hook
-    /// that mirrors later changes.
+    /// Registers a codec for values of the hashed type, in place of any earlier one, and then runs
+    /// the hook that mirrors later changes; each set's hook runs after the earlier ones, so the
+    /// latest value is the one that stays.
     /// </summary>
     private void RegisterCodec(RoomPermission permission, object value, TypeHasher create, Action hook)
     {
-        if (codecs.ContainsKey(permission))
-        {
-            return;
-        }
         codecs[permission] = new SerializerCodec { Type = create };
         hook();
     }

@@ -66,7 +66,8 @@ public class RoomParticipant : IPlayer
     }
 
     /// <summary>
-    /// Tells the PermissionChanged listeners only when the value changes.
+    /// A player's own write tells no one; each other player that the broadcast gives a new value
+    /// tells its PermissionChanged listeners, as the room reports a change made elsewhere.
     /// </summary>
     public bool WriteOption<T>(RoomPermission permission, bool broadcast, T value)
     {
@@ -79,10 +80,14 @@ public class RoomParticipant : IPlayer
         {
             foreach (IPlayer other in RoomManager.Instance.GetPlayers(Entity))
             {
+                object previous = other.ReadOption<object>(permission).Value;
                 other.WriteOption(permission, false, value);
+                if (!Equals(previous, value) && other is RoomParticipant participant)
+                {
+                    participant.PermissionChanged?.Invoke(permission);
+                }
             }
         }
-        PermissionChanged?.Invoke(permission);
         return true;
     }
 }

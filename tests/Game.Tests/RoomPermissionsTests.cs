@@ -65,6 +65,13 @@ public class RoomPermissionsTests : IDisposable
 		Assert.True(guest.CanTalk);
 		Assert.Equal(KickMode.Instant, local.VoteKickMode);
 		Assert.Equal(KickMode.Vote, guest.VoteKickMode);
+
+		Assert.True(cache.SetPermission(RoomPermission.CAN_TALK, true, false));
+		Assert.True(cache.SetPermission(RoomPermission.VOTE_KICK_PERMISSION, false, KickMode.Off));
+		RoomManager.Instance.Join(new RoomParticipant(new Entity { Index = 3 }, "late", new Record(7)));
+		Assert.False(cache.HasPermission(RoomPermission.CAN_TALK));
+		Assert.False(guest.CanTalk);
+		Assert.Equal(KickMode.Off, local.VoteKickMode);
 	}
 
 	[Fact]
