@@ -21,8 +21,8 @@ internal class ItemCatalog {
     public IReadOnlyDictionary<RoomPermission, SerializableMember> ItemMap { get; }
 
     /// <summary>
-    /// Every permission but INVALID has a member; kick modes are read as text by name, the others
-    /// as on or off.
+    /// Every permission but INVALID has a member; kick modes are read as text by name, the
+    /// auto-assigned roles as a comma-separated list, the others as on or off.
     /// </summary>
     static ItemCatalog() {
         DefaultConverter = new PBKDLGICAOJ();
@@ -31,7 +31,7 @@ internal class ItemCatalog {
         Members = new List<SerializableMember>();
         foreach (RoomPermission permission in Enum.GetValues<RoomPermission>()) {
             if (permission != RoomPermission.INVALID) {
-                Members.Add(permission == RoomPermission.VOTE_KICK_PERMISSION ? SerializableMember.Of(permission, KickModeConverter) : SerializableMember.Of(permission, DefaultConverter));
+                Members.Add(permission == RoomPermission.VOTE_KICK_PERMISSION ? SerializableMember.Of(permission, KickModeConverter) : permission == RoomPermission.AUTO_ASSIGNED_GAME_ROLES ? SerializableMember.Of(permission, StringListComparer.Instance) : SerializableMember.Of(permission, DefaultConverter));
             }
         }
     }
@@ -69,10 +69,20 @@ internal class ItemCatalog {
 
     /// <summary>
     /// Lets lists of strings serve as dictionary or set keys. Equals and GetHashCode must agree,
-    /// because lists that compare equal have to hash alike.
+    /// because lists that compare equal have to hash alike. As a converter it writes a list as its
+    /// items joined by commas.
     /// </summary>
-    private class StringListComparer : IEqualityComparer<List<string>> {
+    private class StringListComparer : HLPCPBHPKJH<List<string>>, IEqualityComparer<List<string>> {
         internal static StringListComparer Instance;
+
+        public override string FormatKey(List<string> list) {
+            return string.Join(",", list);
+        }
+
+        protected override bool TryParseKey(string text, out List<string> list) {
+            list = text.Length == 0 ? new List<string>() : text.Split(',').ToList();
+            return true;
+        }
 
         public bool Equals(List<string>? first, List<string>? second) {
             return first == null || second == null ? first == second : first.SequenceEqual(second);

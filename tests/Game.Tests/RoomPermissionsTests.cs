@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BelriTro.PrefParsers;
 using RecNet;
 using RecNet.Permissions;
@@ -104,7 +105,7 @@ public class RoomPermissionsTests : IDisposable
 	}
 
 	[Fact]
-	public void AKickModeKeyFormatsAndParsesBackAndAnExcludedPermissionHasNoMember()
+	public void AKickModeKeyAndARoleListFormatAndParseBackAndAnExcludedPermissionHasNoMember()
 	{
 		SerializableMember member = new ItemCatalog(0).LookupValue(RoomPermission.VOTE_KICK_PERMISSION);
 
@@ -112,5 +113,10 @@ public class RoomPermissionsTests : IDisposable
 		Assert.True(member.TryParse(key, out object mode));
 		Assert.Equal(KickMode.Instant, mode);
 		Assert.Null(new ItemCatalog(1L << (int)RoomPermission.CAN_TALK).LookupValue(RoomPermission.CAN_TALK));
+
+		SerializableMember roles = new ItemCatalog(0).LookupValue(RoomPermission.AUTO_ASSIGNED_GAME_ROLES);
+		Assert.Equal("red,blue", roles.Format(new List<string> { "red", "blue" }));
+		Assert.True(roles.TryParse("red,blue", out object parsed));
+		Assert.Equal(new List<string> { "red", "blue" }, parsed);
 	}
 }
