@@ -7,8 +7,8 @@ using Photon.Realtime;
 /// <summary>
 /// The program's sync context over a realtime client: a key without a target is a custom property
 /// of the current room, a key with a target one of that player. Writes go out at once inside a
-/// room; outside one they wait for Commit (or are dropped by Rollback). Subscribers hear every
-/// change the room reports, with the writer's actor number.
+/// room; outside one they wait for Commit or the join (or are dropped by Rollback). Subscribers
+/// hear every change the room reports, with the writer's actor number.
 /// </summary>
 public class RoomSyncContext : ISyncContext
 {
@@ -166,8 +166,16 @@ public class RoomSyncContext : ISyncContext
 		}
 	}
 
+	/// <summary>
+	/// A join that finds the client in a room sends the writes made outside it.
+	/// </summary>
 	private void OnEvent(EventData data)
 	{
+		if (data.Code == EventCode.Join && !IsLocal)
+		{
+			Commit();
+			return;
+		}
 		if (data.Code != EventCode.PropertiesChanged || !(data[ParameterCode.Properties] is Hashtable changed))
 		{
 			return;

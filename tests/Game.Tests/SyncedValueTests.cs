@@ -32,6 +32,27 @@ public class SyncedValueTests
 	}
 
 	[Fact]
+	public void AValueSetBeforeTheHostJoinsReachesTheRoomWhenItJoins()
+	{
+		LoadBalancingClient guest = InRoom("sync-offline");
+		var host = new LoadBalancingClient();
+		host.ConnectUsingSettings(new NetworkConnector().GetAppSettings(null));
+		using var onHost = new RoomSyncContext(host);
+		using var onGuest = new RoomSyncContext(guest);
+		Binding<int> levelOnHost = new SyncDescriptor(null, "level", AccessMode.ANYONE, null, onHost).ToBinding(0);
+		Binding<int> levelOnGuest = new SyncDescriptor(null, "level", AccessMode.ANYONE, null, onGuest).ToBinding(0);
+
+		levelOnHost.Value = 77;
+		int beforeJoin = levelOnGuest.Value;
+		host.OpJoinOrCreateRoom(new EnterRoomParams { RoomName = "sync-offline" });
+
+		Assert.Equal(0, beforeJoin);
+		Assert.Equal(77, levelOnGuest.Value);
+		host.Disconnect();
+		guest.Disconnect();
+	}
+
+	[Fact]
 	public void ASlotIsSentOnlyOnCommitAndADisconnectedListCatchesUpWhenConnected()
 	{
 		LoadBalancingClient master = InRoom("sync-slots");
