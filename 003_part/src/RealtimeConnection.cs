@@ -134,12 +134,20 @@ public abstract class RealtimeConnection<T> : IConnectionHandler, IDisposable wh
 	{
 	}
 
+	/// <summary>
+	/// A drop clears the current room; a room the client enters by itself (a rejoin after a drop)
+	/// becomes the current one.
+	/// </summary>
 	private void OnClientStateChanged(ClientState previous, ClientState current)
 	{
 		if (current == ClientState.Disconnected)
 		{
 			CurrentRoom = null;
 			_ = NotifyDisconnectedAsync(Protocol.Client.DisconnectedCause);
+		}
+		else if (current == ClientState.Joined)
+		{
+			CurrentRoom ??= new SessionInfo(Protocol.Client.CurrentRoom.Name);
 		}
 	}
 

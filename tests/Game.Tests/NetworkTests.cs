@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading.Tasks;
 using ExitGames.Client.Photon;
 using Photon.Realtime;
+using Photon.Voice.PUN;
 using Xunit;
 
 public class NetworkTests
@@ -25,12 +26,15 @@ public class NetworkTests
 		string afterRefusal = navigator.CurrentRoomId;
 		await navigator.JoinAsync(new SessionInfo("park"), null);
 		string afterMove = navigator.CurrentRoomId;
+		PhotonVoiceNetwork.Instance.Client.Disconnect(DisconnectCause.DisconnectByServerLogic);
+		string afterRejoin = navigator.CurrentRoomId;
 		await navigator.LeaveAsync();
 
 		Assert.Equal("plaza", plaza.SessionId);
 		Assert.False(canRejoin);
 		Assert.Equal("plaza", afterRefusal);
 		Assert.Equal("park", afterMove);
+		Assert.Equal("park", afterRejoin);
 		Assert.Null(navigator.CurrentRoom);
 		Assert.Null(navigator.CurrentRoomId);
 	}
