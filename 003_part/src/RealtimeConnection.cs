@@ -101,13 +101,18 @@ public abstract class RealtimeConnection<T> : IConnectionHandler, IDisposable wh
 	}
 
 	/// <summary>
-	/// Connects the client with the connector's settings; throws when the server refuses.
+	/// Connects the client with the connector's settings; throws, as the voice connector does, when
+	/// the connector is not enabled and ready (offline) or the server refuses.
 	/// </summary>
 	protected async Task ConnectAsync(CancellationToken cancellationToken)
 	{
 		AuthenticationValues authValues = await Config.ResolveConnectOptionsAsync(cancellationToken);
 		AppSettings settings = Config.GetAppSettings(authValues);
 		var address = new ServerAddress(settings.Server, settings.Port);
+		if (Config.GetConnectionState(authValues) == ClientMode.Offline)
+		{
+			throw new InvalidOperationException("Could not connect to " + address + ": " + ClientMode.Offline);
+		}
 		OnConnecting(address);
 		Protocol.Client.AuthValues = authValues;
 		Protocol.Client.ConnectUsingSettings(settings);

@@ -40,7 +40,7 @@ public class NetworkTests
 	}
 
 	[Fact]
-	public async Task RegionPingsComeBackForEachRegionWithinTheTimeoutAndOnlyThisMachineIsReached()
+	public async Task RegionPingsComeBackForEachRegionWithinTheTimeoutOnlyThisMachineIsReachedAndADisabledConnectorRefuses()
 	{
 		LocalServer.Regions.Add("far");
 		try
@@ -51,11 +51,13 @@ public class NetworkTests
 			IReadOnlyDictionary<string, int> pings = await pinger.GetRegionPingsAsync(timeout);
 			TimeSpan took = watch.Elapsed;
 			using var elsewhere = new RegionPingHandler(new NetworkConnector { Server = "game.example" });
+			using var disabled = new RegionPingHandler(new NetworkConnector { Enabled = false });
 
 			Assert.Equal(new[] { "far", "local" }, pings.Keys.OrderBy(code => code));
 			Assert.All(pings.Values, ping => Assert.InRange(ping, 0, (int)timeout.TotalMilliseconds));
 			Assert.True(took < timeout);
 			await Assert.ThrowsAsync<InvalidOperationException>(() => elsewhere.GetRegionPingsAsync(timeout));
+			await Assert.ThrowsAsync<InvalidOperationException>(() => disabled.GetRegionPingsAsync(timeout));
 		}
 		finally
 		{
