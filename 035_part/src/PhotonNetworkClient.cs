@@ -244,6 +244,10 @@ public class PhotonNetworkClient : NetworkClientBase, IRealtimeConnection, IRoom
 			PlayerChanged?.Invoke(before, lastLocalPlayer);
 		}
 		bool online = client.IsConnected && client.State != ClientState.ConnectingToMasterServer;
+		if (previous == ClientState.ConnectingToMasterServer && current == ClientState.Disconnected)
+		{
+			LastError = new InvalidOperationException("Could not connect: " + client.DisconnectedCause);
+		}
 		if (online == wasOnline)
 		{
 			return;

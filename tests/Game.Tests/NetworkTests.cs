@@ -107,7 +107,7 @@ public class NetworkTests
 	}
 
 	[Fact]
-	public void InsideAPauseScopeNothingIsSentOrHandedOnAndAfterItBothResume()
+	public void InsideAPauseScopeNothingIsSentOrHandedOnAfterItBothResumeAndARefusedConnectReportsItsError()
 	{
 		Photon.Realtime.AppSettings settings = new NetworkConnector().GetAppSettings(null);
 		using var host = new PhotonNetworkClient(new LoadBalancingClient());
@@ -146,6 +146,11 @@ public class NetworkTests
 		Assert.Equal(new byte[] { 2 }, atHost);
 		Assert.Equal(new byte[] { 3 }, atGuest);
 		Assert.Equal(2, host.PlayerCount);
+
+		using var refused = new PhotonNetworkClient(new LoadBalancingClient());
+		refused.ConnectUsing(new NetworkConnector { Server = "game.example" }.GetAppSettings(null));
+		Assert.Equal(StatusCode.ExceptionOnConnect, refused.Status);
+		Assert.Contains(DisconnectCause.ServerAddressInvalid.ToString(), refused.LastError.Message);
 	}
 
 	private class RecordingAnalytics : IConnectionAnalytics
