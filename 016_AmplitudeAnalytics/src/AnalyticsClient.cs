@@ -6,9 +6,10 @@ using AmplitudeAnalytics;
 
 /// <summary>
 /// Implements IAnalyticsClient. Callers that hold the interface see only the members declared
-/// there.
+/// there. It is also the connections' analytics (IConnectionAnalytics): each logged action is an
+/// event named after the action.
 /// </summary>
-public class AnalyticsClient : IAnalyticsClient
+public class AnalyticsClient : IAnalyticsClient, IConnectionAnalytics
 {
 	private readonly IUploadService uploadService;
 
@@ -149,6 +150,57 @@ public class AnalyticsClient : IAnalyticsClient
 			pendingEvents.RemoveRange(0, count);
 		}
 		return new ApiResponse(true, default);
+	}
+
+	public void LogEvent(string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
+	{
+		LogAction("event", clientName, actionName, actionContext, additionalInfo, null);
+	}
+
+	public void LogWarning(string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
+	{
+		LogAction("warning", clientName, actionName, actionContext, additionalInfo, null);
+	}
+
+	public void LogInfo(string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
+	{
+		LogAction("info", clientName, actionName, actionContext, additionalInfo, null);
+	}
+
+	public void LogException(string clientName, string actionName, ServerAddress actionContext, Exception exception, [Optional] string additionalInfo)
+	{
+		LogAction("exception", clientName, actionName, actionContext, additionalInfo, exception);
+	}
+
+	/// <summary>
+	/// An identify whose user property, named after the client, holds the status code and message.
+	/// </summary>
+	public void SetUserProperty(string clientName, StatusResponse status)
+	{
+		SendIdentify("$identify", AmplitudeAnalyticsIdentifyMessage.CreateIdentify(null, null).WithProperty(clientName, status.StatusCode + " " + status.StatusMessage));
+	}
+
+	/// <summary>
+	/// Sends the action as an event whose properties are the level, the client, the server and,
+	/// when given, the extra text and the exception's message.
+	/// </summary>
+	private void LogAction(string level, string clientName, string actionName, ServerAddress actionContext, string additionalInfo, Exception exception)
+	{
+		Dictionary<string, string> properties = new Dictionary<string, string>
+		{
+			{ "level", level },
+			{ "client", clientName },
+			{ "server", actionContext?.ToString() }
+		};
+		if (additionalInfo != null)
+		{
+			properties["info"] = additionalInfo;
+		}
+		if (exception != null)
+		{
+			properties["error"] = exception.Message;
+		}
+		SendEvent(actionName, JsonSerializer.Serialize(properties));
 	}
 
 	private ApiResponse SendIdentify(string eventType, IdentifyEventBuilder builder)

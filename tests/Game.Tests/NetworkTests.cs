@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
+using System.Text.Json;
 using System.Threading.Tasks;
+using Amplitude;
+using AmplitudeAnalytics;
 using ExitGames.Client.Photon;
 using Photon.Realtime;
 using Photon.Voice.PUN;
@@ -90,20 +93,26 @@ public class NetworkTests
 	}
 
 	[Fact]
-	public async Task LogActionAsyncPassesTheTaskThroughAndLogsItsOutcome()
+	public async Task LogActionAsyncPassesTheTaskThroughAndLogsItsOutcomeToTheAnalyticsReceiver()
 	{
-		var analytics = new RecordingAnalytics();
+		using var receiver = new LocalAnalyticsReceiver();
+		var analytics = new AnalyticsClient(new AmplitudeAnalyticsClient.Settings { apiKey = "key", serverUrl = receiver.Url });
 		var address = new ServerAddress("localhost", 5055);
 		var failure = new InvalidOperationException("refused");
 
 		int value = await Task.FromResult(7).LogActionAsync(analytics, "game", "join", address);
 		Exception thrown = await Assert.ThrowsAsync<InvalidOperationException>(() => Task.FromException(failure).LogActionAsync(analytics, "game", "leave", address));
 		int unlogged = await Task.FromResult(3).LogActionAsync(null, "game", "join", address);
+		analytics.Flush();
 
 		Assert.Equal(7, value);
 		Assert.Same(failure, thrown);
 		Assert.Equal(3, unlogged);
-		Assert.Equal(new[] { "event game join localhost:5055", "exception game leave refused" }, analytics.Lines);
+		Assert.Equal(new[] { "join", "leave" }, receiver.Events.Select(e => e.GetProperty("event_type").GetString()));
+		JsonElement join = receiver.Events[0].GetProperty("event_properties");
+		Assert.Equal("game", join.GetProperty("client").GetString());
+		Assert.Equal("localhost:5055", join.GetProperty("server").GetString());
+		Assert.Equal("refused", receiver.Events[1].GetProperty("event_properties").GetProperty("error").GetString());
 	}
 
 	[Fact]
@@ -151,35 +160,5 @@ public class NetworkTests
 		refused.ConnectUsing(new NetworkConnector { Server = "game.example" }.GetAppSettings(null));
 		Assert.Equal(StatusCode.ExceptionOnConnect, refused.Status);
 		Assert.Contains(DisconnectCause.ServerAddressInvalid.ToString(), refused.LastError.Message);
-	}
-
-	private class RecordingAnalytics : IConnectionAnalytics
-	{
-		public readonly List<string> Lines = new List<string>();
-
-		public void LogEvent(string clientName, string actionName, ServerAddress actionContext, string additionalInfo)
-		{
-			Lines.Add("event " + clientName + " " + actionName + " " + actionContext);
-		}
-
-		public void LogWarning(string clientName, string actionName, ServerAddress actionContext, string additionalInfo)
-		{
-			Lines.Add("warning " + clientName + " " + actionName);
-		}
-
-		public void LogInfo(string clientName, string actionName, ServerAddress actionContext, string additionalInfo)
-		{
-			Lines.Add("info " + clientName + " " + actionName);
-		}
-
-		public void LogException(string clientName, string actionName, ServerAddress actionContext, Exception exception, string additionalInfo)
-		{
-			Lines.Add("exception " + clientName + " " + actionName + " " + exception.Message);
-		}
-
-		public void SetUserProperty(string clientName, StatusResponse status)
-		{
-			Lines.Add("property " + clientName);
-		}
 	}
 }
