@@ -14,6 +14,12 @@ public class AnalyticsClient : IAnalyticsClient, IConnectionAnalytics
 	private readonly IUploadService uploadService;
 
 	/// <summary>
+	/// This client's own settings, made current while it builds a message, so the keys they
+	/// disable are left out of its messages only.
+	/// </summary>
+	private readonly AmplitudeAnalyticsClient.Settings settings;
+
+	/// <summary>
 	/// Events built and not yet uploaded, oldest first, at most MaxEventQueueSize.
 	/// </summary>
 	private readonly List<Dictionary<string, object>> pendingEvents = new List<Dictionary<string, object>>();
@@ -28,6 +34,7 @@ public class AnalyticsClient : IAnalyticsClient, IConnectionAnalytics
 
 	public AnalyticsClient(AmplitudeAnalyticsClient.Settings settings)
 	{
+		this.settings = settings;
 		uploadService = new AmplitudeAnalyticsClient(settings);
 	}
 
@@ -57,6 +64,7 @@ public class AnalyticsClient : IAnalyticsClient, IConnectionAnalytics
 				builder.SetObjectProperty(property.Name, property.Value.Clone());
 			}
 		}
+		AmplitudeAnalyticsClient.Current = settings;
 		return Enqueue(builder.CreateMessage().BuildProperties());
 	}
 
@@ -203,8 +211,16 @@ public class AnalyticsClient : IAnalyticsClient, IConnectionAnalytics
 		SendEvent(actionName, JsonSerializer.Serialize(properties));
 	}
 
+	/// <summary>
+	/// Refused, like an event, while the user is opted out.
+	/// </summary>
 	private ApiResponse SendIdentify(string eventType, IdentifyEventBuilder builder)
 	{
+		if (IsOptedOut)
+		{
+			return new ApiResponse(false, new ErrorDetail(0, "The user opted out."));
+		}
+		AmplitudeAnalyticsClient.Current = settings;
 		Dictionary<string, object> properties = builder.CreateMessage().BuildProperties();
 		properties[AmplitudeConstants.EventType] = eventType;
 		return Enqueue(properties);

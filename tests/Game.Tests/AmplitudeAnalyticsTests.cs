@@ -40,7 +40,7 @@ public class AmplitudeAnalyticsTests
 	}
 
 	[Fact]
-	public void TheClientUploadsItsEventsToTheReceiverAndReadsFlagsFromIt()
+	public void TheClientUploadsItsEventsToTheReceiverReadsFlagsFromItAndSendsNothingForAnOptedOutUser()
 	{
 		using var receiver = new LocalAnalyticsReceiver();
 		receiver.Configs["new_menu"] = "true";
@@ -56,6 +56,11 @@ public class AmplitudeAnalyticsTests
 		Assert.Equal("play", receiver.Events[0].GetProperty("event_properties").GetProperty("button").GetString());
 		Assert.True(client.IsFeatureEnabled("new_menu"));
 		Assert.False(client.IsFeatureEnabled("old_menu"));
+
+		Assert.False(client.Identify(new Context { IsOptedOut = true }).IsSuccess);
+		Assert.False(client.SendEvent("click", null).IsSuccess);
+		client.Flush();
+		Assert.Equal(2, receiver.Events.Count);
 	}
 
 	[Fact]
@@ -76,21 +81,56 @@ public class AmplitudeAnalyticsTests
 	}
 
 	[Fact]
-	public void SettingsAnswerTheEditorSettingsWhenForcedAndLeaveOutDisabledKeys()
+	public void SettingsAnswerTheEditorSettingsWhenForcedAndEachClientLeavesOutItsOwnDisabledKeys()
 	{
-		var settings = Settings("{\"editorSettings\":{\"apiKey\":\"key\",\"disabledKeys\":[\"os_name\"]}}");
+		using var receiver = new LocalAnalyticsReceiver();
+		var settings = Settings("{\"editorSettings\":{\"apiKey\":\"key\",\"serverUrl\":\"" + receiver.Url + "\",\"disabledKeys\":[\"os_name\"]}}");
 		Assert.Null(settings.ActiveSettings);
 		JsonUtility.FromJsonOverwrite("{\"forceEditorSettingsForDevelopers\":true}", settings);
 		Assert.Equal("key", settings.ActiveSettings.apiKey);
 
-		new AnalyticsClient(settings.ActiveSettings);
+		var limited = new AnalyticsClient(settings.ActiveSettings);
+		var full = new AnalyticsClient(new AmplitudeAnalyticsClient.Settings { apiKey = "key", serverUrl = receiver.Url });
+		limited.Identify(new Context());
+		limited.Flush();
+		full.Identify(new Context());
+		full.Flush();
 		var device = AmplitudeConstants.DeviceInfoFactory();
-		var properties = AmplitudeAnalyticsIdentifyMessage.CreateIdentify("u", "1.0").WithDeviceInfo(device).CreateMessage().BuildProperties();
 
-		Assert.False(AmplitudeConstants.IsEnabled(AmplitudeConstants.OsName));
 		Assert.NotNull(device.osName);
-		Assert.False(properties.ContainsKey(AmplitudeConstants.OsName));
-		Assert.Equal(device.osVersion, properties[AmplitudeConstants.OsVersion]);
-		new AnalyticsClient(new AmplitudeAnalyticsClient.Settings());
+		Assert.False(receiver.Events[0].TryGetProperty(AmplitudeConstants.OsName, out _));
+		Assert.Equal(device.osVersion, receiver.Events[0].GetProperty(AmplitudeConstants.OsVersion).GetString());
+		Assert.Equal(device.osName, receiver.Events[1].GetProperty(AmplitudeConstants.OsName).GetString());
+	}
+
+	private class Context : IEventContext
+	{
+		public bool IsOptedOut { get; set; }
+
+		public bool IsDebugMode => false;
+
+		public bool IsLimitAdTracking => false;
+
+		public bool IsFirstLaunch => false;
+
+		public bool? HasConsent => null;
+
+		public int? SessionCount => null;
+
+		public int RetryCount => 0;
+
+		public string Locale => null;
+
+		public string AppVersion => "1.0";
+
+		public string DeviceId => null;
+
+		public string UserId => "u";
+
+		public string Platform => null;
+
+		public string Country => null;
+
+		public double Latitude => 0;
 	}
 }

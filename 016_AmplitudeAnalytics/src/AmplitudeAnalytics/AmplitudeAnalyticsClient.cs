@@ -14,8 +14,10 @@ namespace AmplitudeAnalytics
 	public class AmplitudeAnalyticsClient : IUploadService
 	{
 		/// <summary>
-		/// The settings last given to a client; AmplitudeConstants.IsEnabled reads its disabled keys.
+		/// The settings of the client building a message on this thread; AmplitudeConstants.IsEnabled
+		/// reads their disabled keys.
 		/// </summary>
+		[ThreadStatic]
 		internal static Settings Current;
 
 		private readonly Settings settings;
@@ -25,7 +27,6 @@ namespace AmplitudeAnalytics
 		public AmplitudeAnalyticsClient(Settings settings)
 		{
 			this.settings = settings;
-			Current = settings;
 			HttpClientHandler handler = new HttpClientHandler();
 			if (!string.IsNullOrEmpty(settings.proxyUrl))
 			{
