@@ -6,22 +6,22 @@ using ExitGames.Client.Photon;
 /// </summary>
 public class EventQueue
 {
-	private readonly ConcurrentQueue<EventData> events = new ConcurrentQueue<EventData>();
+    private readonly ConcurrentQueue<EventData> events = new ConcurrentQueue<EventData>();
 
-	public int Count => events.Count;
+    public int Count => events.Count;
 
-	public void Enqueue(EventData data)
-	{
-		events.Enqueue(data);
-	}
+    public void Enqueue(EventData data)
+    {
+        events.Enqueue(data);
+    }
 
-	public bool TryDequeue(out EventData data)
-	{
-		return events.TryDequeue(out data);
-	}
+    public bool TryDequeue(out EventData data)
+    {
+        return events.TryDequeue(out data);
+    }
 
-	public void Clear()
-	{
-		events.Clear();
-	}
+    public void Clear()
+    {
+        events.Clear();
+    }
 }

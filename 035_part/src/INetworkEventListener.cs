@@ -5,7 +5,7 @@ using ExitGames.Client.Photon;
 /// </summary>
 public interface INetworkEventListener
 {
-	delegate void Handler(EventData data);
+    delegate void Handler(EventData data);
 
-	void OnEvent(EventData data);
+    void OnEvent(EventData data);
 }

@@ -5,16 +5,16 @@ using Photon.Realtime;
 /// </summary>
 public class PlayerSnapshot
 {
-	public readonly int ActorNumber;
+    public readonly int ActorNumber;
 
-	public readonly string NickName;
+    public readonly string NickName;
 
-	public readonly bool IsMasterClient;
+    public readonly bool IsMasterClient;
 
-	public PlayerSnapshot(Player player)
-	{
-		ActorNumber = player.ActorNumber;
-		NickName = player.NickName;
-		IsMasterClient = player.IsMasterClient;
-	}
+    public PlayerSnapshot(Player player)
+    {
+        ActorNumber = player.ActorNumber;
+        NickName = player.NickName;
+        IsMasterClient = player.IsMasterClient;
+    }
 }

@@ -3,18 +3,18 @@
 /// </summary>
 public class Binding<T> : SyncedValueBase
 {
-	public Binding(SyncDescriptor descriptor, T defaultValue) : base(descriptor, defaultValue)
-	{
-	}
+    public Binding(SyncDescriptor descriptor, T defaultValue) : base(descriptor, defaultValue)
+    {
+    }
 
-	public new T Value
-	{
-		get => base.Value is T value ? value : default;
-		set => Assign(value);
-	}
+    public new T Value
+    {
+        get => base.Value is T value ? value : default;
+        set => Assign(value);
+    }
 
-	protected override bool CanSynchronize()
-	{
-		return true;
-	}
+    protected override bool CanSynchronize()
+    {
+        return true;
+    }
 }

@@ -3,7 +3,7 @@
 /// </summary>
 public class Binding2<T1, T2> : Binding<(T1, T2)>
 {
-	public Binding2(SyncDescriptor descriptor, T1 first, T2 second) : base(descriptor, (first, second))
-	{
-	}
+    public Binding2(SyncDescriptor descriptor, T1 first, T2 second) : base(descriptor, (first, second))
+    {
+    }
 }

@@ -3,7 +3,7 @@
 /// </summary>
 public class Binding3<T1, T2, T3> : Binding<(T1, T2, T3)>
 {
-	public Binding3(SyncDescriptor descriptor, T1 first, T2 second, T3 third) : base(descriptor, (first, second, third))
-	{
-	}
+    public Binding3(SyncDescriptor descriptor, T1 first, T2 second, T3 third) : base(descriptor, (first, second, third))
+    {
+    }
 }

@@ -4,8 +4,8 @@
 /// </summary>
 public abstract class SyncedBehaviour
 {
-	/// <summary>
-	/// Connects the behaviour to its sync context (true) or disconnects it (false).
-	/// </summary>
-	public abstract void SetConnected(bool connected);
+    /// <summary>
+    /// Connects the behaviour to its sync context (true) or disconnects it (false).
+    /// </summary>
+    public abstract void SetConnected(bool connected);
 }

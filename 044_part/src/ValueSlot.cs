@@ -3,18 +3,18 @@
 /// </summary>
 public class ValueSlot<T> : SyncedValueBase
 {
-	public ValueSlot(SyncDescriptor descriptor, T defaultValue) : base(descriptor, defaultValue)
-	{
-	}
+    public ValueSlot(SyncDescriptor descriptor, T defaultValue) : base(descriptor, defaultValue)
+    {
+    }
 
-	public new T Value
-	{
-		get => base.Value is T value ? value : default;
-		set => Assign(value);
-	}
+    public new T Value
+    {
+        get => base.Value is T value ? value : default;
+        set => Assign(value);
+    }
 
-	protected override bool CanSynchronize()
-	{
-		return false;
-	}
+    protected override bool CanSynchronize()
+    {
+        return false;
+    }
 }
