@@ -6,11 +6,18 @@ using AmplitudeAnalytics;
 
 /// <summary>
 /// Implements IAnalyticsClient. Callers that hold the interface see only the members declared
-/// there.
+/// there. It is also the connections' analytics (IConnectionAnalytics): each logged action is an
+/// event named after the action.
 /// </summary>
-public class AnalyticsClient : IAnalyticsClient
+public class AnalyticsClient : IAnalyticsClient, IConnectionAnalytics
 {
 	private readonly IUploadService uploadService;
+
+	/// <summary>
+	/// This client's own settings, made current while it builds a message, so the keys they
+	/// disable are left out of its messages only.
+	/// </summary>
+	private readonly AmplitudeAnalyticsClient.Settings settings;
 
 	/// <summary>
 	/// Events built and not yet uploaded, oldest first, at most MaxEventQueueSize.
@@ -27,6 +34,7 @@ public class AnalyticsClient : IAnalyticsClient
 
 	public AnalyticsClient(AmplitudeAnalyticsClient.Settings settings)
 	{
+		this.settings = settings;
 		uploadService = new AmplitudeAnalyticsClient(settings);
 	}
 
@@ -56,6 +64,7 @@ public class AnalyticsClient : IAnalyticsClient
 				builder.SetObjectProperty(property.Name, property.Value.Clone());
 			}
 		}
+		AmplitudeAnalyticsClient.Current = settings;
 		return Enqueue(builder.CreateMessage().BuildProperties());
 	}
 
@@ -151,8 +160,67 @@ public class AnalyticsClient : IAnalyticsClient
 		return new ApiResponse(true, default);
 	}
 
+	public void LogEvent(string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
+	{
+		LogAction("event", clientName, actionName, actionContext, additionalInfo, null);
+	}
+
+	public void LogWarning(string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
+	{
+		LogAction("warning", clientName, actionName, actionContext, additionalInfo, null);
+	}
+
+	public void LogInfo(string clientName, string actionName, ServerAddress actionContext, [Optional] string additionalInfo)
+	{
+		LogAction("info", clientName, actionName, actionContext, additionalInfo, null);
+	}
+
+	public void LogException(string clientName, string actionName, ServerAddress actionContext, Exception exception, [Optional] string additionalInfo)
+	{
+		LogAction("exception", clientName, actionName, actionContext, additionalInfo, exception);
+	}
+
+	/// <summary>
+	/// An identify whose user property, named after the client, holds the status code and message.
+	/// </summary>
+	public void SetUserProperty(string clientName, StatusResponse status)
+	{
+		SendIdentify("$identify", AmplitudeAnalyticsIdentifyMessage.CreateIdentify(null, null).WithProperty(clientName, status.StatusCode + " " + status.StatusMessage));
+	}
+
+	/// <summary>
+	/// Sends the action as an event whose properties are the level, the client, the server and,
+	/// when given, the extra text and the exception's message.
+	/// </summary>
+	private void LogAction(string level, string clientName, string actionName, ServerAddress actionContext, string additionalInfo, Exception exception)
+	{
+		Dictionary<string, string> properties = new Dictionary<string, string>
+		{
+			{ "level", level },
+			{ "client", clientName },
+			{ "server", actionContext?.ToString() }
+		};
+		if (additionalInfo != null)
+		{
+			properties["info"] = additionalInfo;
+		}
+		if (exception != null)
+		{
+			properties["error"] = exception.Message;
+		}
+		SendEvent(actionName, JsonSerializer.Serialize(properties));
+	}
+
+	/// <summary>
+	/// Refused, like an event, while the user is opted out.
+	/// </summary>
 	private ApiResponse SendIdentify(string eventType, IdentifyEventBuilder builder)
 	{
+		if (IsOptedOut)
+		{
+			return new ApiResponse(false, new ErrorDetail(0, "The user opted out."));
+		}
+		AmplitudeAnalyticsClient.Current = settings;
 		Dictionary<string, object> properties = builder.CreateMessage().BuildProperties();
 		properties[AmplitudeConstants.EventType] = eventType;
 		return Enqueue(properties);
