@@ -29,17 +29,7 @@ namespace LANTARO.Data
                 SetPlaceholder(Model.Placeholder);
             }
 
-            protected override void OnInitialize()
-            {
-                inputField.onValueChanged.AddListener(OnValueChanged);
-            }
-
-            protected override void OnDispose()
-            {
-                inputField.onValueChanged.RemoveListener(OnValueChanged);
-            }
-
-            private void OnValueChanged(string text)
+            protected override void OnTextChanged(string text)
             {
                 Model?.Change(text);
             }

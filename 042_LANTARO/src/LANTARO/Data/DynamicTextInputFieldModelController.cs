@@ -73,17 +73,7 @@ namespace LANTARO.Data
                 inputField.readOnly = Model.IsReadOnly;
             }
 
-            protected override void OnInitialize()
-            {
-                inputField.onValueChanged.AddListener(OnValueChanged);
-            }
-
-            protected override void OnDispose()
-            {
-                inputField.onValueChanged.RemoveListener(OnValueChanged);
-            }
-
-            private void OnValueChanged(string text)
+            protected override void OnTextChanged(string text)
             {
                 Model?.Change(text);
             }

@@ -16,6 +16,23 @@ namespace LANTARO.Data
         /// </summary>
         public override bool SubscribeToDefaultModelEvents => true;
 
+        protected override void OnInitialize()
+        {
+            inputField.onValueChanged.AddListener(OnTextChanged);
+        }
+
+        protected override void OnDispose()
+        {
+            inputField.onValueChanged.RemoveListener(OnTextChanged);
+        }
+
+        /// <summary>
+        /// Text typed into the field; a piece passes it on to its model.
+        /// </summary>
+        protected virtual void OnTextChanged(string text)
+        {
+        }
+
         /// <summary>
         /// Sets the text without telling the field's listeners, so a refresh does not echo back.
         /// </summary>
