@@ -30,10 +30,15 @@ internal partial class PermissionCache
     /// <summary>
     /// Registers a codec for values of the hashed type, in place of any earlier one, and then runs
     /// the hook that mirrors later changes; each set's hook runs after the earlier ones, so the
-    /// latest value is the one that stays.
+    /// latest value is the one that stays. A value that the earlier codec's type doesn't take
+    /// changes nothing, so that codec refuses it.
     /// </summary>
     private void RegisterCodec(RoomPermission permission, object value, TypeHasher create, Action hook)
     {
+        if (codecs.TryGetValue(permission, out SerializerCodec earlier) && !earlier.Type.Type.IsInstanceOfType(value))
+        {
+            return;
+        }
         codecs[permission] = new SerializerCodec { Type = create };
         hook();
     }

@@ -67,6 +67,9 @@ public class RoomPermissionsTests : IDisposable
 		Assert.Equal(KickMode.Instant, local.VoteKickMode);
 		Assert.Equal(KickMode.Vote, guest.VoteKickMode);
 
+		Assert.False(cache.SetPermission(RoomPermission.CAN_TALK, true, "yes"));
+		Assert.Equal((true, true), cache.ResolveBoxedPermission<bool>(RoomPermission.CAN_TALK));
+
 		Assert.True(cache.SetPermission(RoomPermission.CAN_TALK, true, false));
 		Assert.True(cache.SetPermission(RoomPermission.VOTE_KICK_PERMISSION, false, KickMode.Off));
 		RoomManager.Instance.Join(new RoomParticipant(new Entity { Index = 3 }, "late", new Record(7)));
