@@ -35,7 +35,7 @@ internal partial class PermissionCache
     /// </summary>
     private void RegisterCodec(RoomPermission permission, object value, TypeHasher create, Action hook)
     {
-        if (codecs.TryGetValue(permission, out SerializerCodec earlier) && !earlier.Type.Type.IsInstanceOfType(value))
+        if (codecs.TryGetValue(permission, out SerializerCodec earlier) && !earlier.Takes(value))
         {
             return;
         }

@@ -10,9 +10,14 @@ namespace RecNet.Permissions
     {
         public TypeHasher Type;
 
+        /// <summary>
+        /// Whether a value is of the registered type; a codec without a type takes any value.
+        /// </summary>
+        public bool Takes(object value) => Type == null || Type.Type.IsInstanceOfType(value);
+
         public bool TrySetOption<T>(Record record, RoomPermission permission, bool broadcast, T value)
         {
-            if (Type != null && !Type.Type.IsInstanceOfType(value))
+            if (!Takes(value))
             {
                 return false;
             }
