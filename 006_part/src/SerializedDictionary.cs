@@ -94,7 +94,8 @@ public abstract class EditableSerializedDictionary<TKey, TVal, TKeyVal>
     {
         impl.Clear();
         foreach(TKeyVal item in serializedData)
-            impl.Add(item.Key, item.Val);
+            if(item.Key != null && !impl.ContainsKey(item.Key))
+                impl.Add(item.Key, item.Val);
 
         // Sorting happens after the dictionary is filled, so the sort order affects only the list
         // order, never which entry wins for a key.

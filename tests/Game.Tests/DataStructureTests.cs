@@ -14,6 +14,10 @@ public class DataStructureTests
 	{
 	}
 
+	public class EditableIdNames : EditableSerializedDictionary<int, string, IdName>
+	{
+	}
+
 	public class Node
 	{
 		public Node Parent;
@@ -51,6 +55,12 @@ public class DataStructureTests
 
 		Assert.Throws<ArgumentException>(() => JsonUtility.FromJsonOverwrite(
 			"{\"serializedData\":[{\"_key\":3,\"_val\":\"a\"},{\"_key\":3,\"_val\":\"b\"}]}", names));
+
+		// A list edited in the inspector may repeat a key: the first entry wins and the rest still load.
+		var editable = new EditableIdNames();
+		JsonUtility.FromJsonOverwrite("{\"serializedData\":[{\"_key\":3,\"_val\":\"a\"},{\"_key\":3,\"_val\":\"b\"},{\"_key\":4,\"_val\":\"c\"}]}", editable);
+		Assert.Equal("a", editable[3]);
+		Assert.Equal("c", editable[4]);
 	}
 
 	[Fact]
