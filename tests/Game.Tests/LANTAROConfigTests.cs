@@ -35,6 +35,7 @@ public class LANTAROConfigTests
 		Assert.NotNull(ToastsConfig.Instance);
 		Assert.NotNull(TitleScreenConfig.Instance);
 		Assert.False(GrowthConfig.Instance.FriendFestPrommosActive);
+		Assert.False(GrowthConfig.Instance.CanInvitePlatformFriendsOrContacts);
 	}
 
 	[Fact]

@@ -71,8 +71,8 @@ namespace LANTARO
         public bool CanInvitePlatformFriendsOrContacts
         {
             // With EnableSMSInvites fixed at false the result depends only on platformManager, and
-            // a null platformManager throws here, unlike the null-tolerant checks below.
-            get => EnableSMSInvites || platformManager.CKHKMNPLFMK;
+            // a null platformManager reads as false, like the null-tolerant checks below.
+            get => EnableSMSInvites || platformManager is {CKHKMNPLFMK: true};
         }
 
         public bool FriendFestPrommosActive
