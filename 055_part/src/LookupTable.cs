@@ -3,7 +3,7 @@ using System.Collections.Generic;
 public class LookupTable<TKey, TVal>
 {
 	/// <summary>
-	/// Values sit beside their key's hash code; lookups scan all entries comparing hashes only.
+	/// Values sit beside their key's hash code; lookups scan all entries comparing hashes.
 	/// </summary>
 	internal readonly Dictionary<TKey, (TVal, int)> Entries = new Dictionary<TKey, (TVal, int)>();
 	private readonly int _capacity;
@@ -17,7 +17,7 @@ public class LookupTable<TKey, TVal>
 	{
 		int hash = key.GetHashCode();
 
-		// A hash match keeps the stored item: replace makes this throw, otherwise the call does
+		// A key match keeps the stored item: replace makes this throw, otherwise the call does
 		// nothing.
 		if(TryGetValue(key, out TVal _))
 		{
@@ -38,9 +38,9 @@ public class LookupTable<TKey, TVal>
 	{
 		int hash = key.GetHashCode();
 
-		foreach((_, (TVal iItem, int oHash)) in Entries)
+		foreach((TKey oKey, (TVal iItem, int oHash)) in Entries)
 		{
-			if(hash == oHash)
+			if(hash == oHash && Entries.Comparer.Equals(key, oKey))
 			{
 				item = iItem;
 				return true;
@@ -77,8 +77,8 @@ public class LookupTable<TKey, TVal>
 	{
 		int hash = key.GetHashCode();
 
-		foreach((_, (_, int oHash)) in Entries)
-			if(hash == oHash)
+		foreach((TKey oKey, (_, int oHash)) in Entries)
+			if(hash == oHash && Entries.Comparer.Equals(key, oKey))
 				return true;
 
 		return false;

@@ -43,6 +43,14 @@ public class UtilitiesTests
 		Assert.Equal(1, still);
 		Assert.False(table.ContainsKey("b"));
 		Assert.Equal(1, table.Count);
+
+		// 1 and 1 << 32 have the same hash code, yet they are two keys.
+		var wide = new LookupTable<long, string>();
+		wide.Add(1L, "one");
+		Assert.False(wide.ContainsKey(1L << 32));
+		wide.Add(1L << 32, "big");
+		Assert.True(wide.TryGetValue(1L << 32, out string big));
+		Assert.Equal("big", big);
 	}
 
 	[Fact]
