@@ -36,6 +36,10 @@ internal static class ClusterUtils
 		{
 			num = 0;
 		}
+		if (num == 0)
+		{
+			return 0;
+		}
 		// The distance range is split into one band per level, e.g. 0 to 100 with levels 0..3
 		// gives bands of 25.
 		float num2 = (query.MaxDistance - query.MinDistance) / (float)checked(num + 1);
