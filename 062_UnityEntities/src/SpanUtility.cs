@@ -24,7 +24,7 @@ namespace Unity.Entities
         /// Adding to the list can reallocate its buffer, which leaves an existing span pointing at
         /// freed memory.
         /// </summary>
-        public static Span<T> AsSpan<T>(this NativeList<T> list) where T : struct
+        public static Span<T> AsSpan<T>(this NativeList<T> list) where T : unmanaged
         {
             if (list.Length == 0) return Span<T>.Empty;
             unsafe
