@@ -13,7 +13,7 @@ internal struct NativeListFactory
 		for (int i = 0; i < world.EntityCount; i++)
 		{
 			Entity entity = world.GetEntity(i);
-			if (IsConfigEntity(entity, world) && world.HPFPIPGNFLK<ComponentConfig>(entity).Owner == root.Entity)
+			if (IsConfigEntity(entity, world) && world.GetComponent<ComponentConfig>(entity).Owner == root.Entity)
 			{
 				indices.Add(i);
 			}

@@ -40,7 +40,7 @@ public class Subscription : ExecutionContext, IDisposable
 	{
 		get
 		{
-			return world.HPFPIPGNFLK<ComponentConfig>(entity);
+			return world.GetComponent<ComponentConfig>(entity);
 		}
 	}
 

@@ -45,7 +45,7 @@ internal abstract class SystemBase : IEntitySystem, IComponent
 	/// </summary>
 	protected static T ReadComponent<T>(World world, Entity entity) where T : struct
 	{
-		return world.HPFPIPGNFLK<T>(entity);
+		return world.GetComponent<T>(entity);
 	}
 
 	protected static void WriteComponent<T>(World world, Entity entity, T value) where T : struct

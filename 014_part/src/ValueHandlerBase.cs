@@ -13,9 +13,9 @@ internal abstract class ValueHandlerBase<T> : IMatcher, IComponent where T : str
 		for (int i = 0; i < context.Changes.Length; i++)
 		{
 			Entity config = context.Changes[i].Entity;
-			if (world.HPFPIPGNFLK<ComponentConfig>(config).ComponentType == typeof(T))
+			if (world.GetComponent<ComponentConfig>(config).ComponentType == typeof(T))
 			{
-				world.SetComponent(context.Root.Entity, world.HPFPIPGNFLK<T>(config));
+				world.SetComponent(context.Root.Entity, world.GetComponent<T>(config));
 			}
 		}
 	}

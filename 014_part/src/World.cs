@@ -30,7 +30,7 @@ public sealed class World
 	/// <summary>
 	/// Reads the component of type T of the entity; default when it has none.
 	/// </summary>
-	public T HPFPIPGNFLK<T>(Entity entity) where T : struct
+	public T GetComponent<T>(Entity entity) where T : struct
 	{
 		return values.TryGetValue((entity, typeof(T)), out Observer observer) ? (T)observer.Value : default(T);
 	}

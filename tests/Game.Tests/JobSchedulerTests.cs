@@ -55,8 +55,8 @@ public class JobSchedulerTests
 		scheduler.Schedule();
 		scheduler.Complete();
 
-		Assert.Equal(6f, world.HPFPIPGNFLK<Distance>(root).Value);
-		Assert.Equal(2.5f, world.HPFPIPGNFLK<float>(root));
+		Assert.Equal(6f, world.GetComponent<Distance>(root).Value);
+		Assert.Equal(2.5f, world.GetComponent<float>(root));
 
 		using var entities = new Unity.Entities.World("Matches");
 		for (int i = 0; i < 3; i++)
