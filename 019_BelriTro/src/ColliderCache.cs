@@ -8,5 +8,5 @@ using Unity.Mathematics;
 /// </summary>
 public abstract class ColliderCache : EntityBridgeBase, ISplinePointStore
 {
-	public abstract bool NJFGBJMCCLN(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results);
+	public abstract bool TryFindEntitiesInBounds(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results);
 }

@@ -7,5 +7,5 @@ using Unity.Mathematics;
 /// </summary>
 public interface ISplinePointStore
 {
-	bool NJFGBJMCCLN(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results);
+	bool TryFindEntitiesInBounds(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results);
 }

@@ -25,13 +25,13 @@ public sealed class OverlapQuerySystem : ISplinePointStore, IReferenceInitialize
 			results = default(NativeArray<Entity>);
 			return false;
 		}
-		return colliderCache.NJFGBJMCCLN(min, max, margin, allocator, out results);
+		return colliderCache.TryFindEntitiesInBounds(min, max, margin, allocator, out results);
 	}
 
 	/// <summary>
 	/// Explicit interface entry with the same contract as TryFindEntitiesInBounds.
 	/// </summary>
-	bool ISplinePointStore.NJFGBJMCCLN(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results)
+	bool ISplinePointStore.TryFindEntitiesInBounds(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results)
 	{
 		return TryFindEntitiesInBounds(min, max, margin, allocator, out results);
 	}

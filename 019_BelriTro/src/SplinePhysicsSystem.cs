@@ -101,7 +101,7 @@ public sealed class SplinePhysicsSystem : ColliderCache, ISplinePointStore, ICol
 	/// <summary>
 	/// The entities whose boxes overlap the box from min to max grown by margin on each side.
 	/// </summary>
-	public override bool NJFGBJMCCLN(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results)
+	public override bool TryFindEntitiesInBounds(in float3 min, in float3 max, float margin, Allocator allocator, out NativeArray<Entity> results)
 	{
 		SyncTransforms();
 		Simulate();
