@@ -26,7 +26,7 @@ namespace BelriTro.Avatars
 		{
 			get
 			{
-				return new AnchorParams(HCPHDPHANJJ.KKMJLAFKFBK, HCPHDPHANJJ.LCKBDMLLPGG, HCPHDPHANJJ.GMOBANPBELO);
+				return new AnchorParams(AnchorDefaults.NormalizedPosition, AnchorDefaults.HemisphereOffsets, AnchorDefaults.HemisphereRotations);
 			}
 		}
 
@@ -36,8 +36,8 @@ namespace BelriTro.Avatars
 			// which has its own small tolerance.
 			bool flag = Mathf.Approximately(this.NormalizedPosition.x, other.NormalizedPosition.x) && Mathf.Approximately(this.NormalizedPosition.y, other.NormalizedPosition.y);
 			bool flag2 = this.HemisphereOffsets == other.HemisphereOffsets;
-			bool flag3 = this.HemisphereRotations == HCPHDPHANJJ.GMOBANPBELO;
-			bool flag4 = other.HemisphereRotations == HCPHDPHANJJ.GMOBANPBELO;
+			bool flag3 = this.HemisphereRotations == AnchorDefaults.HemisphereRotations;
+			bool flag4 = other.HemisphereRotations == AnchorDefaults.HemisphereRotations;
 			// Rotations match if they are equal, or if both equal the default rotation. Equals is
 			// defined here without a matching GetHashCode override.
 			return flag && flag2 && (this.HemisphereRotations == other.HemisphereRotations || (flag3 && flag4));
