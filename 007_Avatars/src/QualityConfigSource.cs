@@ -8,7 +8,7 @@ using Object = UnityEngine.Object;
 /// The textures a loader has handed out, by request key, and the textures of each quality level
 /// they are loaded from.
 /// </summary>
-public class QualityConfigSource : Dictionary<uint, KEMIMCLKDHK<Texture2D>>
+public class QualityConfigSource : Dictionary<uint, LoadedTexture<Texture2D>>
 {
 	/// <summary>
 	/// The textures of each quality level; a request finds its texture by name.
@@ -35,9 +35,9 @@ public class QualityConfigSource : Dictionary<uint, KEMIMCLKDHK<Texture2D>>
 	/// <summary>
 	/// The texture of that name at the current quality level.
 	/// </summary>
-	public KEMIMCLKDHK<Object> JJJNCCMFEML(string name)
+	public LoadedTexture<Object> JJJNCCMFEML(string name)
 	{
-		return new KEMIMCLKDHK<Object>(Array.Find(Levels[Level], texture => texture.name == name), null);
+		return new LoadedTexture<Object>(Array.Find(Levels[Level], texture => texture.name == name), null);
 	}
 
 	/// <summary>

@@ -27,11 +27,11 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 
 	private void ReleaseTextures()
 	{
-		// Every cached entry gets MDKOLKIPIFH before the map is cleared, so no cached texture
+		// Every cached entry gets Release before the map is cleared, so no cached texture
 		// outlives the loader.
-		foreach (KeyValuePair<uint, KEMIMCLKDHK<Texture2D>> keyValuePair in this.qualitySource)
+		foreach (KeyValuePair<uint, LoadedTexture<Texture2D>> keyValuePair in this.qualitySource)
 		{
-			keyValuePair.Value.MDKOLKIPIFH();
+			keyValuePair.Value.Release();
 		}
 		this.qualitySource.Clear();
 		this.isDirty = false;
@@ -59,7 +59,7 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 		{
 			// The entry is added under the key computed before the load, so the key does not
 			// depend on the texture that arrives.
-			this.qualitySource.Add(num, new KEMIMCLKDHK<Texture2D>((Texture2D)((object)this.qualitySource.JJJNCCMFEML(request.text.JCIJICNCGLL()).APDIDKDBPPP), t));
+			this.qualitySource.Add(num, new LoadedTexture<Texture2D>((Texture2D)((object)this.qualitySource.JJJNCCMFEML(request.text.GetAssetName()).Asset), t));
 		};
 		return this.qualitySource.OBILFNILNMC<Texture2D>(action, num);
 	}
@@ -69,7 +69,7 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 		// The state hash sits in the top 8 bits. The request hash is ORed over all 32 bits, so the
 		// two can overlap and keys can collide.
 		uint num = (uint)(state ?? StateContainer.Default).GetHashCode() << 24;
-		return (uint)((int)num | request.text.JCIJICNCGLL().GetHashCode());
+		return (uint)((int)num | request.text.GetAssetName().GetHashCode());
 	}
 
 	public QualityTextureLoader(QualityConfigSource qualitySource, IBelriTroQualityConfigProvider qualityConfigProvider)

@@ -5,5 +5,5 @@ using UnityEngine;
 /// </summary>
 public class TextureRequest
 {
-	public KEMIMCLKDHK<Texture2D> text;
+	public LoadedTexture<Texture2D> text;
 }

@@ -83,7 +83,7 @@ public class AvatarsTests
 		source.Levels[QualityLevel.Ultra] = new[] { high };
 		var quality = new QualityProvider { CurrentQuality = QualityLevel.Ultra };
 		var loader = new QualityTextureLoader(source, quality);
-		var request = new TextureRequest { text = new KEMIMCLKDHK<Texture2D>(low, null) };
+		var request = new TextureRequest { text = new LoadedTexture<Texture2D>(low, null) };
 
 		Texture2D loaded = null;
 		loader.RequestTexture(request).Done(t => loaded = t);

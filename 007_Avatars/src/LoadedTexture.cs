@@ -1,29 +1,29 @@
 using UnityEngine;
 
 /// <summary>
-/// A texture a loader holds: the asset it comes from (APDIDKDBPPP) and, when one was made from
+/// A texture a loader holds: the asset it comes from (Asset) and, when one was made from
 /// it, the object made; else the asset itself is used.
 /// </summary>
-public sealed class KEMIMCLKDHK<T> where T : Object
+public sealed class LoadedTexture<T> where T : Object
 {
-	public readonly Object APDIDKDBPPP;
+	public readonly Object Asset;
 
 	private readonly T made;
 
-	public KEMIMCLKDHK(Object asset, T made)
+	public LoadedTexture(Object asset, T made)
 	{
-		APDIDKDBPPP = asset;
+		Asset = asset;
 		this.made = made;
 	}
 
-	public T Value => made != null ? made : (T)APDIDKDBPPP;
+	public T Value => made != null ? made : (T)Asset;
 
 	/// <summary>
 	/// The asset's name, which requests and lookups go by.
 	/// </summary>
-	public string JCIJICNCGLL()
+	public string GetAssetName()
 	{
-		return APDIDKDBPPP.name;
+		return Asset.name;
 	}
 
 	/// <summary>
@@ -37,7 +37,7 @@ public sealed class KEMIMCLKDHK<T> where T : Object
 	/// <summary>
 	/// Releases the object made from the asset; the asset itself stays.
 	/// </summary>
-	public void MDKOLKIPIFH()
+	public void Release()
 	{
 		if (made != null)
 		{
