@@ -24,7 +24,7 @@ public class QualityConfigSource : Dictionary<uint, LoadedTexture<Texture2D>>
 	/// Takes the provider's quality level; true when it changes. The textures are held here, not in
 	/// an asset bundle, so bundle is null.
 	/// </summary>
-	public bool IGMJPFPKANC(IBelriTroQualityConfigProvider provider, out AssetBundle bundle)
+	public bool UpdateLevel(IBelriTroQualityConfigProvider provider, out AssetBundle bundle)
 	{
 		bundle = null;
 		bool changed = provider.CurrentQuality != Level;
@@ -35,7 +35,7 @@ public class QualityConfigSource : Dictionary<uint, LoadedTexture<Texture2D>>
 	/// <summary>
 	/// The texture of that name at the current quality level.
 	/// </summary>
-	public LoadedTexture<Object> JJJNCCMFEML(string name)
+	public LoadedTexture<Object> FindTexture(string name)
 	{
 		return new LoadedTexture<Object>(Array.Find(Levels[Level], texture => texture.name == name), null);
 	}
@@ -44,7 +44,7 @@ public class QualityConfigSource : Dictionary<uint, LoadedTexture<Texture2D>>
 	/// Resolves with the texture held under the key. When none is, onLoaded is given null (nothing
 	/// made: the asset itself is used) and records the texture under the key.
 	/// </summary>
-	public GenericPromise<T> OBILFNILNMC<T>(Action<T> onLoaded, uint key) where T : Object
+	public GenericPromise<T> GetOrLoad<T>(Action<T> onLoaded, uint key) where T : Object
 	{
 		if (!ContainsKey(key))
 		{

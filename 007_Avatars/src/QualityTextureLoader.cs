@@ -40,9 +40,9 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 	public void Refresh()
 	{
 		AssetBundle assetBundle;
-		if (this.qualitySource.IGMJPFPKANC(this.qualityConfigProvider, out assetBundle))
+		if (this.qualitySource.UpdateLevel(this.qualityConfigProvider, out assetBundle))
 		{
-			// Set only when IGMJPFPKANC reports a change. ReleaseTextures is what clears it.
+			// Set only when UpdateLevel reports a change. ReleaseTextures is what clears it.
 			this.isDirty = true;
 		}
 	}
@@ -59,9 +59,9 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 		{
 			// The entry is added under the key computed before the load, so the key does not
 			// depend on the texture that arrives.
-			this.qualitySource.Add(num, new LoadedTexture<Texture2D>((Texture2D)((object)this.qualitySource.JJJNCCMFEML(request.text.GetAssetName()).Asset), t));
+			this.qualitySource.Add(num, new LoadedTexture<Texture2D>((Texture2D)((object)this.qualitySource.FindTexture(request.text.GetAssetName()).Asset), t));
 		};
-		return this.qualitySource.OBILFNILNMC<Texture2D>(action, num);
+		return this.qualitySource.GetOrLoad<Texture2D>(action, num);
 	}
 
 	private uint GetRequestKey(TextureRequest request, StateContainer state)
