@@ -11,11 +11,11 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 	/// </summary>
 	private static void ApplyTextureMips(LoadRequest request)
 	{
-		for (int i = 0; i < request.DAEFKBFLANE.Count; i++)
+		for (int i = 0; i < request.Loads.Count; i++)
 		{
-			if (request.DAEFKBFLANE[i].Texture != null && request.DAEFKBFLANE[i].Texture.text != null)
+			if (request.Loads[i].Texture != null && request.Loads[i].Texture.text != null)
 			{
-				request.DAEFKBFLANE[i].Texture.text.ApplyMips(false);
+				request.Loads[i].Texture.text.ApplyMips(false);
 			}
 		}
 	}
