@@ -12,13 +12,11 @@ namespace LANTARO.Theme
 		{
 			DepthPaletteProfile depthPaletteProfile = this.CurrentPalette.GetDepthProfile();
 			// Offsets are captured once so repeated calls never stack insets.
-			bool flag = this.originalOffsetMin == null;
-			if (flag)
+			if (this.originalOffsetMin == null)
 			{
 				this.originalOffsetMin = new Vector3?(this.content.offsetMin);
 			}
-			bool flag2 = this.originalOffsetMax == null;
-			if (flag2)
+			if (this.originalOffsetMax == null)
 			{
 				this.originalOffsetMax = new Vector3?(this.content.offsetMax);
 			}

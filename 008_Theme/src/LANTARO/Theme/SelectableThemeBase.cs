@@ -46,8 +46,7 @@ namespace LANTARO.Theme
 			set
 			{
 				// Setting the same value again does nothing, so no toggle sound plays twice.
-				bool flag = this.UseDefaultAudio == value;
-				if (!flag)
+				if (this.UseDefaultAudio != value)
 				{
 					this.UseDefaultAudio = value;
 					// Passes forceOverride true, so the toggle sound can also draw from
@@ -120,8 +119,7 @@ namespace LANTARO.Theme
 		private void PlayClips(BelriTroAudioClip[] clips, bool forceOverride = false)
 		{
 			List<BelriTroAudioClip> list = clips.ToList<BelriTroAudioClip>();
-			bool flag = this.UseDefaultAudio && forceOverride;
-			if (flag)
+			if (this.UseDefaultAudio && forceOverride)
 			{
 				// Overrides are added only for a forced play while single audio is on; pointer
 				// events never include them.
@@ -135,8 +133,7 @@ namespace LANTARO.Theme
 
 		private void PlayClip(BelriTroAudioClip clip, bool forceOverride)
 		{
-			bool flag = forceOverride && this.UseDefaultAudio;
-			if (flag)
+			if (forceOverride && this.UseDefaultAudio)
 			{
 				Service.Audio.PlayOneShotAudio(clip, null);
 			}
