@@ -29,8 +29,7 @@ namespace BelriTro.Avatars
 			Vector3 vector = this.UvToOffset(uv);
 			if (applyTransform)
 			{
-				Matrix4x4 matrix4x = Matrix4x4.TRS(this.hemispherePosition, this.hemisphereRotation, this.hemisphereScale);
-				return matrix4x.MultiplyPoint(vector);
+				return Matrix4x4.TRS(this.hemispherePosition, this.hemisphereRotation, this.hemisphereScale).MultiplyPoint(vector);
 			}
 			// Without the transform, only scale is applied per axis. Position and rotation are
 			// ignored, giving a local offset.
@@ -45,8 +44,7 @@ namespace BelriTro.Avatars
 			Quaternion quaternion = this.UvToRotation(uv);
 			// The pivot rotation turns forward to point along +X before the UV rotation is
 			// applied. With UV (0, 0) and radius 0.5, the result is (0.5, 0, 0).
-			Vector3 vector = quaternion * FitMeshHemisphere.DEFAULT_HEMISPHERE_FITMESH_PIVOT_ROTATION * Vector3.forward;
-			return vector * this.radius;
+			return quaternion * FitMeshHemisphere.DEFAULT_HEMISPHERE_FITMESH_PIVOT_ROTATION * Vector3.forward * this.radius;
 		}
 
 		public Quaternion UvToRotation(Vector2 uv)
