@@ -120,7 +120,7 @@ namespace BelriTro.Avatars.Face
 				T val = features[i];
 				// A null entry or an empty name stops the whole build with an exception; nothing
 				// is skipped.
-				if ((UnityEngine.Object)val == (UnityEngine.Object)null || string.IsNullOrEmpty(val.Name))
+				if (val == null || string.IsNullOrEmpty(val.Name))
 				{
 					throw new ArgumentNullException("InArray contains an element that is null.");
 				}
