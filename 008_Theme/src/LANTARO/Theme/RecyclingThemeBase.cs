@@ -36,7 +36,7 @@ namespace LANTARO.Theme
 			float buttonPitch = (this.isActive ? this.activeValue : this.inactiveValue);
 			// The 0.01 pad keeps the fraction just under 1; with min 0, max 1 and value 1 it gives
 			// about 0.99.
-			this.SetScaleRange(buttonPitch, Mathf.InverseLerp(this.minValue, this.maxValue + 0.01f, buttonPitch));
+			this.SetScaleRange(buttonPitch, Mathf.InverseLerp(this.minValue, this.maxValue + RangePadding, buttonPitch));
 		}
 
 		protected void SetScaleRange(float value, float amount)
