@@ -8,7 +8,7 @@ using Object = UnityEngine.Object;
 /// The textures a loader has handed out, by request key, and the textures of each quality level
 /// they are loaded from.
 /// </summary>
-public class QualityConfigSource : Dictionary<uint, KEMIMCLKDHK<Texture2D>>
+public class QualityConfigSource : Dictionary<uint, LoadedTexture<Texture2D>>
 {
 	/// <summary>
 	/// The textures of each quality level; a request finds its texture by name.
@@ -24,7 +24,7 @@ public class QualityConfigSource : Dictionary<uint, KEMIMCLKDHK<Texture2D>>
 	/// Takes the provider's quality level; true when it changes. The textures are held here, not in
 	/// an asset bundle, so bundle is null.
 	/// </summary>
-	public bool IGMJPFPKANC(IBelriTroQualityConfigProvider provider, out AssetBundle bundle)
+	public bool UpdateLevel(IBelriTroQualityConfigProvider provider, out AssetBundle bundle)
 	{
 		bundle = null;
 		bool changed = provider.CurrentQuality != Level;
@@ -35,16 +35,16 @@ public class QualityConfigSource : Dictionary<uint, KEMIMCLKDHK<Texture2D>>
 	/// <summary>
 	/// The texture of that name at the current quality level.
 	/// </summary>
-	public KEMIMCLKDHK<Object> JJJNCCMFEML(string name)
+	public LoadedTexture<Object> FindTexture(string name)
 	{
-		return new KEMIMCLKDHK<Object>(Array.Find(Levels[Level], texture => texture.name == name), null);
+		return new LoadedTexture<Object>(Array.Find(Levels[Level], texture => texture.name == name), null);
 	}
 
 	/// <summary>
 	/// Resolves with the texture held under the key. When none is, onLoaded is given null (nothing
 	/// made: the asset itself is used) and records the texture under the key.
 	/// </summary>
-	public GenericPromise<T> OBILFNILNMC<T>(Action<T> onLoaded, uint key) where T : Object
+	public GenericPromise<T> GetOrLoad<T>(Action<T> onLoaded, uint key) where T : Object
 	{
 		if (!ContainsKey(key))
 		{

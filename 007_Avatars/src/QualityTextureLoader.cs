@@ -11,11 +11,11 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 	/// </summary>
 	private static void ApplyTextureMips(LoadRequest request)
 	{
-		for (int i = 0; i < request.DAEFKBFLANE.Count; i++)
+		for (int i = 0; i < request.Loads.Count; i++)
 		{
-			if (request.DAEFKBFLANE[i].Texture != null && request.DAEFKBFLANE[i].Texture.text != null)
+			if (request.Loads[i].Texture != null && request.Loads[i].Texture.text != null)
 			{
-				request.DAEFKBFLANE[i].Texture.text.ApplyMips(false);
+				request.Loads[i].Texture.text.ApplyMips(false);
 			}
 		}
 	}
@@ -27,11 +27,11 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 
 	private void ReleaseTextures()
 	{
-		// Every cached entry gets MDKOLKIPIFH before the map is cleared, so no cached texture
+		// Every cached entry gets Release before the map is cleared, so no cached texture
 		// outlives the loader.
-		foreach (KeyValuePair<uint, KEMIMCLKDHK<Texture2D>> keyValuePair in this.qualitySource)
+		foreach (KeyValuePair<uint, LoadedTexture<Texture2D>> keyValuePair in this.qualitySource)
 		{
-			keyValuePair.Value.MDKOLKIPIFH();
+			keyValuePair.Value.Release();
 		}
 		this.qualitySource.Clear();
 		this.isDirty = false;
@@ -40,9 +40,9 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 	public void Refresh()
 	{
 		AssetBundle assetBundle;
-		if (this.qualitySource.IGMJPFPKANC(this.qualityConfigProvider, out assetBundle))
+		if (this.qualitySource.UpdateLevel(this.qualityConfigProvider, out assetBundle))
 		{
-			// Set only when IGMJPFPKANC reports a change. ReleaseTextures is what clears it.
+			// Set only when UpdateLevel reports a change. ReleaseTextures is what clears it.
 			this.isDirty = true;
 		}
 	}
@@ -59,9 +59,9 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 		{
 			// The entry is added under the key computed before the load, so the key does not
 			// depend on the texture that arrives.
-			this.qualitySource.Add(num, new KEMIMCLKDHK<Texture2D>((Texture2D)((object)this.qualitySource.JJJNCCMFEML(request.text.JCIJICNCGLL()).APDIDKDBPPP), t));
+			this.qualitySource.Add(num, new LoadedTexture<Texture2D>((Texture2D)((object)this.qualitySource.FindTexture(request.text.GetAssetName()).Asset), t));
 		};
-		return this.qualitySource.OBILFNILNMC<Texture2D>(action, num);
+		return this.qualitySource.GetOrLoad<Texture2D>(action, num);
 	}
 
 	private uint GetRequestKey(TextureRequest request, StateContainer state)
@@ -69,7 +69,7 @@ public class QualityTextureLoader : ITextureSource, IDisposable
 		// The state hash sits in the top 8 bits. The request hash is ORed over all 32 bits, so the
 		// two can overlap and keys can collide.
 		uint num = (uint)(state ?? StateContainer.Default).GetHashCode() << 24;
-		return (uint)((int)num | request.text.JCIJICNCGLL().GetHashCode());
+		return (uint)((int)num | request.text.GetAssetName().GetHashCode());
 	}
 
 	public QualityTextureLoader(QualityConfigSource qualitySource, IBelriTroQualityConfigProvider qualityConfigProvider)
