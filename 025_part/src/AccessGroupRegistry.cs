@@ -43,13 +43,13 @@ internal static class AccessGroupRegistry {
 
     public static readonly Guid QuinaryGuid;
 
-    private static readonly LGNPNOJOALO<Record, Guid> GuidMap;
+    private static readonly BidirectionalMap<Record, Guid> GuidMap;
 
     /// <summary>
     /// Each group's guid is made from its name, so it stays the same from run to run.
     /// </summary>
     static AccessGroupRegistry() {
-        GuidMap = new LGNPNOJOALO<Record, Guid>();
+        GuidMap = new BidirectionalMap<Record, Guid>();
         PrimaryGuid = AddGroup(AccessGroup.AG_EVERYONE);
         SecondaryGuid = AddGroup(AccessGroup.AG_CREATOR);
         TertiaryGuid = AddGroup(AccessGroup.AG_COOWNER);

@@ -5,7 +5,7 @@ using System;
 /// </summary>
 internal static class HHMFCMBBCMH
 {
-    public static readonly LGNPNOJOALO<string, KickMode> NMJMANPMADI = new LGNPNOJOALO<string, KickMode>();
+    public static readonly BidirectionalMap<string, KickMode> NMJMANPMADI = new BidirectionalMap<string, KickMode>();
 
     static HHMFCMBBCMH()
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// A map both ways: FLAPFHKGAIN looks a key up, DBDGCDFDBME a value.
 /// </summary>
-public class LGNPNOJOALO<K, V>
+public class BidirectionalMap<K, V>
 {
     private readonly Dictionary<K, V> forward = new Dictionary<K, V>();
 
