@@ -80,7 +80,7 @@ internal static class AccessGroupRegistry {
     /// fallback.
     /// </summary>
     public static bool TryGetGuid(Record handle, out Guid guid) =>
-        GuidMap.FLAPFHKGAIN(handle, out guid);
+        GuidMap.TryGetValue(handle, out guid);
 
     public static bool TryGetHandle(Guid guid, out Record handle) =>
         GuidMap.DBDGCDFDBME(guid, out handle);

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// A map both ways: FLAPFHKGAIN looks a key up, DBDGCDFDBME a value.
+/// A map both ways: TryGetValue looks a key up, DBDGCDFDBME a value.
 /// </summary>
 public class BidirectionalMap<K, V>
 {
@@ -15,7 +15,7 @@ public class BidirectionalMap<K, V>
         reverse.Add(value, key);
     }
 
-    public bool FLAPFHKGAIN(K key, out V value) => forward.TryGetValue(key, out value);
+    public bool TryGetValue(K key, out V value) => forward.TryGetValue(key, out value);
 
     public bool DBDGCDFDBME(V value, out K key) => reverse.TryGetValue(value, out key);
 }

@@ -62,7 +62,7 @@ internal class ItemCatalog {
 
         protected override bool TryParseKey(string text, out KickMode kickMode) {
             bool result;
-            result = HHMFCMBBCMH.NMJMANPMADI.FLAPFHKGAIN(text, out kickMode);
+            result = HHMFCMBBCMH.NMJMANPMADI.TryGetValue(text, out kickMode);
             return result;
         }
     }
