@@ -83,7 +83,7 @@ internal static class AccessGroupRegistry {
         GuidMap.TryGetValue(handle, out guid);
 
     public static bool TryGetHandle(Guid guid, out Record handle) =>
-        GuidMap.DBDGCDFDBME(guid, out handle);
+        GuidMap.TryGetKey(guid, out handle);
 
     /// <summary>
     /// Keeps only the access-group bits of the handle.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// A map both ways: TryGetValue looks a key up, DBDGCDFDBME a value.
+/// A map both ways: TryGetValue looks a key up, TryGetKey a value.
 /// </summary>
 public class BidirectionalMap<K, V>
 {
@@ -17,5 +17,5 @@ public class BidirectionalMap<K, V>
 
     public bool TryGetValue(K key, out V value) => forward.TryGetValue(key, out value);
 
-    public bool DBDGCDFDBME(V value, out K key) => reverse.TryGetValue(value, out key);
+    public bool TryGetKey(V value, out K key) => reverse.TryGetValue(value, out key);
 }

@@ -57,7 +57,7 @@ internal class ItemCatalog {
     /// </summary>
     private class ValueStringConverter : HLPCPBHPKJH<KickMode> {
         public override string FormatKey(KickMode kickMode) {
-            return HHMFCMBBCMH.NMJMANPMADI.DBDGCDFDBME(kickMode, out string text) ? text : null!;
+            return HHMFCMBBCMH.NMJMANPMADI.TryGetKey(kickMode, out string text) ? text : null!;
         }
 
         protected override bool TryParseKey(string text, out KickMode kickMode) {
