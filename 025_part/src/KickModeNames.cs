@@ -3,11 +3,11 @@ using System;
 /// <summary>
 /// The text of each kick mode (its name), both ways.
 /// </summary>
-internal static class HHMFCMBBCMH
+internal static class KickModeNames
 {
     public static readonly BidirectionalMap<string, KickMode> NMJMANPMADI = new BidirectionalMap<string, KickMode>();
 
-    static HHMFCMBBCMH()
+    static KickModeNames()
     {
         foreach (KickMode kickMode in Enum.GetValues<KickMode>())
         {
