@@ -52,17 +52,17 @@ internal class ItemCatalog {
     }
 
     /// <summary>
-    /// Converts kick modes to and from text. Parsing goes through KickModeNames.NMJMANPMADI, so the
+    /// Converts kick modes to and from text. Parsing goes through KickModeNames.Map, so the
     /// text lookup stays in one place.
     /// </summary>
     private class ValueStringConverter : HLPCPBHPKJH<KickMode> {
         public override string FormatKey(KickMode kickMode) {
-            return KickModeNames.NMJMANPMADI.TryGetKey(kickMode, out string text) ? text : null!;
+            return KickModeNames.Map.TryGetKey(kickMode, out string text) ? text : null!;
         }
 
         protected override bool TryParseKey(string text, out KickMode kickMode) {
             bool result;
-            result = KickModeNames.NMJMANPMADI.TryGetValue(text, out kickMode);
+            result = KickModeNames.Map.TryGetValue(text, out kickMode);
             return result;
         }
     }

@@ -5,13 +5,13 @@ using System;
 /// </summary>
 internal static class KickModeNames
 {
-    public static readonly BidirectionalMap<string, KickMode> NMJMANPMADI = new BidirectionalMap<string, KickMode>();
+    public static readonly BidirectionalMap<string, KickMode> Map = new BidirectionalMap<string, KickMode>();
 
     static KickModeNames()
     {
         foreach (KickMode kickMode in Enum.GetValues<KickMode>())
         {
-            NMJMANPMADI.Add(kickMode.ToString(), kickMode);
+            Map.Add(kickMode.ToString(), kickMode);
         }
     }
 }
