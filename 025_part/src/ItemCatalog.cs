@@ -55,7 +55,7 @@ internal class ItemCatalog {
     /// Converts kick modes to and from text. Parsing goes through KickModeNames.Map, so the
     /// text lookup stays in one place.
     /// </summary>
-    private class ValueStringConverter : HLPCPBHPKJH<KickMode> {
+    private class ValueStringConverter : TextConverter<KickMode> {
         public override string FormatKey(KickMode kickMode) {
             return KickModeNames.Map.TryGetKey(kickMode, out string text) ? text : null!;
         }
@@ -72,7 +72,7 @@ internal class ItemCatalog {
     /// because lists that compare equal have to hash alike. As a converter it writes a list as its
     /// items joined by commas.
     /// </summary>
-    private class StringListComparer : HLPCPBHPKJH<List<string>>, IEqualityComparer<List<string>> {
+    private class StringListComparer : TextConverter<List<string>>, IEqualityComparer<List<string>> {
         internal static StringListComparer Instance;
 
         public override string FormatKey(List<string> list) {

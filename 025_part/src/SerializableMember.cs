@@ -18,7 +18,7 @@ internal class SerializableMember
         this.parse = parse;
     }
 
-    public static SerializableMember Of<T>(RoomPermission permission, HLPCPBHPKJH<T> converter)
+    public static SerializableMember Of<T>(RoomPermission permission, TextConverter<T> converter)
     {
         return new SerializableMember(permission, value => converter.FormatKey((T)value), (string text, out object value) =>
         {

@@ -1,7 +1,7 @@
 /// <summary>
 /// Turns values of T into text and back.
 /// </summary>
-internal abstract class HLPCPBHPKJH<T>
+internal abstract class TextConverter<T>
 {
     public virtual string FormatKey(T value)
     {
