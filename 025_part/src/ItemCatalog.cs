@@ -10,7 +10,7 @@ using System.Linq;
 
 // ReSharper disable once CheckNamespace
 internal class ItemCatalog {
-    private static readonly PBKDLGICAOJ DefaultConverter;
+    private static readonly BoolTextConverter DefaultConverter;
 
     private static readonly ValueStringConverter KickModeConverter;
 
@@ -25,7 +25,7 @@ internal class ItemCatalog {
     /// auto-assigned roles as a comma-separated list, the others as on or off.
     /// </summary>
     static ItemCatalog() {
-        DefaultConverter = new PBKDLGICAOJ();
+        DefaultConverter = new BoolTextConverter();
         KickModeConverter = new ValueStringConverter();
         StringListComparer.Instance = new StringListComparer();
         Members = new List<SerializableMember>();

@@ -1,7 +1,7 @@
 /// <summary>
 /// The converter of on/off permissions.
 /// </summary>
-internal class PBKDLGICAOJ : TextConverter<bool>
+internal class BoolTextConverter : TextConverter<bool>
 {
     protected override bool TryParseKey(string text, out bool value) => bool.TryParse(text, out value);
 }
