@@ -1,5 +1,5 @@
 /// <summary>
-/// One item of an item collection: the same thing is named ObjectRecord and EHMBLNLEMLJ.
+/// One item of an item collection: the same thing is named ObjectRecord.
 /// </summary>
 public struct CollectionItem
 {

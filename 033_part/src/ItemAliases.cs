@@ -1,4 +1,3 @@
-// CollectionItem, ObjectRecord and EHMBLNLEMLJ are one item of a collection: the other two
-// names are CollectionItem.
+// CollectionItem and ObjectRecord are one item of a collection: ObjectRecord names
+// CollectionItem.
 global using ObjectRecord = CollectionItem;
-global using EHMBLNLEMLJ = CollectionItem;
