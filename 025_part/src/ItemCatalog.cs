@@ -61,9 +61,7 @@ internal class ItemCatalog {
         }
 
         protected override bool TryParseKey(string text, out KickMode kickMode) {
-            bool result;
-            result = KickModeNames.Map.TryGetValue(text, out kickMode);
-            return result;
+            return KickModeNames.Map.TryGetValue(text, out kickMode);
         }
     }
 
