@@ -93,8 +93,7 @@ internal static class AccessGroupRegistry {
     }
 
     public static AccessGroup GetAccessGroup(Record handle) {
-        AccessGroup accessGroup = (AccessGroup)Normalize(handle).Value;
-        return accessGroup;
+        return (AccessGroup)Normalize(handle).Value;
     }
 
     internal static Record ToHandle(AccessGroup accessGroup) {
