@@ -17,8 +17,7 @@ public class ObjectPool : MonoBehaviour
 
 	public T Acquire<T>(T original, Action<Component> withNewlySpawnedInstance = null) where T : Component
 	{
-		PooledEntry entry = GetOrCreateEntry(original);
-		return (T)entry.Take(withNewlySpawnedInstance);
+		return (T)GetOrCreateEntry(original).Take(withNewlySpawnedInstance);
 	}
 
 	public bool Release<T>(T go) where T : Component
