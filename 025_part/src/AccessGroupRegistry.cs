@@ -43,13 +43,13 @@ internal static class AccessGroupRegistry {
 
     public static readonly Guid QuinaryGuid;
 
-    private static readonly LGNPNOJOALO<Record, Guid> GuidMap;
+    private static readonly BidirectionalMap<Record, Guid> GuidMap;
 
     /// <summary>
     /// Each group's guid is made from its name, so it stays the same from run to run.
     /// </summary>
     static AccessGroupRegistry() {
-        GuidMap = new LGNPNOJOALO<Record, Guid>();
+        GuidMap = new BidirectionalMap<Record, Guid>();
         PrimaryGuid = AddGroup(AccessGroup.AG_EVERYONE);
         SecondaryGuid = AddGroup(AccessGroup.AG_CREATOR);
         TertiaryGuid = AddGroup(AccessGroup.AG_COOWNER);
@@ -80,10 +80,10 @@ internal static class AccessGroupRegistry {
     /// fallback.
     /// </summary>
     public static bool TryGetGuid(Record handle, out Guid guid) =>
-        GuidMap.FLAPFHKGAIN(handle, out guid);
+        GuidMap.TryGetValue(handle, out guid);
 
     public static bool TryGetHandle(Guid guid, out Record handle) =>
-        GuidMap.DBDGCDFDBME(guid, out handle);
+        GuidMap.TryGetKey(guid, out handle);
 
     /// <summary>
     /// Keeps only the access-group bits of the handle.
@@ -93,8 +93,7 @@ internal static class AccessGroupRegistry {
     }
 
     public static AccessGroup GetAccessGroup(Record handle) {
-        AccessGroup accessGroup = (AccessGroup)Normalize(handle).Value;
-        return accessGroup;
+        return (AccessGroup)Normalize(handle).Value;
     }
 
     internal static Record ToHandle(AccessGroup accessGroup) {

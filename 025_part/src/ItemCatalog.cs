@@ -10,7 +10,7 @@ using System.Linq;
 
 // ReSharper disable once CheckNamespace
 internal class ItemCatalog {
-    private static readonly PBKDLGICAOJ DefaultConverter;
+    private static readonly BoolTextConverter DefaultConverter;
 
     private static readonly ValueStringConverter KickModeConverter;
 
@@ -25,7 +25,7 @@ internal class ItemCatalog {
     /// auto-assigned roles as a comma-separated list, the others as on or off.
     /// </summary>
     static ItemCatalog() {
-        DefaultConverter = new PBKDLGICAOJ();
+        DefaultConverter = new BoolTextConverter();
         KickModeConverter = new ValueStringConverter();
         StringListComparer.Instance = new StringListComparer();
         Members = new List<SerializableMember>();
@@ -52,18 +52,16 @@ internal class ItemCatalog {
     }
 
     /// <summary>
-    /// Converts kick modes to and from text. Parsing goes through HHMFCMBBCMH.NMJMANPMADI, so the
+    /// Converts kick modes to and from text. Parsing goes through KickModeNames.Map, so the
     /// text lookup stays in one place.
     /// </summary>
-    private class ValueStringConverter : HLPCPBHPKJH<KickMode> {
+    private class ValueStringConverter : TextConverter<KickMode> {
         public override string FormatKey(KickMode kickMode) {
-            return HHMFCMBBCMH.NMJMANPMADI.DBDGCDFDBME(kickMode, out string text) ? text : null!;
+            return KickModeNames.Map.TryGetKey(kickMode, out string text) ? text : null!;
         }
 
         protected override bool TryParseKey(string text, out KickMode kickMode) {
-            bool result;
-            result = HHMFCMBBCMH.NMJMANPMADI.FLAPFHKGAIN(text, out kickMode);
-            return result;
+            return KickModeNames.Map.TryGetValue(text, out kickMode);
         }
     }
 
@@ -72,7 +70,7 @@ internal class ItemCatalog {
     /// because lists that compare equal have to hash alike. As a converter it writes a list as its
     /// items joined by commas.
     /// </summary>
-    private class StringListComparer : HLPCPBHPKJH<List<string>>, IEqualityComparer<List<string>> {
+    private class StringListComparer : TextConverter<List<string>>, IEqualityComparer<List<string>> {
         internal static StringListComparer Instance;
 
         public override string FormatKey(List<string> list) {

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// A map both ways: FLAPFHKGAIN looks a key up, DBDGCDFDBME a value.
+/// A map both ways: TryGetValue looks a key up, TryGetKey a value.
 /// </summary>
-public class LGNPNOJOALO<K, V>
+public class BidirectionalMap<K, V>
 {
     private readonly Dictionary<K, V> forward = new Dictionary<K, V>();
 
@@ -15,7 +15,7 @@ public class LGNPNOJOALO<K, V>
         reverse.Add(value, key);
     }
 
-    public bool FLAPFHKGAIN(K key, out V value) => forward.TryGetValue(key, out value);
+    public bool TryGetValue(K key, out V value) => forward.TryGetValue(key, out value);
 
-    public bool DBDGCDFDBME(V value, out K key) => reverse.TryGetValue(value, out key);
+    public bool TryGetKey(V value, out K key) => reverse.TryGetValue(value, out key);
 }
