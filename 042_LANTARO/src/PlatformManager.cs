@@ -5,11 +5,11 @@
 /// </summary>
 public class PlatformManager
 {
-    public bool CKHKMNPLFMK;
+    public bool CanInvitePlatformFriendsOrContacts;
 
-    public bool CHCMNFHEOOD;
+    public bool FriendFestPromosActive;
 
-    public string CLELKNEAECK;
+    public string FriendFestPromoImageName;
 
-    public bool FLIDPBGNCPI;
+    public bool EnableInfluencerProgram;
 }

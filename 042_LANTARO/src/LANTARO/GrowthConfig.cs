@@ -72,27 +72,27 @@ namespace LANTARO
         {
             // With EnableSMSInvites fixed at false the result depends only on platformManager, and
             // a null platformManager reads as false, like the null-tolerant checks below.
-            get => EnableSMSInvites || platformManager is {CKHKMNPLFMK: true};
+            get => EnableSMSInvites || platformManager is {CanInvitePlatformFriendsOrContacts: true};
         }
 
         public bool FriendFestPrommosActive
         {
             // The property pattern is false when platformManager is null, so the promo reads as
             // inactive without a manager.
-            get => platformManager is {CHCMNFHEOOD:true};
+            get => platformManager is {FriendFestPromosActive:true};
         }
         
         public string FriendFestPromoImageName
         {
             // Yields null rather than throwing when platformManager is null.
-            get => platformManager?.CLELKNEAECK;
+            get => platformManager?.FriendFestPromoImageName;
         }
         
         public bool EnableInfluencerProgram
         {
             // Negated pattern: true when platformManager is null or its flag is true; only an
             // explicit false disables the program.
-            get => platformManager is not {FLIDPBGNCPI: false};
+            get => platformManager is not {EnableInfluencerProgram: false};
         }
     }
 }
