@@ -25,7 +25,7 @@ public class BrowserSnapshot : Promise
 	/// <summary>
 	/// The view component at the root of the instance.
 	/// </summary>
-	public MonoBehaviour WCJJFDGPMCP { get; }
+	public MonoBehaviour View { get; }
 
 	public BrowserSnapshot()
 	{
@@ -36,7 +36,7 @@ public class BrowserSnapshot : Promise
 		if (prefab != null)
 		{
 			Instance = Object.Instantiate(prefab, parent);
-			WCJJFDGPMCP = Instance.GetComponent<MonoBehaviour>();
+			View = Instance.GetComponent<MonoBehaviour>();
 		}
 	}
 }
