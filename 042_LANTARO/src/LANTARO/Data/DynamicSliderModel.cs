@@ -72,7 +72,7 @@ namespace LANTARO.Data
         {
             ClearSignal signal = this.clearSignal ??= new ClearSignal(GetType(), transform);
             BrowserSnapshot snapshot = new BrowserSnapshot(signal._.DKKLGPLMJCB_Prefab, signal.LPDFDGOIGFP);
-            DKKLGPLMJCB view = (DKKLGPLMJCB)snapshot.View;
+            DynamicElementView view = (DynamicElementView)snapshot.View;
             view.BGNOAFHEAAD = signal.FMOMNEICJFP;
             view._.TKCIJNLKBDK(this);
             return snapshot;

@@ -4,14 +4,14 @@ using UnityEngine;
 /// The view at the root of a dynamic element's prefab: it hands the element's model to every
 /// controller below it.
 /// </summary>
-public class DKKLGPLMJCB : MonoBehaviour
+public class DynamicElementView : MonoBehaviour
 {
 	/// <summary>
 	/// The transform the view was built under.
 	/// </summary>
 	public Transform BGNOAFHEAAD;
 
-	public DKKLGPLMJCB _ => this;
+	public DynamicElementView _ => this;
 
 	public void TKCIJNLKBDK(IViewComponent model)
 	{
