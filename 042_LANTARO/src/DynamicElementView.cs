@@ -9,11 +9,11 @@ public class DynamicElementView : MonoBehaviour
 	/// <summary>
 	/// The transform the view was built under.
 	/// </summary>
-	public Transform BGNOAFHEAAD;
+	public Transform Parent;
 
 	public DynamicElementView _ => this;
 
-	public void TKCIJNLKBDK(IViewComponent model)
+	public void SetModel(IViewComponent model)
 	{
 		foreach (IViewHandle controller in GetComponentsInChildren<IViewHandle>(true))
 		{

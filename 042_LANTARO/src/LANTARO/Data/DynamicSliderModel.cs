@@ -73,8 +73,8 @@ namespace LANTARO.Data
             ClearSignal signal = this.clearSignal ??= new ClearSignal(GetType(), transform);
             BrowserSnapshot snapshot = new BrowserSnapshot(signal._.DKKLGPLMJCB_Prefab, signal.LPDFDGOIGFP);
             DynamicElementView view = (DynamicElementView)snapshot.View;
-            view.BGNOAFHEAAD = signal.FMOMNEICJFP;
-            view._.TKCIJNLKBDK(this);
+            view.Parent = signal.FMOMNEICJFP;
+            view._.SetModel(this);
             return snapshot;
         }
 
