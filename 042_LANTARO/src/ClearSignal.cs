@@ -13,14 +13,14 @@ public class ClearSignal
 	public ClearSignal(Type modelType, Transform parent)
 	{
 		this.modelType = modelType;
-		LPDFDGOIGFP = parent;
+		Parent = parent;
 	}
 
 	public ClearSignal _ => this;
 
-	public GameObject DKKLGPLMJCB_Prefab => DynamicUIConfig.Instance != null ? DynamicUIConfig.Instance.GetPrefab(modelType) : null;
+	public GameObject ViewPrefab => DynamicUIConfig.Instance != null ? DynamicUIConfig.Instance.GetPrefab(modelType) : null;
 
-	public Transform LPDFDGOIGFP { get; }
+	public Transform Parent { get; }
 
-	public Transform FMOMNEICJFP => LPDFDGOIGFP;
+	public Transform ViewParent => Parent;
 }

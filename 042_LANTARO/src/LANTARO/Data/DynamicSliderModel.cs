@@ -71,9 +71,9 @@ namespace LANTARO.Data
         protected override BrowserSnapshot CreateDescriptor()
         {
             ClearSignal signal = this.clearSignal ??= new ClearSignal(GetType(), transform);
-            BrowserSnapshot snapshot = new BrowserSnapshot(signal._.DKKLGPLMJCB_Prefab, signal.LPDFDGOIGFP);
+            BrowserSnapshot snapshot = new BrowserSnapshot(signal._.ViewPrefab, signal.Parent);
             DynamicElementView view = (DynamicElementView)snapshot.View;
-            view.Parent = signal.FMOMNEICJFP;
+            view.Parent = signal.ViewParent;
             view._.SetModel(this);
             return snapshot;
         }
