@@ -9,5 +9,5 @@ public class ActionHandle
 
 	public ActionHandle ICKCMLEKAMH => this;
 
-	public float HGGABBDFDOP { get; set; }
+	public float Value { get; set; }
 }

@@ -83,7 +83,7 @@ namespace LANTARO.Data
             // Nothing is applied when no handle is held.
             if (this.ActiveHandle != null)
             {
-                this.GIKEJBGBAEA(this.ActiveHandle.DCLKFNHGLKB._.ICKCMLEKAMH.HGGABBDFDOP);
+                this.GIKEJBGBAEA(this.ActiveHandle.DCLKFNHGLKB._.ICKCMLEKAMH.Value);
             }
         }
 
