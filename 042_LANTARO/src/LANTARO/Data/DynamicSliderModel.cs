@@ -83,7 +83,7 @@ namespace LANTARO.Data
             // Nothing is applied when no handle is held.
             if (this.ActiveHandle != null)
             {
-                this.GIKEJBGBAEA(this.ActiveHandle.DCLKFNHGLKB._.ICKCMLEKAMH.Value);
+                this.SetSliderValue(this.ActiveHandle.DCLKFNHGLKB._.ICKCMLEKAMH.Value);
             }
         }
 
@@ -97,7 +97,7 @@ namespace LANTARO.Data
             ForceRefresh();
         }
 
-        private void GIKEJBGBAEA(float value)
+        private void SetSliderValue(float value)
         {
             ChangeSliderValue(value);
         }
