@@ -50,7 +50,7 @@ namespace LANTARO
 		/// </summary>
 		private bool isPendingReload;
 
-		private NPOKKIMLPEB.CachedImageHandle cachedImageHandle;
+		private ImageCache.CachedImageHandle cachedImageHandle;
 
 		private BelriTro.DisabledAltRenderedObject disabledAltRenderedObject;
 
@@ -127,7 +127,7 @@ namespace LANTARO
 			{
 				return;
 			}
-			NPOKKIMLPEB.CachedImageHandle handle = NPOKKIMLPEB.Request(Source, imageUrl, (int)size, cropSquare, SetTexture, OnLoadFailed);
+			ImageCache.CachedImageHandle handle = ImageCache.Request(Source, imageUrl, (int)size, cropSquare, SetTexture, OnLoadFailed);
 			cachedImageHandle = handle.Texture != null ? handle : null;
 		}
 
@@ -178,7 +178,7 @@ namespace LANTARO
 			}
 		}
 
-		private void OnLoadFailed(NPOKKIMLPEB.CachedImageHandle handle, string error)
+		private void OnLoadFailed(ImageCache.CachedImageHandle handle, string error)
 		{
 			// The placeholder, if shown, stays.
 			Debug.LogWarning("[RecNetRawImage] " + error);

@@ -6,7 +6,7 @@ using UnityEngine;
 /// The cache of loaded pictures: one texture per URL, size and crop, shared by every image that
 /// holds a handle to it, and destroyed when the last handle is released.
 /// </summary>
-public class NPOKKIMLPEB
+public class ImageCache
 {
 	private static readonly Dictionary<string, Entry> entries = new Dictionary<string, Entry>();
 
