@@ -399,7 +399,7 @@ namespace LANTARO
 		[HideInInspector]
 		private float editTimeFlexibleHeight;
 
-		private static readonly MBMKANKGDNH sharedLayoutHelper = new MBMKANKGDNH();
+		private static readonly LayoutElementBuffer sharedLayoutHelper = new LayoutElementBuffer();
 
 		[SerializeField]
 		[HideInInspector]

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// A buffer of layout elements reused by every read of a component's layout values, so reading
 /// allocates nothing; one read at a time.
 /// </summary>
-public class MBMKANKGDNH
+public class LayoutElementBuffer
 {
 	public readonly List<ILayoutElement> Elements = new List<ILayoutElement>();
 }
