@@ -27,7 +27,7 @@ internal struct TypeSetValidator
     /// Determines if a type has been "marked" canonically as having been registered. Warns if it hasn't been.
     /// </summary>
     private bool IsUnregistered(Type type)
-    { if (!types.Contains(type)) { DHHOIOJIIGB.NADCDOIHCBN($"'{type}' is not registered within the list, because it hasn't been analysed by the canonical method. Defaulting to all TrueTypes...."); return true; } else return false; }
+    { if (!types.Contains(type)) { WarningLogger.LogWarning($"'{type}' is not registered within the list, because it hasn't been analysed by the canonical method. Defaulting to all TrueTypes...."); return true; } else return false; }
 
     /// <summary>
     /// Ignores (removes from the internal list) a type.

@@ -1,14 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Logger under its obfuscated name.
+/// Logger of warnings.
 /// </summary>
-internal static class DHHOIOJIIGB
+internal static class WarningLogger
 {
 	/// <summary>
 	/// Logs a warning.
 	/// </summary>
-	public static void NADCDOIHCBN(string message)
+	public static void LogWarning(string message)
 	{
 		Debug.LogWarning(message);
 	}
