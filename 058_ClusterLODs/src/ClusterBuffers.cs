@@ -31,11 +31,10 @@ public class ClusterBuffers : IDisposable
 		// The small offset keeps a cell exactly at the given distance from counting as near, and
 		// the result is never negative.
 		float value = Mathf.Max(distance - 0.0005f, 0f);
-		JobHandle jobHandle = this.BatchHandle;
 		// Complete blocks until the job finishes, so ScratchIndices is filled before
 		// ApplyVisibility reads it.
 		this.ScratchIndices.Clear();
-		new ClusterJob(this, source.Camera.Position, true, Mathf.Min(value, 140f), source.Camera.FieldOfView, 50f).Schedule(jobHandle).Complete();
+		new ClusterJob(this, source.Camera.Position, true, Mathf.Min(value, 140f), source.Camera.FieldOfView, 50f).Schedule(this.BatchHandle).Complete();
 		source.ApplyVisibility(this.ScratchIndices);
 	}
 
