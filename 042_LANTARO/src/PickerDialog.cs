@@ -178,8 +178,7 @@ public class PickerDialog : DialogData, INavigable, IItemListLayout, IDisposable
                     // HashSet.Add returns false when the index is already present, so this click
                     // toggles membership: the first click adds the index and the second click
                     // removes it. No caller is notified of the change.
-                    bool flag = !selected.Add(index);
-                    if (flag)
+                    if (!selected.Add(index))
                     {
                         selected.Remove(index);
                     }
