@@ -57,9 +57,8 @@ namespace LANTARO.Data
                 return;
             }
             var items = Object.Items;
-            var togglePrefabCache = togglePrefab;
             // The clone serves as the pool template, so the prefab asset itself is never changed.
-            var togglePrefabClone = UnityEngine.Object.Instantiate(togglePrefabCache, content);
+            var togglePrefabClone = UnityEngine.Object.Instantiate(togglePrefab, content);
             // Switches off longest-side scaling once on the template so every pooled copy inherits
             // it.
             togglePrefabClone.GetOrAddComponent<ScaleShifter>().ScalePerLongest = false;
