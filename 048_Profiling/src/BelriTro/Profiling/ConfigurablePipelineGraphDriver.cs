@@ -117,14 +117,12 @@ public class ConfigurablePipelineGraphDriver : SingleMetricGraphDriver, IMetrics
 		{
 			return;
 		}
-		double value = metric.Value;
-		MetricAccumulateMode metricAccumulateMode = metric.MetricAccumulateMode;
 		// Only metrics whose accumulate mode matches this graph are added; all others are ignored.
-		if (metricAccumulateMode != this.accumulateMode)
+		if (metric.MetricAccumulateMode != this.accumulateMode)
 		{
 			return;
 		}
-		this.AddSample(value);
+		this.AddSample(metric.Value);
 	}
 
 	protected override MetricSampleData CreateSeries()
