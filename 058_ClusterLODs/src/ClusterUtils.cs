@@ -48,7 +48,6 @@ internal static class ClusterUtils
 		{
 			num3 += ((float)num - (float)i * num2) / (float)checked(i + 1);
 		}
-		float x = ((float)items.Count - query.MinDistance) / num3;
-		return Mathf.FloorToInt(x);
+		return Mathf.FloorToInt(((float)items.Count - query.MinDistance) / num3);
 	}
 }
