@@ -71,10 +71,10 @@ namespace LANTARO.Data
         protected override BrowserSnapshot CreateDescriptor()
         {
             ClearSignal signal = this.clearSignal ??= new ClearSignal(GetType(), transform);
-            BrowserSnapshot snapshot = new BrowserSnapshot(signal._.DKKLGPLMJCB_Prefab, signal.LPDFDGOIGFP);
-            DKKLGPLMJCB view = (DKKLGPLMJCB)snapshot.WCJJFDGPMCP;
-            view.BGNOAFHEAAD = signal.FMOMNEICJFP;
-            view._.TKCIJNLKBDK(this);
+            BrowserSnapshot snapshot = new BrowserSnapshot(signal._.ViewPrefab, signal.Parent);
+            DynamicElementView view = (DynamicElementView)snapshot.View;
+            view.Parent = signal.ViewParent;
+            view._.SetModel(this);
             return snapshot;
         }
 
@@ -83,7 +83,7 @@ namespace LANTARO.Data
             // Nothing is applied when no handle is held.
             if (this.ActiveHandle != null)
             {
-                this.GIKEJBGBAEA(this.ActiveHandle.DCLKFNHGLKB._.ICKCMLEKAMH.HGGABBDFDOP);
+                this.SetSliderValue(this.ActiveHandle.DCLKFNHGLKB._.ICKCMLEKAMH.Value);
             }
         }
 
@@ -97,7 +97,7 @@ namespace LANTARO.Data
             ForceRefresh();
         }
 
-        private void GIKEJBGBAEA(float value)
+        private void SetSliderValue(float value)
         {
             ChangeSliderValue(value);
         }

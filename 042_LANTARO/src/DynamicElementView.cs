@@ -4,16 +4,16 @@ using UnityEngine;
 /// The view at the root of a dynamic element's prefab: it hands the element's model to every
 /// controller below it.
 /// </summary>
-public class DKKLGPLMJCB : MonoBehaviour
+public class DynamicElementView : MonoBehaviour
 {
 	/// <summary>
 	/// The transform the view was built under.
 	/// </summary>
-	public Transform BGNOAFHEAAD;
+	public Transform Parent;
 
-	public DKKLGPLMJCB _ => this;
+	public DynamicElementView _ => this;
 
-	public void TKCIJNLKBDK(IViewComponent model)
+	public void SetModel(IViewComponent model)
 	{
 		foreach (IViewHandle controller in GetComponentsInChildren<IViewHandle>(true))
 		{
