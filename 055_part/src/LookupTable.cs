@@ -3,7 +3,7 @@ using System.Collections.Generic;
 public class LookupTable<TKey, TVal>
 {
 	/// <summary>
-	/// Values sit beside their key's hash code; lookups scan all entries comparing hashes.
+	/// Values sit beside their key's hash code; lookups scan all entries comparing hashes, then keys.
 	/// </summary>
 	internal readonly Dictionary<TKey, (TVal, int)> Entries = new Dictionary<TKey, (TVal, int)>();
 	private readonly int _capacity;
@@ -75,12 +75,6 @@ public class LookupTable<TKey, TVal>
 	}
 	private bool ContainsEntry(TKey key)
 	{
-		int hash = key.GetHashCode();
-
-		foreach((TKey oKey, (_, int oHash)) in Entries)
-			if(hash == oHash && Entries.Comparer.Equals(key, oKey))
-				return true;
-
-		return false;
+		return TryGetValue(key, out TVal _);
 	}
 }
