@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Unity.Collections;
 
 namespace Unity.Entities
 {
@@ -83,7 +84,7 @@ namespace Unity.Entities
         {
             // When the inline set cannot hold every type, the rest go in order into the overflow
             // list.
-            this.types = new ComponentTypes32(componentTypes);
+            this.types = new ComponentTypes32(componentTypes.Take(new FixedList128Bytes<int>().Capacity));
             if (this.types.Length < componentTypes.Length)
                 this.componentTypes = new List<int>(componentTypes.Skip(this.types.Length).Select(x => x.TypeIndex));
             else
@@ -103,7 +104,10 @@ namespace Unity.Entities
 
         public void AddUnsorted(ComponentType componentType)
         {
-            types.AddUnsorted(componentType);
+            if (types.Length < new FixedList128Bytes<int>().Capacity)
+                types.AddUnsorted(componentType);
+            else
+                componentTypes.Add(componentType.TypeIndex);
         }
 
         public void Sort()

@@ -84,18 +84,23 @@ public class TransitionsTests
 		Host host = Boot();
 		RectTransform rect = host.GetComponent<RectTransform>();
 		Transition group = Make(host,
-			Step("TransitionGroup", "{\"transitions\": [{\"implementation\": {\"rid\": 2}}, {\"implementation\": {\"rid\": 3}}]}"),
+			Step("TransitionGroup", "{\"transitions\": [{\"implementation\": {\"rid\": 2}}, {\"implementation\": {\"rid\": 3}}, {\"implementation\": {\"rid\": 4}}, {\"implementation\": {\"rid\": 5}}]}"),
 			Step("PositionOffsetTransition", MoveUp),
-			Step("SizeRelativeTransition", Widen));
+			Step("SizeRelativeTransition", Widen),
+			Step("OpacityAbsoluteTransition", "{\"opacity\": 0}"),
+			Step("EnabledTransition", "{}"));
 
 		AnimationRoutine routine = group.Run();
 		Tick(30);
 		Assert.Equal(new Vector3(0f, 5f, 0f), host.transform.localPosition);
 		Assert.Equal(new Vector2(110f, 50f), rect.sizeDelta);
+		Assert.Equal(0.5f, host.GetComponent<CanvasGroup>().alpha);
 		Assert.True(routine.IsRunning);
 		Tick(30);
 		Assert.Equal(new Vector3(0f, 10f, 0f), host.transform.localPosition);
 		Assert.Equal(new Vector2(120f, 50f), rect.sizeDelta);
+		Assert.Equal(0f, host.GetComponent<CanvasGroup>().alpha);
+		Assert.True(host.gameObject.activeSelf);
 		Assert.False(routine.IsRunning);
 	}
 

@@ -145,6 +145,12 @@ public class UnityEntitiesTests
 		Assert.Equal(3, list.Length);
 		Assert.True(world.EntityManager.HasComponent<FloatValueData>(entity) && world.EntityManager.HasComponent<ParentEntityData>(entity));
 		Assert.Equal(new[] { typeof(FloatValueData), typeof(ParentEntityData) }, Enumerable.Range(0, rest.Length).Select(rest.GetType).OrderBy(t => t.Name));
+
+		// More types than the inline set holds: the rest go to the overflow list, built or added.
+		ComponentType[] many = typeof(Program).Assembly.GetTypes().Where(t => t.IsValueType && !t.IsGenericTypeDefinition && typeof(IComponentData).IsAssignableFrom(t)).Take(40).Select(t => new ComponentType(t)).ToArray();
+		ComponentTypeList large = new ComponentTypeList(many), added = new ComponentTypeList(many.Take(30)) + new ComponentTypeList(many.Skip(30));
+		Assert.Equal(many.Select(t => t.TypeIndex).OrderBy(i => i), Enumerable.Range(0, large.Length).Select(large.GetTypeIndex).OrderBy(i => i));
+		Assert.Equal(many.Select(t => t.TypeIndex).OrderBy(i => i), added.ComponentTypes.Select(t => t.TypeIndex).OrderBy(i => i));
 	}
 
 	[Fact]
