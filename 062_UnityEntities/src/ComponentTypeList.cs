@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Unity.Collections;
 
 namespace Unity.Entities
 {
@@ -84,7 +83,7 @@ namespace Unity.Entities
         {
             // When the inline set cannot hold every type, the rest go in order into the overflow
             // list.
-            this.types = new ComponentTypes32(componentTypes.Take(new FixedList128Bytes<int>().Capacity));
+            this.types = new ComponentTypes32(componentTypes.Take(default(ComponentTypes32).Capacity));
             if (this.types.Length < componentTypes.Length)
                 this.componentTypes = new List<int>(componentTypes.Skip(this.types.Length).Select(x => x.TypeIndex));
             else
@@ -104,7 +103,7 @@ namespace Unity.Entities
 
         public void AddUnsorted(ComponentType componentType)
         {
-            if (types.Length < new FixedList128Bytes<int>().Capacity)
+            if (types.Length < types.Capacity)
                 types.AddUnsorted(componentType);
             else
                 componentTypes.Add(componentType.TypeIndex);

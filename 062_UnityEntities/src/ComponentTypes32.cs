@@ -52,6 +52,7 @@ namespace Unity.Entities
         }
 
         public int Length => m_sorted.Length;
+        public int Capacity => m_sorted.Capacity;
         public int GetTypeIndex(int index) => m_sorted[index];
         public ComponentType GetComponentType(int index) => TypeManager.GetType(GetTypeIndex(index));
 
